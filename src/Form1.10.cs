@@ -1,0 +1,813 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Drawing;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace ProjektXPCSoftware
+{
+	public partial class Form1 : Form
+	{
+		/// <summary>
+		/// Set on the first tick of tmr_Betrieb so the debug timing has a start point; being
+		/// static, the value is shared by every instance of the form.
+		/// </summary>
+		private static bool abfrageZeitpunktGesetzt = false;
+
+		/// <summary>
+		/// Query step of the operating cycle. Each tick advances it by one and wraps after 20, so
+		/// it only ever holds 1 to 20 after the first tick.
+		/// </summary>
+		private static sbyte abfrageSchritt = 0;
+
+		private static double abfrageZeitpunkt;
+
+		/// <summary>
+		/// Cleared after the first debug cycle, so the minimum timings are seeded only once.
+		/// </summary>
+		private static bool ersterAbfragezyklus = true;
+
+		private static int abfrageStatus = 1;
+
+		/// <summary>
+		/// Changing the assignment can change the number of digits, so the start and end values are
+		/// reformatted to match before the units are refreshed.
+		/// </summary>
+		private void cbo_AnaOut_Stroemung_Zuordnung_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.lbl_AnaOut_Stroemung_Zuordnung.ForeColor = Color.Black;
+			Konfig.ZuordnungAnalogausgang1 = Form1.GetZuordnungIndex(this.cbo_AnaOut_Stroemung_Zuordnung.Text);
+			this.txt_AnaOut_Stroemung_Anfangswert.Text = Form1.GetReformattedString(this.txt_AnaOut_Stroemung_Anfangswert.Text, Form1.GetDigits(Konfig.ZuordnungAnalogausgang1));
+			this.txt_AnaOut_Stroemung_Endwert.Text = Form1.GetReformattedString(this.txt_AnaOut_Stroemung_Endwert.Text, Form1.GetDigits(Konfig.ZuordnungAnalogausgang1));
+			this.EinheitenSetzen();
+		}
+
+		/// <summary>
+		/// The error message setting only applies in mode 2. In any other mode the combo box is
+		/// locked and the value is forced back to 2, so the device never receives a stale choice.
+		/// </summary>
+		private void cbo_AnaOut_Stroemung_Modus_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.lbl_AnaOut_Stroemung_Modus.ForeColor = Color.Black;
+			Konfig.Analogausgang1Modus = Form1.GetAnaOutModusIndex(this.cbo_AnaOut_Stroemung_Modus.Text);
+			if (Konfig.Analogausgang1Modus == 2)
+			{
+				this.cbo_AnaOut_Stroemung_Fehlermeldung.Enabled = true;
+				return;
+			}
+			this.cbo_AnaOut_Stroemung_Fehlermeldung.Enabled = false;
+			Konfig.Analogausgang1Fehlermeldung = 2;
+			this.cbo_AnaOut_Stroemung_Fehlermeldung.Text = Form1.GetAnaOutFehlermeldungString(Konfig.Analogausgang1Fehlermeldung);
+		}
+
+		private void cbo_AnaOut_Stroemung_Fehlermeldung_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.lbl_AnaOut_Stroemung_Fehlermeldung.ForeColor = Color.Black;
+			Konfig.Analogausgang1Fehlermeldung = Form1.GetAnaOutFehlermeldungIndex(this.cbo_AnaOut_Stroemung_Fehlermeldung.Text);
+		}
+
+		private void txt_AnaOut_Stroemung_Anfangswert_TextChanged(object sender, EventArgs e)
+		{
+			this.lbl_AnaOut_Stroemung_Anfangswert.ForeColor = Color.Black;
+		}
+
+		private void txt_AnaOut_Stroemung_Endwert_TextChanged(object sender, EventArgs e)
+		{
+			this.lbl_AnaOut_Stroemung_Endwert.ForeColor = Color.Black;
+		}
+
+		/// <summary>
+		/// Only assignment 9 is accepted for the temperature output. Any other selection is written
+		/// back as 9, which raises this event again and then runs the first branch.
+		/// </summary>
+		private void cbo_AnaOut_Temperatur_Zuordnung_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (this.cbo_AnaOut_Temperatur_Zuordnung.Text == Form1.GetZuordnungString(9))
+			{
+				this.lbl_AnaOut_Temperatur_Zuordnung.ForeColor = Color.Black;
+				Konfig.ZuordnungAnalogausgang2 = Form1.GetZuordnungIndex(this.cbo_AnaOut_Temperatur_Zuordnung.Text);
+				this.txt_AnaOut_Temperatur_Anfangswert.Text = Form1.GetReformattedString(this.txt_AnaOut_Temperatur_Anfangswert.Text, Form1.GetDigits(Konfig.ZuordnungAnalogausgang2));
+				this.txt_AnaOut_Temperatur_Endwert.Text = Form1.GetReformattedString(this.txt_AnaOut_Temperatur_Endwert.Text, Form1.GetDigits(Konfig.ZuordnungAnalogausgang2));
+				this.EinheitenSetzen();
+				return;
+			}
+			this.cbo_AnaOut_Temperatur_Zuordnung.Text = Form1.GetZuordnungString(9);
+		}
+
+		/// <summary>
+		/// Uses the same mode 2 rule as the flow output: the error message can only be chosen in
+		/// that mode, and otherwise it is fixed at 2.
+		/// </summary>
+		private void cbo_AnaOut_Temperatur_Modus_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.lbl_AnaOut_Temperatur_Modus.ForeColor = Color.Black;
+			Konfig.Analogausgang2Modus = Form1.GetAnaOutModusIndex(this.cbo_AnaOut_Temperatur_Modus.Text);
+			if (Konfig.Analogausgang2Modus == 2)
+			{
+				this.cbo_AnaOut_Temperatur_Fehlermeldung.Enabled = true;
+				return;
+			}
+			this.cbo_AnaOut_Temperatur_Fehlermeldung.Enabled = false;
+			Konfig.Analogausgang2Fehlermeldung = 2;
+			this.cbo_AnaOut_Temperatur_Fehlermeldung.Text = Form1.GetAnaOutFehlermeldungString(Konfig.Analogausgang2Fehlermeldung);
+		}
+
+		private void cbo_AnaOut_Temperatur_Fehlermeldung_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.lbl_AnaOut_Temperatur_Fehlermeldung.ForeColor = Color.Black;
+			Konfig.Analogausgang2Fehlermeldung = Form1.GetAnaOutFehlermeldungIndex(this.cbo_AnaOut_Temperatur_Fehlermeldung.Text);
+		}
+
+		private void txt_AnaOut_Temperatur_Anfangswert_TextChanged(object sender, EventArgs e)
+		{
+			this.lbl_AnaOut_Temperatur_Anfangswert.ForeColor = Color.Black;
+		}
+
+		private void txt_AnaOut_Temperatur_Endwert_TextChanged(object sender, EventArgs e)
+		{
+			this.lbl_AnaOut_Temperatur_Endwert.ForeColor = Color.Black;
+		}
+
+		private void cbo_Normbedingungen_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.label135.ForeColor = Color.Black;
+			Konfig.Normbedingungen = Form1.GetNormbedingungenIndex(this.cbo_Normbedingungen.Text);
+		}
+
+		private void cbo_Medium_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.label14.ForeColor = Color.Black;
+			Konfig.Medium = Form1.GetMediumIndex(this.cbo_Medium.Text);
+		}
+
+		private void btn_Debug_Click(object sender, EventArgs e)
+		{
+			this.PlausibilitaetscheckIntern();
+		}
+
+		private void cbo_ZuordnungPulsausgang_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.lbl_ZuordnungPulsausgang.ForeColor = Color.Black;
+			Konfig.ZuordnungPulsausgang = Form1.GetZuordnungIndex(this.cbo_ZuordnungPulsausgang.Text);
+			this.EinheitenSetzen();
+		}
+
+		/// <summary>
+		/// While connected, the readings are shown as "..." until the next cycle fills them for the
+		/// new assignment. Assignment 10 passes false to MinMaxEinAusblenden, and every other
+		/// assignment passes true.
+		/// </summary>
+		private void cbo_Messwert1_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Module1.VerbindungOK != 0)
+			{
+				this.lbl_Messwert1.Text = "...";
+				this.lbl_Messwert1_MIN.Text = "...";
+				this.lbl_Messwert1_MAX.Text = "...";
+			}
+			byte zuordnungIndex = Form1.GetZuordnungIndex(this.cbo_Messwert1.Text);
+			Module1.ZuordnungMesswert1 = zuordnungIndex;
+			if (zuordnungIndex != 10)
+			{
+				this.MinMaxEinAusblenden(true, this.label146, this.label149, this.lbl_Messwert1_MAX, this.lbl_Messwert1_MIN, this.btn_Reset_MAX_1, this.btn_Reset_MIN_1, this.btn_Totalisator_Reset_1);
+			}
+			else
+			{
+				this.MinMaxEinAusblenden(false, this.label146, this.label149, this.lbl_Messwert1_MAX, this.lbl_Messwert1_MIN, this.btn_Reset_MAX_1, this.btn_Reset_MIN_1, this.btn_Totalisator_Reset_1);
+			}
+			Form1.InitReiterVisualisierung();
+		}
+
+		private void cbo_Messwert2_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Module1.VerbindungOK != 0)
+			{
+				this.lbl_Messwert2.Text = "...";
+				this.lbl_Messwert2_MIN.Text = "...";
+				this.lbl_Messwert2_MAX.Text = "...";
+			}
+			byte zuordnungIndex = Form1.GetZuordnungIndex(this.cbo_Messwert2.Text);
+			Module1.ZuordnungMesswert2 = zuordnungIndex;
+			if (zuordnungIndex != 10)
+			{
+				this.MinMaxEinAusblenden(true, this.label147, this.label150, this.lbl_Messwert2_MAX, this.lbl_Messwert2_MIN, this.btn_Reset_MAX_2, this.btn_Reset_MIN_2, this.btn_Totalisator_Reset_2);
+			}
+			else
+			{
+				this.MinMaxEinAusblenden(false, this.label147, this.label150, this.lbl_Messwert2_MAX, this.lbl_Messwert2_MIN, this.btn_Reset_MAX_2, this.btn_Reset_MIN_2, this.btn_Totalisator_Reset_2);
+			}
+			Form1.InitReiterVisualisierung();
+		}
+
+		private void cbo_Messwert3_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Module1.VerbindungOK != 0)
+			{
+				this.lbl_Messwert3.Text = "...";
+				this.lbl_Messwert3_MIN.Text = "...";
+				this.lbl_Messwert3_MAX.Text = "...";
+			}
+			byte zuordnungIndex = Form1.GetZuordnungIndex(this.cbo_Messwert3.Text);
+			Module1.ZuordnungMesswert3 = zuordnungIndex;
+			if (zuordnungIndex != 10)
+			{
+				this.MinMaxEinAusblenden(true, this.label148, this.label151, this.lbl_Messwert3_MAX, this.lbl_Messwert3_MIN, this.btn_Reset_MAX_3, this.btn_Reset_MIN_3, this.btn_Totalisator_Reset_3);
+			}
+			else
+			{
+				this.MinMaxEinAusblenden(false, this.label148, this.label151, this.lbl_Messwert3_MAX, this.lbl_Messwert3_MIN, this.btn_Reset_MAX_3, this.btn_Reset_MIN_3, this.btn_Totalisator_Reset_3);
+			}
+			Form1.InitReiterVisualisierung();
+		}
+
+		private void cbo_Messwert4_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (Module1.VerbindungOK != 0)
+			{
+				this.lbl_Messwert4.Text = "...";
+				this.lbl_Messwert4_MIN.Text = "...";
+				this.lbl_Messwert4_MAX.Text = "...";
+			}
+			byte zuordnungIndex = Form1.GetZuordnungIndex(this.cbo_Messwert4.Text);
+			Module1.ZuordnungMesswert4 = zuordnungIndex;
+			if (zuordnungIndex != 10)
+			{
+				this.MinMaxEinAusblenden(true, this.label2, this.label1, this.lbl_Messwert4_MAX, this.lbl_Messwert4_MIN, this.btn_Reset_MAX_4, this.btn_Reset_MIN_4, this.btn_Totalisator_Reset_4);
+			}
+			else
+			{
+				this.MinMaxEinAusblenden(false, this.label2, this.label1, this.lbl_Messwert4_MAX, this.lbl_Messwert4_MIN, this.btn_Reset_MAX_4, this.btn_Reset_MIN_4, this.btn_Totalisator_Reset_4);
+			}
+			Form1.InitReiterVisualisierung();
+		}
+
+		private void btn_ExportStarten_Click(object sender, EventArgs e)
+		{
+			this.ExcelExportStarten();
+		}
+
+		private void btn_ExportBeenden_Click(object sender, EventArgs e)
+		{
+			this.ExcelExportBeenden();
+		}
+
+		/// <summary>
+		/// Each tick performs one step of a 20-step cycle, so the serial traffic is spread across
+		/// ticks instead of all happening in one handler. Steps 1, 4, 7 and 10 create the Wert for
+		/// a reading, and the two steps after each one read its min and max. Because of that order,
+		/// a min or max step always works on the Wert created earlier in the same cycle.
+		/// </summary>
+		private void tmr_Betrieb_Tick(object sender, EventArgs e)
+		{
+			if (!Form1.abfrageZeitpunktGesetzt)
+			{
+				Form1.abfrageZeitpunktGesetzt = true;
+				Form1.abfrageZeitpunkt = Module1.clock();
+			}
+			// Every minimum is seeded with a large value so that the first measured interval
+			// replaces it.
+			if (Form1.ersterAbfragezyklus && this.DebugModus)
+			{
+				for (int i = 0; i < this.Timer2Intervall_MIN.Length; i++)
+				{
+					this.Timer2Intervall_MIN[i] = 99999999.0;
+				}
+				Form1.ersterAbfragezyklus = false;
+			}
+			Form1.abfrageSchritt += 1;
+			if (Form1.abfrageSchritt > 20)
+			{
+				Form1.abfrageSchritt = 1;
+			}
+			if (this.DebugModus)
+			{
+				// Step 1 records the time since the previous tick in slot 20, because that time
+				// belongs to the last step of the previous cycle. Every other step records it in
+				// the slot of the step before. The timing arrays therefore need at least 21
+				// entries.
+				if (Form1.abfrageSchritt == 1)
+				{
+					int num2 = (int)((Module1.clock() - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0);
+					this.Timer2IntervallAuslesezeit[20] = num2;
+				}
+				else
+				{
+					int num2 = (int)((Module1.clock() - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0);
+					this.Timer2IntervallAuslesezeit[(int)(Form1.abfrageSchritt - 1)] = num2;
+				}
+				Form1.abfrageZeitpunkt = Module1.clock();
+			}
+			switch (Form1.abfrageSchritt)
+			{
+			case 0:
+				switch (Form1.abfrageStatus)
+				{
+				case 1:
+				case 2:
+				case 3:
+					break;
+				default:
+					Form1.abfrageStatus = 1;
+					break;
+				}
+				break;
+			case 1:
+				this.Messwert1 = new Wert(Module1.ZuordnungMesswert1, this);
+				this.lbl_Messwert1.Text = this.Messwert1.GetValueString();
+				break;
+			case 2:
+				this.Messwert1.ReadMin();
+				this.lbl_Messwert1_MIN.Text = this.Messwert1.GetMinValueString();
+				break;
+			case 3:
+				this.Messwert1.ReadMax();
+				this.lbl_Messwert1_MAX.Text = this.Messwert1.GetMaxValueString();
+				break;
+			case 4:
+				this.Messwert2 = new Wert(Module1.ZuordnungMesswert2, this);
+				this.lbl_Messwert2.Text = this.Messwert2.GetValueString();
+				break;
+			case 5:
+				this.Messwert2.ReadMin();
+				this.lbl_Messwert2_MIN.Text = this.Messwert2.GetMinValueString();
+				break;
+			case 6:
+				this.Messwert2.ReadMax();
+				this.lbl_Messwert2_MAX.Text = this.Messwert2.GetMaxValueString();
+				break;
+			case 7:
+				this.Messwert3 = new Wert(Module1.ZuordnungMesswert3, this);
+				this.lbl_Messwert3.Text = this.Messwert3.GetValueString();
+				break;
+			case 8:
+				this.Messwert3.ReadMin();
+				this.lbl_Messwert3_MIN.Text = this.Messwert3.GetMinValueString();
+				break;
+			case 9:
+				this.Messwert3.ReadMax();
+				this.lbl_Messwert3_MAX.Text = this.Messwert3.GetMaxValueString();
+				break;
+			case 10:
+				this.Messwert4 = new Wert(Module1.ZuordnungMesswert4, this);
+				this.lbl_Messwert4.Text = this.Messwert4.GetValueString();
+				break;
+			case 11:
+				this.Messwert4.ReadMin();
+				this.lbl_Messwert4_MIN.Text = this.Messwert4.GetMinValueString();
+				break;
+			case 12:
+				this.Messwert4.ReadMax();
+				this.lbl_Messwert4_MAX.Text = this.Messwert4.GetMaxValueString();
+				break;
+			case 13:
+				Form1.AbfragenStatusSchaltFehlermeldeausgaenge();
+				break;
+			case 14:
+				Form1.AbfragenEinheitenIBetrieb();
+				break;
+			case 15:
+				Form1.AbfragenEinheitenIIBetrieb();
+				break;
+			case 16:
+				Form1.AbfragenZuordnungTotalisatorBetrieb();
+				break;
+			case 17:
+				Form1.AbfragenSchaltausgaengeZuordnungBetrieb();
+				break;
+			case 18:
+				Form1.AbfragenFehlermeldeausgangModusBetrieb();
+				break;
+			case 19:
+				Form1.AbfrageSchleichmengeEinstellung();
+				break;
+			// The last step does the work that is needed once per cycle: the last error, the
+			// chart, and the spreadsheet row when export is on.
+			case 20:
+				if (Module1.VerbindungOK != 0)
+				{
+					Form1.AbfrageLetzterFehler();
+					this.Visualisierung();
+					if (Module1.ExportVariable == 1)
+					{
+						this.ExcelExport();
+					}
+				}
+				this.ReiterBetriebSteuerung();
+				Form1.ReiterBetriebStatusAktualisieren();
+				if (this.DebugModus)
+				{
+					this.textBox5.Text = "";
+					int num3 = 0;
+					// Each readout time is divided by 20 before it is summed, and the sum is then
+					// multiplied by 20, so the integer division truncates each term. For example,
+					// 20 steps of 39 ms each add 1 apiece, which gives a sum of 20 and a displayed
+					// cycle of 400 ms.
+					for (int i = 1; i < 21; i++)
+					{
+						this.textBox5.Text = string.Concat(new string[]
+						{
+							this.textBox5.Text,
+							Convert.ToString(i),
+							": ",
+							Convert.ToString(this.Timer2Intervall_MIN[i]),
+							" < ",
+							Convert.ToString(this.Timer2Intervall[i]),
+							" < ",
+							Convert.ToString(this.Timer2Intervall_MAX[i]),
+							" : ",
+							Convert.ToString(this.Timer2IntervallAuslesezeit[i]),
+							"\r\n"
+						});
+						num3 += this.Timer2IntervallAuslesezeit[i] / 20;
+					}
+					this.textBox5.Text += "Abfragezyklus: " + Convert.ToString(num3 * 20) + " ms";
+				}
+				break;
+			}
+			// Stores the duration of this step under the current step number and keeps its running
+			// minimum and maximum.
+			if (this.DebugModus)
+			{
+				double num3 = (Module1.clock() - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0;
+				this.Timer2Intervall[Form1.abfrageSchritt] = num3;
+				if (this.Timer2Intervall[Form1.abfrageSchritt] > this.Timer2Intervall_MAX[Form1.abfrageSchritt])
+				{
+					this.Timer2Intervall_MAX[Form1.abfrageSchritt] = num3;
+				}
+				if (this.Timer2Intervall[Form1.abfrageSchritt] < this.Timer2Intervall_MIN[Form1.abfrageSchritt])
+				{
+					this.Timer2Intervall_MIN[Form1.abfrageSchritt] = num3;
+				}
+			}
+		}
+
+		private void timer1_Tick(object sender, EventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// The chart reading is matched by the displayed text. If two readings show the same text,
+		/// the later check wins, and if none matches, the previous value stays.
+		/// </summary>
+		private void cbo_VisualisierungOben_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (this.cbo_VisualisierungOben.Text == this.cbo_Messwert1.Text)
+			{
+				Module1.VisualisierungOben = 1;
+			}
+			if (this.cbo_VisualisierungOben.Text == this.cbo_Messwert2.Text)
+			{
+				Module1.VisualisierungOben = 2;
+			}
+			if (this.cbo_VisualisierungOben.Text == this.cbo_Messwert3.Text)
+			{
+				Module1.VisualisierungOben = 3;
+			}
+			if (this.cbo_VisualisierungOben.Text == this.cbo_Messwert4.Text)
+			{
+				Module1.VisualisierungOben = 4;
+			}
+		}
+
+		private void cbo_VisualisierungUnten_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (this.cbo_VisualisierungUnten.Text == this.cbo_Messwert1.Text)
+			{
+				Module1.VisualisierungUnten = 1;
+			}
+			if (this.cbo_VisualisierungUnten.Text == this.cbo_Messwert2.Text)
+			{
+				Module1.VisualisierungUnten = 2;
+			}
+			if (this.cbo_VisualisierungUnten.Text == this.cbo_Messwert3.Text)
+			{
+				Module1.VisualisierungUnten = 3;
+			}
+			if (this.cbo_VisualisierungUnten.Text == this.cbo_Messwert4.Text)
+			{
+				Module1.VisualisierungUnten = 4;
+			}
+		}
+
+		private void btn_VerbindungAktualisieren_Click(object sender, EventArgs e)
+		{
+			this.VerbindungHerstellenAuto();
+		}
+
+		/// <summary>
+		/// Export is paused and the cycle timer is stopped so the device queries do not overlap
+		/// with cycle traffic. Export is restored only when the connection check succeeds.
+		/// </summary>
+		private void btn_GeraetevarianteAktualisieren_Click(object sender, EventArgs e)
+		{
+			this.label59.Text = "";
+			Thread.Sleep(200);
+			this.ExportVariableStatus = Module1.ExportVariable;
+			Module1.ExportVariable = 0;
+			this.tmr_Betrieb.Enabled = false;
+			this.Verbindungscheck();
+			if (Module1.VerbindungOK == 1)
+			{
+				Form1.AbfrageTypKonstante();
+				Form1.AbfrageGeraetevarianteInformation();
+				Form1.AbfrageSperrcode();
+				Module1.ExportVariable = this.ExportVariableStatus;
+				return;
+			}
+			this.label59.Text = "---";
+		}
+
+		/// <summary>
+		/// Follows the same pause-and-restore pattern, then starts reading the device again after
+		/// the firmware query.
+		/// </summary>
+		private void btn_FirmwareversionAktualisieren_Click(object sender, EventArgs e)
+		{
+			this.label61.Text = "";
+			Thread.Sleep(200);
+			this.ExportVariableStatus = Module1.ExportVariable;
+			Module1.ExportVariable = 0;
+			this.tmr_Betrieb.Enabled = false;
+			this.Verbindungscheck();
+			if (Module1.VerbindungOK == 1)
+			{
+				Form1.AbfrageFirmwareversion();
+				this.AuslesenStarten();
+				Module1.ExportVariable = this.ExportVariableStatus;
+				return;
+			}
+			this.label61.Text = "---";
+		}
+
+		/// <summary>
+		/// The value 1 selects German and 0 selects English. The message texts elsewhere test for
+		/// nonzero versus zero.
+		/// </summary>
+		private void btn_SpracheDeutsch_Click(object sender, EventArgs e)
+		{
+			this.SprachePCSoftware = 1;
+			this.SpracheUmschalten();
+		}
+
+		private void btn_SpracheEnglisch_Click(object sender, EventArgs e)
+		{
+			this.SprachePCSoftware = 0;
+			this.SpracheUmschalten();
+		}
+
+		private void txt_Rohrinnendurchmesser_TextChanged(object sender, EventArgs e)
+		{
+			if (this.label20.ForeColor == Color.Red)
+			{
+				this.label20.ForeColor = Color.Black;
+			}
+		}
+
+		private void txt_CWert_TextChanged(object sender, EventArgs e)
+		{
+			if (this.label12.ForeColor == Color.Red)
+			{
+				this.label12.ForeColor = Color.Black;
+			}
+		}
+
+		private void txt_TWert_TextChanged(object sender, EventArgs e)
+		{
+			if (this.label13.ForeColor == Color.Red)
+			{
+				this.label13.ForeColor = Color.Black;
+			}
+		}
+
+		private void txt_Leitungsdruck_TextChanged(object sender, EventArgs e)
+		{
+			if (this.label17.ForeColor == Color.Red)
+			{
+				this.label17.ForeColor = Color.Black;
+			}
+		}
+
+		private void txt_Mittelwertbildung_TextChanged(object sender, EventArgs e)
+		{
+			if (this.label43.ForeColor == Color.Red)
+			{
+				this.label43.ForeColor = Color.Black;
+			}
+		}
+
+		private void txt_Korrekturfaktor_TextChanged(object sender, EventArgs e)
+		{
+			if (this.label44.ForeColor == Color.Red)
+			{
+				this.label44.ForeColor = Color.Black;
+			}
+		}
+
+		private void cbo_Sensortyp_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.label11.ForeColor = Color.Black;
+			Konfig.Sensortyp = Form1.GetSensorIndex(this.cbo_Sensortyp.Text);
+			this.EinAusgrauenKonfiguration(true);
+		}
+
+		private void cbo_Sensoradapter_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.label22.ForeColor = Color.Black;
+			Konfig.Sensoradapter = Form1.GetTPBVIndex(this.cbo_Sensoradapter.Text);
+		}
+
+		private void cbo_ZuordnungTotalisator_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.lbl_ZuordnungTotalisator.ForeColor = Color.Black;
+			Konfig.ZuordnungTotalisator = Form1.GetZuordnungIndex(this.cbo_ZuordnungTotalisator.Text);
+			this.EinheitenSetzen();
+		}
+
+		/// <summary>
+		/// The second argument picks what is reset: 1 is the minimum, 2 is the maximum and 255 is
+		/// the totalizer. The target is the assignment held by this reading's Wert.
+		/// </summary>
+		private void btn_Reset_MAX_1_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert1.GetZuordnung(), 2);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Reset_MIN_1_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert1.GetZuordnung(), 1);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Reset_MAX_2_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert2.GetZuordnung(), 2);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Reset_MIN_2_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert2.GetZuordnung(), 1);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Reset_MAX_3_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert3.GetZuordnung(), 2);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Reset_MIN_3_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert3.GetZuordnung(), 1);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Reset_MAX_4_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert4.GetZuordnung(), 2);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Reset_MIN_4_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert4.GetZuordnung(), 1);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Totalisator_Reset_4_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert4.GetZuordnung(), 255);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Totalisator_Reset_3_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert3.GetZuordnung(), 255);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Totalisator_Reset_2_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert2.GetZuordnung(), 255);
+			Form1.WerteZuruecksetzen();
+		}
+
+		private void btn_Totalisator_Reset_1_Click(object sender, EventArgs e)
+		{
+			Form1.MaskResetMinMax(this.Messwert1.GetZuordnung(), 255);
+			Form1.WerteZuruecksetzen();
+		}
+
+		/// <summary>
+		/// While connected, this repeats every 2 seconds and shows the pass count in label3. It
+		/// stops only once VerbindungOK becomes 0.
+		/// </summary>
+		private void button1_Click(object sender, EventArgs e)
+		{
+			int num = 0;
+			if (Module1.VerbindungOK != 0)
+			{
+				for (;;)
+				{
+					if (this.Verbindungscheck() && this.Plausibilitaetscheck() == 0)
+					{
+						// A configuration is written only when the loaded variant and type
+						// constant match the connected device, so it cannot be applied to another
+						// device model.
+						if (Module1.GeraetevarianteGeladen == Module1.GeraetevarianteVerbunden && Module1.TypKonstanteGeladen == Module1.TypKonstanteVerbunden)
+						{
+							// A nonzero result means the device is still heating, and
+							// configuration is refused until that phase ends.
+							if (Form1.AbfragenHeizphase() != 0)
+							{
+								if (this.SprachePCSoftware != 0)
+								{
+									MessageBox.Show("Eine Konfiguration des Gerätes ist erst nach Beendigung der Heizphase möglich", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+								}
+								if (this.SprachePCSoftware == 0)
+								{
+									MessageBox.Show("Configuration of the device is not possible until heating up is finished", "Please note", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+								}
+							}
+							else
+							{
+								// The flag is reset before each attempt, so an earlier successful
+								// PIN entry does not carry over. If the queried lock code equals
+								// this value, no PIN is asked for. Otherwise the PIN dialog sets
+								// the flag.
+								Module1.PINokay = 0;
+								if (Form1.abgefragterSperrcode == 10055u)
+								{
+									Module1.PINokay = 1;
+								}
+								else
+								{
+									this.PinManagerInstance.groupBox1.Visible = false;
+									this.PinManagerInstance.groupBox2.Visible = true;
+									this.PinManagerInstance.ShowDialog();
+								}
+								if (Module1.PINokay == 1)
+								{
+									// Export is paused and the timer stopped while the
+									// configuration is written and read back, and the export state
+									// is restored afterwards.
+									this.ExportVariableStatus = Module1.ExportVariable;
+									Module1.ExportVariable = 0;
+									this.tmr_Betrieb.Enabled = false;
+									this.KonfigurationSetzen();
+									this.AuslesenStarten();
+									Module1.ExportVariable = this.ExportVariableStatus;
+								}
+							}
+						}
+						else
+						{
+							if (this.SprachePCSoftware != 0)
+							{
+								MessageBox.Show("Die ausgewählte Konfiguration passt nicht zum angeschlossenen Gerät. Die Konfiguration des Geräts ist deshalb nicht möglich.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							}
+							if (this.SprachePCSoftware == 0)
+							{
+								MessageBox.Show("The selected configuration does not match the connected device. The configuration of the device is therefore not possible.", "Please note", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							}
+						}
+					}
+					Thread.Sleep(2000);
+					num++;
+					this.label3.Text = Convert.ToString(num);
+					if (Module1.VerbindungOK == 0)
+					{
+						break;
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// This attribute lets corrupted-state exceptions reach the handler. The finally block
+		/// makes sure the base form is disposed even if Bereinigen throws.
+		/// </summary>
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+		{
+			if (e)
+			{
+				try
+				{
+					this.Bereinigen();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}

@@ -1,0 +1,523 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.IO.Ports;
+using System.Text;
+using System.Windows.Forms;
+using SimpleIO;
+
+namespace ProjektXPCSoftware
+{
+	public partial class Form1 : Form
+	{
+    /// <summary>
+    /// Caches for LetzterFehlerTexte: the last error code handled and the table row found for it.
+    /// Both start at 0, so until a code other than 0 arrives, row 0 ("no error") is shown.
+    /// </summary>
+    private static byte cachedLetzterFehler = 0;
+    private static byte LetzterFehlerSchleife = 0;
+
+    //###################################################################################################################################
+    //Belegung der Funktionen aus Konfiguration laden
+    //###################################################################################################################################
+
+    public void KonfigWertImportierenAbwärts(string Name, string Wert)
+    {
+        try
+        {
+            switch (Name)
+            {
+                case "Gerätevariante":
+                    // Each device variant has two accepted spellings. An unknown string leaves
+                    // GeraetevarianteGeladen unchanged.
+                    if (Wert == "CA kompakt Steck" || Wert == "FVone-(EX)-NP-CA...11...")       GeraetevarianteGeladen = 4;
+                    if (Wert == "CA kompakt sonstige" || Wert == "FVone-(EX)-NP-CA...01/02...") GeraetevarianteGeladen = 5;
+                    if (Wert == "CA abgesetzt" || Wert == "PERFLU 5(-EX)-CA...")                GeraetevarianteGeladen = 6;
+                    if (Wert == "FVone-(EX)-NP-CA...00/22...")                                  GeraetevarianteGeladen = 7;
+                    break;
+
+                // Convert throws on text that is not a number, and the cast to byte silently cuts
+                // values above 255. A bad value lands in the catch below and shows one message per
+                // bad key.
+                case "TypKonstante":            TypKonstanteGeladen = (byte)Convert.ToUInt32(Wert); break;
+                case "Firmwareversion":         FirmwareversionGeladen = (int)Convert.ToInt64(Wert); break;
+
+                case "TP/BV Sensoradapter":     Konfig.Sensoradapter = GetIndex(new string[] { "RESERVE", "TP-01... (DN15)", "TP-02... (DN20)", "TP/BV-03... (DN25)", "TP/BV-04... (DN32)", "TP/BV-05... (DN40)", "TP/BV-06... (DN50)" }, Wert); break;
+                case "Rohrinnendurchmesser in mm": txt_Rohrinnendurchmesser.Text = Wert; break;
+                case "Leitungsdruck in bar abs.":  txt_Leitungsdruck.Text = Wert; break;
+                case "Medium":                  Konfig.Medium = GetIndexDeEn(new string[] { "", "Luft", "Wasser", "Stickstoff", "Sauerstoff", "Argon", "Kohlendioxid", "Methan", "Wasserstoff" }, new string[] { "", "Air", "Water", "Nitrogen", "Oxygen", "Argon", "Carbon dioxide", "Methane", "Hydrogen" }, Wert); break;
+                case "Normbedingungen":         Konfig.Normbedingungen = GetIndex(new string[] { "", "1013 mbar, 0 °C", "1013 mbar, 15 °C", "1013 mbar, 20 °C" }, Wert); break;
+
+                case "Einheit Totalisator":
+                    if (Wert == "Nm³")          { Konfig.ZuordnungTotalisator = 2; Konfig.Einheiten[2] = 1; }
+                    if (Wert == "Nl")           { Konfig.ZuordnungTotalisator = 2; Konfig.Einheiten[2] = 2; }
+                    if (Wert == "Nft³")         { Konfig.ZuordnungTotalisator = 2; Konfig.Einheiten[2] = 3; }
+                    if (Wert == "lb")           { Konfig.ZuordnungTotalisator = 4; Konfig.Einheiten[4] = 4; }
+                    if (Wert == "kg")           { Konfig.ZuordnungTotalisator = 4; Konfig.Einheiten[4] = 5; }
+                    if (Wert == "m³")           { Konfig.ZuordnungTotalisator = 6; Konfig.Einheiten[6] = 6; }
+                    if (Wert == "l")            { Konfig.ZuordnungTotalisator = 6; Konfig.Einheiten[6] = 7; }
+                    if (Wert == "ft³")          { Konfig.ZuordnungTotalisator = 6; Konfig.Einheiten[6] = 8; }
+                    // Assigning one quantity to the totaliser resets the other two units to their
+                    // defaults, so only the chosen quantity keeps an imported unit. For example,
+                    // "kg" gives assignment 4 and unit 5, while slots 2 and 6 go back to 1 and 6.
+                    // If no unit matches, the previous assignment stays and only the other slots
+                    // are reset.
+                    if (Konfig.ZuordnungTotalisator != 2) { Konfig.Einheiten[2] = 1; }
+                    if (Konfig.ZuordnungTotalisator != 4) { Konfig.Einheiten[4] = 5; }
+                    if (Konfig.ZuordnungTotalisator != 6) { Konfig.Einheiten[6] = 6; }
+                    // The pulse output always follows the totaliser, so an imported pulse
+                    // assignment cannot differ from it.
+                    Konfig.ZuordnungPulsausgang = Konfig.ZuordnungTotalisator;
+                    break;
+                case "Mittelwertbildung in s":  txt_Mittelwertbildung.Text = Wert; break;
+                case "Korrekturfaktor":         txt_Korrekturfaktor.Text = Wert; break;
+
+                case "Einheit Geschwindigkeit":
+                    if (Wert == "m/s")          { Konfig.Einheiten[8] = 1; Konfig.ZuordnungAnalogausgang1 = 8; }
+                    if (Wert == "fps")          { Konfig.Einheiten[8] = 2; Konfig.ZuordnungAnalogausgang1 = 8; }
+                    if (Wert == "%")            { Konfig.Einheiten[7] = 3; Konfig.ZuordnungAnalogausgang1 = 7; }
+                    if (Wert == "Nm/s")         { Konfig.Einheiten[7] = 4; Konfig.ZuordnungAnalogausgang1 = 7; }
+                    if (Wert == "Nfps")         { Konfig.Einheiten[7] = 5; Konfig.ZuordnungAnalogausgang1 = 7; }
+                    // Same pattern as the totaliser: the slot not chosen for analogue output 1
+                    // goes back to its default. Slot 8 default is 1 (m/s) and slot 7 default is 4
+                    // (Nm/s).
+                    if (Konfig.ZuordnungAnalogausgang1 != 8) { Konfig.Einheiten[8] = 1; }
+                    if (Konfig.ZuordnungAnalogausgang1 != 7) { Konfig.Einheiten[7] = 4; }
+                    break;
+                case "Einheit Volumenstrom":
+                {
+                    // i records which of the flow slots 1, 3 or 5 the imported unit belongs to.
+                    // With no match, i stays 0 and all three slots are reset to their defaults (4,
+                    // 7, 1).
+                    byte i = 0;
+                    if (Wert == "m³/h")         { Konfig.Einheiten[5] = 1; i = 5; }
+                    if (Wert == "l/min")        { Konfig.Einheiten[5] = 2; i = 5; }
+                    if (Wert == "l/s")          { Konfig.Einheiten[5] = 3; i = 5; }
+                    if (Wert == "Nm³/h")        { Konfig.Einheiten[1] = 4; i = 1; }
+                    if (Wert == "Nl/min")       { Konfig.Einheiten[1] = 5; i = 1; }
+                    if (Wert == "Nl/s")         { Konfig.Einheiten[1] = 6; i = 1; }
+                    if (Wert == "kg/h")         { Konfig.Einheiten[3] = 7; i = 3; }
+                    if (Wert == "ft³/h")        { Konfig.Einheiten[5] = 8; i = 5; }
+                    if (Wert == "Nft³/h")       { Konfig.Einheiten[1] = 9; i = 1; }
+                    if (Wert == "lb/h")         { Konfig.Einheiten[3] = 10; i = 3; }
+                    if (i != 5)                 { Konfig.Einheiten[5] = 1; }
+                    if (i != 1)                 { Konfig.Einheiten[1] = 4; }
+                    if (i != 3)                 { Konfig.Einheiten[3] = 7; }
+                    break;
+                }
+                case "Einheit Temperatur":
+                    if (Wert == "°C")           Konfig.Einheiten[9] = 1;
+                    if (Wert == "°F")           Konfig.Einheiten[9] = 2;
+                    if (Wert == "K")            Konfig.Einheiten[9] = 3;
+                    break;
+
+                case "Schaltausgang 1 Zuordnung":
+                    // "Flow" copies whatever analogue output 1 holds at this moment, so the result
+                    // depends on the order of keys in the file. If "Einheit Geschwindigkeit" comes
+                    // later, the switch output is not updated.
+                    if (Wert == "Strömung" || Wert == "Flow")           Konfig.ZuordnungSchaltausgang1 = Konfig.ZuordnungAnalogausgang1;
+                    if (Wert == "Temperatur" || Wert == "Temperature")  Konfig.ZuordnungSchaltausgang1 = 9;
+                    break;
+                case "Schaltausgang 1 Logik":
+                    if (Wert == "Minimum")      Konfig.Schaltausgang1Logik = 0;
+                    if (Wert == "Maximum")      Konfig.Schaltausgang1Logik = 1;
+                    break;
+                case "Schaltausgang 1 Schaltpunkt in ...": txt_Schaltausgang1_Schaltpunkt.Text = Wert; break;
+                case "Schaltausgang 1 Hysterese in ...":   txt_Schaltausgang1_Hysterese.Text = Wert; break;
+                case "Schaltausgang 2 Zuordnung":
+                    if (Wert == "Strömung" || Wert == "Flow")           Konfig.ZuordnungSchaltausgang2 = Konfig.ZuordnungAnalogausgang1;
+                    if (Wert == "Temperatur" || Wert == "Temperature")  Konfig.ZuordnungSchaltausgang2 = 9;
+                    break;
+                case "Schaltausgang 2 Logik":
+                    if (Wert == "Minimum")      Konfig.Schaltausgang2Logik = 0;
+                    if (Wert == "Maximum")      Konfig.Schaltausgang2Logik = 1;
+                    break;
+                case "Schaltausgang 2 Schaltpunkt in ...": txt_Schaltausgang2_Schaltpunkt.Text = Wert; break;
+                case "Schaltausgang 2 Hysterese in ...":   txt_Schaltausgang2_Hysterese.Text = Wert; break;
+
+                case "Analogausgang Strömung Modus":
+                    if (Wert == "0...20 mA")    Konfig.Analogausgang1Modus = 1;
+                    if (Wert == "4...20 mA")    Konfig.Analogausgang1Modus = 2;
+                    break;
+                case "Analogausgang Strömung Fehlermeldung":
+                    if (Wert == "aktiviert" || Wert == "Activated")     Konfig.Analogausgang1Fehlermeldung = 1;
+                    if (Wert == "deaktiviert" || Wert == "Deactivated") Konfig.Analogausgang1Fehlermeldung = 2;
+                    break;
+                case "Analogausgang Strömung Anfangswert in ...": txt_AnaOut_Stroemung_Anfangswert.Text = Wert; break;
+                case "Analogausgang Strömung Endwert in ...":     txt_AnaOut_Stroemung_Endwert.Text = Wert; break;
+
+                case "Analogausgang Temperatur Modus":
+                    if (Wert == "0...20 mA")    Konfig.Analogausgang2Modus = 1;
+                    if (Wert == "4...20 mA")    Konfig.Analogausgang2Modus = 2;
+                    break;
+                case "Analogausgang Temperatur Fehlermeldung":
+                    if (Wert == "aktiviert" || Wert == "Activated")     Konfig.Analogausgang2Fehlermeldung = 1;
+                    if (Wert == "deaktiviert" || Wert == "Deactivated") Konfig.Analogausgang2Fehlermeldung = 2;
+                    break;
+                case "Analogausgang Temperatur Anfangswert in ...": txt_AnaOut_Temperatur_Anfangswert.Text = Wert; break;
+                case "Analogausgang Temperatur Endwert in ...":     txt_AnaOut_Temperatur_Endwert.Text = Wert; break;
+
+                case "Pulsausgang - Menge pro Puls in ...": textBox13.Text = Wert; break;
+
+                case "Fehlermeldeausgang Modus":
+                    if (Wert == "alle Fehler" || Wert == "All errors")                  Konfig.FehlerausgangModus = 1;
+                    if (Wert == "nur Priorität 1" || Wert == "Only priority 1")         Konfig.FehlerausgangModus = 2;
+                    if (Wert == "nur Priorität 2" || Wert == "Only priority 2")         Konfig.FehlerausgangModus = 3;
+                    if (Wert == "nur Priorität 3" || Wert == "Only priority 3")         Konfig.FehlerausgangModus = 4;
+                    if (Wert == "Betriebsbereitschaft" || Wert == "Busy")               Konfig.FehlerausgangModus = 5;
+                    break;
+            }
+
+            // These two values are set after every key, whatever its name, so slot 15 always holds
+            // unit 1 and analogue output 2 is always tied to assignment 9, which is temperature.
+            // This holds even though the key "Analogausgang Temperatur" only sets mode and limits.
+            Konfig.Einheiten[15] = 1;
+            Konfig.ZuordnungAnalogausgang2 = 9;
+        }
+        catch (Exception ex)
+        {
+            // Only the detailed exception is shown in debug mode, otherwise a short message in the
+            // program language. SprachePCSoftware other than 0 selects German.
+            if (DebugModus) MessageBox.Show(ex.ToString());
+            else if (SprachePCSoftware != 0) MessageBox.Show("Fehler beim Laden der Konfiguration");
+            else MessageBox.Show("Error while loading the configuration");
+        }
+    }
+
+    //###################################################################################################################################
+    //ANFANG Zurücksetzen auf Werkseinstellungen
+    //###################################################################################################################################
+    public void Werkseinstellungen()
+    {
+        bool f = true;
+        // Must be set before the fields are written, because writing a field can start its change
+        // handlers.
+        WerkseinstellungenGeladen = true; //True setzen, da die Felder beim Zurücksetzen auf die Werkseinstellungen ebenfalls beschrieben werden können
+
+        lbl_AnaOut_Temperatur_Endwert.ForeColor = Color.Black; //Farbe der Beschriftung schwarz
+
+        // The variant, type constant and firmware are taken from the connected device, not from
+        // the loaded file. This has to happen before EinAusgrauenKonfiguration, which decides
+        // which controls are enabled.
+        GeraetevarianteGeladen = GeraetevarianteVerbunden;
+        TypKonstanteGeladen = TypKonstanteVerbunden;
+        FirmwareversionGeladen = FirmwareversionVerbunden;
+        EinAusgrauenKonfiguration(true);
+        InitialisierungTexte(); //Liste der Texte aufbauen, um die Texte der Einheiten etc. zu bekommen
+
+        AllesLoeschenAusserGeraetevariante();
+
+        // Every default is written only when its control is enabled, so fields that do not apply
+        // to this device variant keep their value. f is just a shorthand for true.
+        if (cbo_Sensortyp.Enabled == f) cbo_Sensortyp.SelectedIndex = 0;
+        if (cbo_Sensoradapter.Enabled == f) cbo_Sensoradapter.Text = GetTPBVString(3);
+        if (txt_Rohrinnendurchmesser.Enabled == f)
+        {
+            // Only sensor types 5/8 and 6/9 have a default diameter; for other types the field is
+            // left as it is.
+            switch (Konfig.Sensortyp)
+            {
+                case 5: case 8: txt_Rohrinnendurchmesser.Text = "29,7"; break;
+                case 6: case 9: txt_Rohrinnendurchmesser.Text = "81,4"; break;
+            }
+        }
+
+        if (txt_CWert.Enabled == f) txt_CWert.Text = "500500";
+        if (txt_TWert.Enabled == f) txt_TWert.Text = "5050";
+        if (txt_Leitungsdruck.Enabled == f) txt_Leitungsdruck.Text = "1,0";
+        if (cbo_Medium.Enabled == f) cbo_Medium.Text = GetMediumString(1);
+        if (cbo_Normbedingungen.Enabled == f) cbo_Normbedingungen.Text = GetNormbedingungenString(1);
+
+        if (cbo_ZuordnungTotalisator.Enabled == f) cbo_ZuordnungTotalisator.Text = GetZuordnungString(2);
+        if (cbo_ZuordnungPulsausgang.Enabled == f) cbo_ZuordnungPulsausgang.Text = GetZuordnungString(2);
+        if (txt_Mittelwertbildung.Enabled == f) txt_Mittelwertbildung.Text = "1";
+        if (txt_Korrekturfaktor.Enabled == f) txt_Korrekturfaktor.Text = "1,000";
+
+        if (cbo_Normvolumenstrom.Enabled == f) cbo_Normvolumenstrom.Text = GetDurchflussString(4);
+        if (cbo_Normvolumen.Enabled == f) cbo_Normvolumen.Text = GetMengeString(1);
+        if (cbo_Massenstrom.Enabled == f) cbo_Massenstrom.Text = GetDurchflussString(7);
+        if (cbo_Masse.Enabled == f) cbo_Masse.Text = GetMengeString(5);
+        if (cbo_Betriebsvolumenstrom.Enabled == f) cbo_Betriebsvolumenstrom.Text = GetDurchflussString(1);
+        if (cbo_Betriebsvolumen.Enabled == f) cbo_Betriebsvolumen.Text = GetMengeString(6);
+        if (cbo_Normgeschwindigkeit.Enabled == f) cbo_Normgeschwindigkeit.Text = GetGeschwindigkeitString(4);
+        if (cbo_Betriebsgeschwindigkeit.Enabled == f) cbo_Betriebsgeschwindigkeit.Text = GetGeschwindigkeitString(1);
+        if (cbo_Temperatur.Enabled == f) cbo_Temperatur.Text = GetTemperaturString(1);
+        if (cbo_Druck.Enabled == f) cbo_Druck.Text = GetDruckString(1);
+
+        if (cbo_Schaltausgang1_Zuordnung.Enabled == f) cbo_Schaltausgang1_Zuordnung.Text = GetZuordnungString(1);
+        if (cbo_Schaltausgang2_Zuordnung.Enabled == f) cbo_Schaltausgang2_Zuordnung.Text = GetZuordnungString(9);
+        if (cbo_Schaltausgang1_Logik.Enabled == f) cbo_Schaltausgang1_Logik.Text = GetSchaltausgangLogikString(0);
+        if (cbo_Schaltausgang2_Logik.Enabled == f) cbo_Schaltausgang2_Logik.Text = GetSchaltausgangLogikString(0);
+        if (txt_Schaltausgang1_Schaltpunkt.Enabled == f) txt_Schaltausgang1_Schaltpunkt.Text = "2,0";
+        if (txt_Schaltausgang1_Hysterese.Enabled == f) txt_Schaltausgang1_Hysterese.Text = "0,5";
+        if (txt_Schaltausgang2_Schaltpunkt.Enabled == f) txt_Schaltausgang2_Schaltpunkt.Text = "10,0";
+        if (txt_Schaltausgang2_Hysterese.Enabled == f) txt_Schaltausgang2_Hysterese.Text = "0,5";
+
+        if (cbo_AnaOut_Stroemung_Zuordnung.Enabled == f) cbo_AnaOut_Stroemung_Zuordnung.Text = GetZuordnungString(1);
+        // Written even when the control is disabled, because the temperature output is always tied
+        // to assignment 9.
+        cbo_AnaOut_Temperatur_Zuordnung.Text = GetZuordnungString(9);
+        if (cbo_AnaOut_Stroemung_Modus.Enabled == f) cbo_AnaOut_Stroemung_Modus.Text = GetAnaOutModusString(2);
+        if (cbo_AnaOut_Temperatur_Modus.Enabled == f) cbo_AnaOut_Temperatur_Modus.Text = GetAnaOutModusString(2);
+        if (cbo_AnaOut_Stroemung_Fehlermeldung.Enabled == f) cbo_AnaOut_Stroemung_Fehlermeldung.Text = GetAnaOutFehlermeldungString(2);
+        if (cbo_AnaOut_Temperatur_Fehlermeldung.Enabled == f) cbo_AnaOut_Temperatur_Fehlermeldung.Text = GetAnaOutFehlermeldungString(2);
+        if (txt_AnaOut_Stroemung_Anfangswert.Enabled == f) txt_AnaOut_Stroemung_Anfangswert.Text = "0,0";
+        if (txt_AnaOut_Stroemung_Endwert.Enabled == f) txt_AnaOut_Stroemung_Endwert.Text = "100,0";
+        if (txt_AnaOut_Temperatur_Anfangswert.Enabled == f) txt_AnaOut_Temperatur_Anfangswert.Text = "0,0";
+        if (txt_AnaOut_Temperatur_Endwert.Enabled == f) txt_AnaOut_Temperatur_Endwert.Text = "80,0";
+
+        if (comboBox16.Enabled == f) comboBox16.Text = GetDisplayZeileString(33);
+        if (comboBox15.Enabled == f) comboBox15.Text = GetDisplayZeileString(1);
+        if (comboBox18.Enabled == f) comboBox18.Text = GetDisplayZeileString(17);  // Strömung alt Werkseinstellung
+        if (comboBox17.Enabled == f) comboBox17.Text = GetDisplayZeileString(10);  // Strömung
+        if (comboBox20.Enabled == f) comboBox20.Text = GetDisplaySpracheString(2);
+        if (comboBox19.Enabled == f) comboBox19.Text = GetDisplayBeleuchtungString(2);
+
+        if (textBox13.Enabled == f) textBox13.Text = "1,0";
+        if (comboBox21.Enabled == f) comboBox21.Text = GetFehlermeldeausgangString(1);
+    }
+    //###################################################################################################################################
+    //ENDE Zurücksetzen auf Werkseinstellungen
+    //###################################################################################################################################
+
+
+    //###################################################################################################################################
+    //ANFANG Gerät hochfahren mit Texteinlesen
+    //###################################################################################################################################
+    public void AuslesenStarten()
+    {
+        // The variant query runs before the check of VerbindungOK, so it is sent even if the
+        // connection check failed.
+        Verbindungscheck();
+        AbfrageGeraetevarianteBetrieb();
+
+        // Unit and assignment queries are sent only when the connection is confirmed. The timer
+        // and the export button are enabled only after all of them have run.
+        if (VerbindungOK == 1)
+        {
+            AbfragenEinheitenIBetrieb();
+            AbfragenEinheitenIIBetrieb();
+            AbfragenZuordnungTotalisatorBetrieb();
+            AbfragenSchaltausgaengeZuordnungBetrieb();
+            AbfragenFehlermeldeausgangModusBetrieb();
+            AbfrageSchleichmengeEinstellung();
+
+            tmr_Betrieb.Enabled = true;
+            btn_ExportStarten.Enabled = true;
+
+            // Labels and button states are built after the queries, because they depend on the
+            // values just read.
+            ReiterBetriebTexte(); //Beschriftet alles im Reiter Betrieb
+            ReiterBetriebSteuerung(); //Enabled bzw. Visible der Buttons im Reiter Betrieb einstellen
+        }
+    }
+
+    //###################################################################################################################################
+    //ANFANG Min und Max aus- bzw. einblenden
+    //###################################################################################################################################
+    public void MinMaxEinAusblenden(bool argEinblenden, Label argLabel1, Label argLabel2, Label argLabel3, Label argLabel4, Button argReset1, Button argReset2, Button argResetTotaliser)
+    {
+        argLabel1.Visible = argEinblenden;
+        argLabel2.Visible = argEinblenden;
+        argLabel3.Visible = argEinblenden;
+        argLabel4.Visible = argEinblenden;
+        argReset1.Visible = argEinblenden;
+        argReset2.Visible = argEinblenden;
+        // The totaliser reset is shown exactly when the min/max controls are hidden, and hidden
+        // when they are shown.
+        argResetTotaliser.Visible = !argEinblenden;
+    }
+
+    //###################################################################################################################################
+    //ANFANG Fehlermeldungen durchgehen
+    //###################################################################################################################################
+    public void LetzterFehlerArrayInit()
+    {
+        LetzterFehlerNummer[0] = 0;
+        LetzterFehlerDE[0] = "kein Fehler";
+        LetzterFehlerEN[0] = "No error";
+        LetzterFehlerBeschreibungDE[0] = "Fehlerspeicher leer";
+        LetzterFehlerBeschreibungEN[0] = "Error memory empty";
+
+        LetzterFehlerNummer[1] = 1;
+        LetzterFehlerDE[1] = "Fehler Nr. 1";
+        LetzterFehlerEN[1] = "Error No. 1";
+        LetzterFehlerBeschreibungDE[1] = "Keine Systemparameter vorhanden";
+        LetzterFehlerBeschreibungEN[1] = "No system parameter available";
+
+        LetzterFehlerNummer[2] = 10;
+        LetzterFehlerDE[2] = "Fehler Nr. 10";
+        LetzterFehlerEN[2] = "Error No. 10";
+        LetzterFehlerBeschreibungDE[2] = "Sensor nicht angeschlossen oder defekt";
+        LetzterFehlerBeschreibungEN[2] = "Sensor not connected or defective";
+
+        LetzterFehlerNummer[3] = 21;
+        LetzterFehlerDE[3] = "Fehler Nr. 21";
+        LetzterFehlerEN[3] = "Error No. 21";
+        LetzterFehlerBeschreibungDE[3] = "Mediumstemperatur zu hoch";
+        LetzterFehlerBeschreibungEN[3] = "Fluid temperature too high";
+
+        LetzterFehlerNummer[4] = 20;
+        LetzterFehlerDE[4] = "Fehler Nr. 20";
+        LetzterFehlerEN[4] = "Error No. 20";
+        LetzterFehlerBeschreibungDE[4] = "Mediumstemperatur zu niedrig";
+        LetzterFehlerBeschreibungEN[4] = "Fluid temperature too low";
+
+        LetzterFehlerNummer[5] = 30;
+        LetzterFehlerDE[5] = "Fehler Nr. 30";
+        LetzterFehlerEN[5] = "Error No. 30";
+        LetzterFehlerBeschreibungDE[5] = "Durchfluss zu hoch";
+        LetzterFehlerBeschreibungEN[5] = "Flow rate too high";
+
+        LetzterFehlerNummer[6] = 60;
+        LetzterFehlerDE[6] = "Fehler Nr. 60";
+        LetzterFehlerEN[6] = "Error No. 60";
+        LetzterFehlerBeschreibungDE[6] = "Anzahl von Pulsen pro Sekunde zu hoch";
+        LetzterFehlerBeschreibungEN[6] = "Too many pulses per second";
+
+        LetzterFehlerNummer[7] = 70;
+        LetzterFehlerDE[7] = "Fehler Nr. 70";
+        LetzterFehlerEN[7] = "Error No. 70";
+        LetzterFehlerBeschreibungDE[7] = "Durchflusswert zu hoch für Anzeige";
+        LetzterFehlerBeschreibungEN[7] = "Volume flow value too high for display";
+    }
+
+    //###################################################################################################################################
+    //ANFANG Fehlermeldungen im Reiter Betrieb
+    //###################################################################################################################################
+    public void LetzterFehlerTexte()
+    {
+        // The index into the text arrays is searched again only when the error code changes. If no
+        // entry matches, LetzterFehlerSchleife keeps the previous index, so an unknown code shows
+        // the text of the last known one.
+        if (cachedLetzterFehler != LetzterFehler)
+        {
+            cachedLetzterFehler = LetzterFehler;
+            for (int LetzterFehlerZeilenkusu = 0; LetzterFehlerZeilenkusu < LetzterFehlerNummer.Length; LetzterFehlerZeilenkusu++)
+            {
+                // Every matching row is taken, not just the first, so if a code appears twice the
+                // last row wins. Position in the table and error number are separate, since row 3
+                // holds 21 and row 4 holds 20.
+                if (LetzterFehler == LetzterFehlerNummer[LetzterFehlerZeilenkusu]) LetzterFehlerSchleife = Convert.ToByte(LetzterFehlerZeilenkusu);
+            }
+        }
+
+        InitLabelBetriebDeEn(label109, LetzterFehlerDE[LetzterFehlerSchleife], LetzterFehlerEN[LetzterFehlerSchleife]);
+        InitLabelBetriebDeEn(label108, LetzterFehlerBeschreibungDE[LetzterFehlerSchleife], LetzterFehlerBeschreibungEN[LetzterFehlerSchleife]);
+    }
+
+
+
+    //###################################################################################################################################
+    //ANFANG Abfrage Text
+    //###################################################################################################################################
+
+    public void AbfragenFehlermeldeausgangModusBetrieb()
+    {
+        // ReceiveArray is only read when Abfragen returns non-zero. Otherwise the previous value
+        // is kept.
+        if (Abfragen(230) != 0) FehlermeldeausgangModusBetrieb = ReceiveArray[1];
+    }
+    public void AbfragenZuordnungTotalisatorBetrieb()
+    {
+        if (Abfragen(212) != 0) ZuordnungTotalisatorBetrieb = ReceiveArray[1];
+    }
+    public void AbfragenSchaltausgaengeZuordnungBetrieb()
+    {
+        if (Abfragen(245) != 0)
+        {
+            Schaltausgang1_ZuordnungBetrieb = ReceiveArray[1];
+            Schaltausgang2_ZuordnungBetrieb = ReceiveArray[2];
+        }
+    }
+
+    public void AbfragenEinheitenIBetrieb()
+    {
+        if (Abfragen(214) != 0)
+        {
+            // Each reply byte holds two 4-bit unit codes, low half first. For example, 0x52 gives
+            // slot 1 = 2 and slot 2 = 5, so no code can be above 15.
+            EinheitenBetrieb[1] = (byte)(ReceiveArray[1] & 0b00001111);
+            EinheitenBetrieb[2] = (byte)(((uint)ReceiveArray[1] >> 4) & 0b00001111);
+
+            EinheitenBetrieb[3] = (byte)(ReceiveArray[2] & 0b00001111);
+            EinheitenBetrieb[4] = (byte)(((uint)ReceiveArray[2] >> 4) & 0b00001111);
+
+            EinheitenBetrieb[5] = (byte)(ReceiveArray[3] & 0b00001111);
+            EinheitenBetrieb[6] = (byte)(((uint)ReceiveArray[3] >> 4) & 0b00001111);
+        }
+    }
+
+    public void AbfragenEinheitenIIBetrieb()
+    {
+        if (Abfragen(216) != 0)
+        {
+            EinheitenBetrieb[7] = (byte)(ReceiveArray[1] & 0b00001111);
+            EinheitenBetrieb[8] = (byte)(((uint)ReceiveArray[1] >> 4) & 0b00001111);
+
+            EinheitenBetrieb[9] = (byte)(ReceiveArray[2] & 0b00001111);
+            // The upper 4 bits of the second byte go to slot 15, not slot 10. Slots 10 to 14 are
+            // not set by this query.
+            EinheitenBetrieb[15] = (byte)(((uint)ReceiveArray[2] >> 4) & 0b00001111);
+        }
+    }
+
+	#region Excel Export
+
+    //###################################################################################################################################
+    //ANFANG Excel Export
+    //###################################################################################################################################
+    public void ExcelExport()
+    {
+        try
+        {
+            string Messwerte = "";
+            Encoding Test = Encoding.BigEndianUnicode;
+            // Opened in append mode with BigEndianUnicode, so each export adds one row to the same
+            // file. Appending to a file first written in another encoding would mix encodings in
+            // one file.
+            StreamWriter Dateiobjekt_WriteOnly = new StreamWriter(saveFileDialog2.FileName, true, Test);
+            DateTime datum = DateTime.Now;
+
+            // One row has the date and time as two fields, then four values, then the min and max
+            // of each, then the status labels. Date formats use the current culture's separators
+            // unless they are written literally, as here.
+            Messwerte = String.Concat(datum.ToString("dd.MM.yyyy;HH:mm:ss")
+                                     , ";", Messwert1.GetValueFormatted()
+                                     , ";", Messwert2.GetValueFormatted()
+                                     , ";", Messwert3.GetValueFormatted()
+                                     , ";", Messwert4.GetValueFormatted()
+                                     , ";", Messwert1.GetMinValueFormatted()
+                                     , ";", Messwert1.GetMaxValueFormatted()
+                                     , ";", Messwert2.GetMinValueFormatted()
+                                     , ";", Messwert2.GetMaxValueFormatted()
+                                     , ";", Messwert3.GetMinValueFormatted()
+                                     , ";", Messwert3.GetMaxValueFormatted()
+                                     , ";", Messwert4.GetMinValueFormatted()
+                                     , ";", Messwert4.GetMaxValueFormatted()
+                                     , ";", label89.Text
+                                     , ";", label90.Text
+                                     , ";", label98.Text
+                                     , ";", label109.Text);
+
+            // Removing one pair per pass leaves runs of three or more separators, so this repeats
+            // until no empty field is left. Because every empty value is dropped rather than kept
+            // as an empty cell, a row with a blank reading has fewer columns, and the later values
+            // shift left under the wrong headings.
+            while (Messwerte.Contains(";;"))
+            {
+                Messwerte = Messwerte.Replace(";;", ";");
+            }
+
+            Dateiobjekt_WriteOnly.WriteLine(Messwerte);
+            Dateiobjekt_WriteOnly.Close();
+        }
+        catch (Exception)
+        {
+            ExcelExportErrorHandling();
+        }
+    }
+	#endregion
+	}
+
+}
