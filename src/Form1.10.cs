@@ -38,9 +38,9 @@ namespace ProjektXPCSoftware
 		private void cbo_AnaOut_Stroemung_Zuordnung_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.lbl_AnaOut_Stroemung_Zuordnung.ForeColor = Color.Black;
-			Konfig.ZuordnungAnalogausgang1 = Form1.GetZuordnungIndex(this.cbo_AnaOut_Stroemung_Zuordnung.Text);
-			this.txt_AnaOut_Stroemung_Anfangswert.Text = Form1.GetReformattedString(this.txt_AnaOut_Stroemung_Anfangswert.Text, Form1.GetDigits(Konfig.ZuordnungAnalogausgang1));
-			this.txt_AnaOut_Stroemung_Endwert.Text = Form1.GetReformattedString(this.txt_AnaOut_Stroemung_Endwert.Text, Form1.GetDigits(Konfig.ZuordnungAnalogausgang1));
+			Konfig.ZuordnungAnalogausgang1 = this.GetZuordnungIndex(this.cbo_AnaOut_Stroemung_Zuordnung.Text);
+			this.txt_AnaOut_Stroemung_Anfangswert.Text = this.GetReformattedString(this.txt_AnaOut_Stroemung_Anfangswert.Text, this.GetDigits(Konfig.ZuordnungAnalogausgang1));
+			this.txt_AnaOut_Stroemung_Endwert.Text = this.GetReformattedString(this.txt_AnaOut_Stroemung_Endwert.Text, this.GetDigits(Konfig.ZuordnungAnalogausgang1));
 			this.EinheitenSetzen();
 		}
 
@@ -51,7 +51,7 @@ namespace ProjektXPCSoftware
 		private void cbo_AnaOut_Stroemung_Modus_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.lbl_AnaOut_Stroemung_Modus.ForeColor = Color.Black;
-			Konfig.Analogausgang1Modus = Form1.GetAnaOutModusIndex(this.cbo_AnaOut_Stroemung_Modus.Text);
+			Konfig.Analogausgang1Modus = this.GetAnaOutModusIndex(this.cbo_AnaOut_Stroemung_Modus.Text);
 			if (Konfig.Analogausgang1Modus == 2)
 			{
 				this.cbo_AnaOut_Stroemung_Fehlermeldung.Enabled = true;
@@ -59,13 +59,13 @@ namespace ProjektXPCSoftware
 			}
 			this.cbo_AnaOut_Stroemung_Fehlermeldung.Enabled = false;
 			Konfig.Analogausgang1Fehlermeldung = 2;
-			this.cbo_AnaOut_Stroemung_Fehlermeldung.Text = Form1.GetAnaOutFehlermeldungString(Konfig.Analogausgang1Fehlermeldung);
+			this.cbo_AnaOut_Stroemung_Fehlermeldung.Text = this.GetAnaOutFehlermeldungString(Konfig.Analogausgang1Fehlermeldung);
 		}
 
 		private void cbo_AnaOut_Stroemung_Fehlermeldung_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.lbl_AnaOut_Stroemung_Fehlermeldung.ForeColor = Color.Black;
-			Konfig.Analogausgang1Fehlermeldung = Form1.GetAnaOutFehlermeldungIndex(this.cbo_AnaOut_Stroemung_Fehlermeldung.Text);
+			Konfig.Analogausgang1Fehlermeldung = this.GetAnaOutFehlermeldungIndex(this.cbo_AnaOut_Stroemung_Fehlermeldung.Text);
 		}
 
 		private void txt_AnaOut_Stroemung_Anfangswert_TextChanged(object sender, EventArgs e)
@@ -84,16 +84,16 @@ namespace ProjektXPCSoftware
 		/// </summary>
 		private void cbo_AnaOut_Temperatur_Zuordnung_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (this.cbo_AnaOut_Temperatur_Zuordnung.Text == Form1.GetZuordnungString(9))
+			if (this.cbo_AnaOut_Temperatur_Zuordnung.Text == this.GetZuordnungString(9))
 			{
 				this.lbl_AnaOut_Temperatur_Zuordnung.ForeColor = Color.Black;
-				Konfig.ZuordnungAnalogausgang2 = Form1.GetZuordnungIndex(this.cbo_AnaOut_Temperatur_Zuordnung.Text);
-				this.txt_AnaOut_Temperatur_Anfangswert.Text = Form1.GetReformattedString(this.txt_AnaOut_Temperatur_Anfangswert.Text, Form1.GetDigits(Konfig.ZuordnungAnalogausgang2));
-				this.txt_AnaOut_Temperatur_Endwert.Text = Form1.GetReformattedString(this.txt_AnaOut_Temperatur_Endwert.Text, Form1.GetDigits(Konfig.ZuordnungAnalogausgang2));
+				Konfig.ZuordnungAnalogausgang2 = this.GetZuordnungIndex(this.cbo_AnaOut_Temperatur_Zuordnung.Text);
+				this.txt_AnaOut_Temperatur_Anfangswert.Text = this.GetReformattedString(this.txt_AnaOut_Temperatur_Anfangswert.Text, this.GetDigits(Konfig.ZuordnungAnalogausgang2));
+				this.txt_AnaOut_Temperatur_Endwert.Text = this.GetReformattedString(this.txt_AnaOut_Temperatur_Endwert.Text, this.GetDigits(Konfig.ZuordnungAnalogausgang2));
 				this.EinheitenSetzen();
 				return;
 			}
-			this.cbo_AnaOut_Temperatur_Zuordnung.Text = Form1.GetZuordnungString(9);
+			this.cbo_AnaOut_Temperatur_Zuordnung.Text = this.GetZuordnungString(9);
 		}
 
 		/// <summary>
@@ -103,7 +103,7 @@ namespace ProjektXPCSoftware
 		private void cbo_AnaOut_Temperatur_Modus_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.lbl_AnaOut_Temperatur_Modus.ForeColor = Color.Black;
-			Konfig.Analogausgang2Modus = Form1.GetAnaOutModusIndex(this.cbo_AnaOut_Temperatur_Modus.Text);
+			Konfig.Analogausgang2Modus = this.GetAnaOutModusIndex(this.cbo_AnaOut_Temperatur_Modus.Text);
 			if (Konfig.Analogausgang2Modus == 2)
 			{
 				this.cbo_AnaOut_Temperatur_Fehlermeldung.Enabled = true;
@@ -111,13 +111,13 @@ namespace ProjektXPCSoftware
 			}
 			this.cbo_AnaOut_Temperatur_Fehlermeldung.Enabled = false;
 			Konfig.Analogausgang2Fehlermeldung = 2;
-			this.cbo_AnaOut_Temperatur_Fehlermeldung.Text = Form1.GetAnaOutFehlermeldungString(Konfig.Analogausgang2Fehlermeldung);
+			this.cbo_AnaOut_Temperatur_Fehlermeldung.Text = this.GetAnaOutFehlermeldungString(Konfig.Analogausgang2Fehlermeldung);
 		}
 
 		private void cbo_AnaOut_Temperatur_Fehlermeldung_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.lbl_AnaOut_Temperatur_Fehlermeldung.ForeColor = Color.Black;
-			Konfig.Analogausgang2Fehlermeldung = Form1.GetAnaOutFehlermeldungIndex(this.cbo_AnaOut_Temperatur_Fehlermeldung.Text);
+			Konfig.Analogausgang2Fehlermeldung = this.GetAnaOutFehlermeldungIndex(this.cbo_AnaOut_Temperatur_Fehlermeldung.Text);
 		}
 
 		private void txt_AnaOut_Temperatur_Anfangswert_TextChanged(object sender, EventArgs e)
@@ -133,13 +133,13 @@ namespace ProjektXPCSoftware
 		private void cbo_Normbedingungen_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.label135.ForeColor = Color.Black;
-			Konfig.Normbedingungen = Form1.GetNormbedingungenIndex(this.cbo_Normbedingungen.Text);
+			Konfig.Normbedingungen = this.GetNormbedingungenIndex(this.cbo_Normbedingungen.Text);
 		}
 
 		private void cbo_Medium_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.label14.ForeColor = Color.Black;
-			Konfig.Medium = Form1.GetMediumIndex(this.cbo_Medium.Text);
+			Konfig.Medium = this.GetMediumIndex(this.cbo_Medium.Text);
 		}
 
 		private void btn_Debug_Click(object sender, EventArgs e)
@@ -150,7 +150,7 @@ namespace ProjektXPCSoftware
 		private void cbo_ZuordnungPulsausgang_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.lbl_ZuordnungPulsausgang.ForeColor = Color.Black;
-			Konfig.ZuordnungPulsausgang = Form1.GetZuordnungIndex(this.cbo_ZuordnungPulsausgang.Text);
+			Konfig.ZuordnungPulsausgang = this.GetZuordnungIndex(this.cbo_ZuordnungPulsausgang.Text);
 			this.EinheitenSetzen();
 		}
 
@@ -161,14 +161,14 @@ namespace ProjektXPCSoftware
 		/// </summary>
 		private void cbo_Messwert1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (Module1.VerbindungOK != 0)
+			if (this.VerbindungOK != 0)
 			{
 				this.lbl_Messwert1.Text = "...";
 				this.lbl_Messwert1_MIN.Text = "...";
 				this.lbl_Messwert1_MAX.Text = "...";
 			}
-			byte zuordnungIndex = Form1.GetZuordnungIndex(this.cbo_Messwert1.Text);
-			Module1.ZuordnungMesswert1 = zuordnungIndex;
+			byte zuordnungIndex = this.GetZuordnungIndex(this.cbo_Messwert1.Text);
+			this.ZuordnungMesswert1 = zuordnungIndex;
 			if (zuordnungIndex != 10)
 			{
 				this.MinMaxEinAusblenden(true, this.label146, this.label149, this.lbl_Messwert1_MAX, this.lbl_Messwert1_MIN, this.btn_Reset_MAX_1, this.btn_Reset_MIN_1, this.btn_Totalisator_Reset_1);
@@ -177,19 +177,19 @@ namespace ProjektXPCSoftware
 			{
 				this.MinMaxEinAusblenden(false, this.label146, this.label149, this.lbl_Messwert1_MAX, this.lbl_Messwert1_MIN, this.btn_Reset_MAX_1, this.btn_Reset_MIN_1, this.btn_Totalisator_Reset_1);
 			}
-			Form1.InitReiterVisualisierung();
+			this.InitReiterVisualisierung();
 		}
 
 		private void cbo_Messwert2_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (Module1.VerbindungOK != 0)
+			if (this.VerbindungOK != 0)
 			{
 				this.lbl_Messwert2.Text = "...";
 				this.lbl_Messwert2_MIN.Text = "...";
 				this.lbl_Messwert2_MAX.Text = "...";
 			}
-			byte zuordnungIndex = Form1.GetZuordnungIndex(this.cbo_Messwert2.Text);
-			Module1.ZuordnungMesswert2 = zuordnungIndex;
+			byte zuordnungIndex = this.GetZuordnungIndex(this.cbo_Messwert2.Text);
+			this.ZuordnungMesswert2 = zuordnungIndex;
 			if (zuordnungIndex != 10)
 			{
 				this.MinMaxEinAusblenden(true, this.label147, this.label150, this.lbl_Messwert2_MAX, this.lbl_Messwert2_MIN, this.btn_Reset_MAX_2, this.btn_Reset_MIN_2, this.btn_Totalisator_Reset_2);
@@ -198,19 +198,19 @@ namespace ProjektXPCSoftware
 			{
 				this.MinMaxEinAusblenden(false, this.label147, this.label150, this.lbl_Messwert2_MAX, this.lbl_Messwert2_MIN, this.btn_Reset_MAX_2, this.btn_Reset_MIN_2, this.btn_Totalisator_Reset_2);
 			}
-			Form1.InitReiterVisualisierung();
+			this.InitReiterVisualisierung();
 		}
 
 		private void cbo_Messwert3_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (Module1.VerbindungOK != 0)
+			if (this.VerbindungOK != 0)
 			{
 				this.lbl_Messwert3.Text = "...";
 				this.lbl_Messwert3_MIN.Text = "...";
 				this.lbl_Messwert3_MAX.Text = "...";
 			}
-			byte zuordnungIndex = Form1.GetZuordnungIndex(this.cbo_Messwert3.Text);
-			Module1.ZuordnungMesswert3 = zuordnungIndex;
+			byte zuordnungIndex = this.GetZuordnungIndex(this.cbo_Messwert3.Text);
+			this.ZuordnungMesswert3 = zuordnungIndex;
 			if (zuordnungIndex != 10)
 			{
 				this.MinMaxEinAusblenden(true, this.label148, this.label151, this.lbl_Messwert3_MAX, this.lbl_Messwert3_MIN, this.btn_Reset_MAX_3, this.btn_Reset_MIN_3, this.btn_Totalisator_Reset_3);
@@ -219,19 +219,19 @@ namespace ProjektXPCSoftware
 			{
 				this.MinMaxEinAusblenden(false, this.label148, this.label151, this.lbl_Messwert3_MAX, this.lbl_Messwert3_MIN, this.btn_Reset_MAX_3, this.btn_Reset_MIN_3, this.btn_Totalisator_Reset_3);
 			}
-			Form1.InitReiterVisualisierung();
+			this.InitReiterVisualisierung();
 		}
 
 		private void cbo_Messwert4_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (Module1.VerbindungOK != 0)
+			if (this.VerbindungOK != 0)
 			{
 				this.lbl_Messwert4.Text = "...";
 				this.lbl_Messwert4_MIN.Text = "...";
 				this.lbl_Messwert4_MAX.Text = "...";
 			}
-			byte zuordnungIndex = Form1.GetZuordnungIndex(this.cbo_Messwert4.Text);
-			Module1.ZuordnungMesswert4 = zuordnungIndex;
+			byte zuordnungIndex = this.GetZuordnungIndex(this.cbo_Messwert4.Text);
+			this.ZuordnungMesswert4 = zuordnungIndex;
 			if (zuordnungIndex != 10)
 			{
 				this.MinMaxEinAusblenden(true, this.label2, this.label1, this.lbl_Messwert4_MAX, this.lbl_Messwert4_MIN, this.btn_Reset_MAX_4, this.btn_Reset_MIN_4, this.btn_Totalisator_Reset_4);
@@ -240,7 +240,7 @@ namespace ProjektXPCSoftware
 			{
 				this.MinMaxEinAusblenden(false, this.label2, this.label1, this.lbl_Messwert4_MAX, this.lbl_Messwert4_MIN, this.btn_Reset_MAX_4, this.btn_Reset_MIN_4, this.btn_Totalisator_Reset_4);
 			}
-			Form1.InitReiterVisualisierung();
+			this.InitReiterVisualisierung();
 		}
 
 		private void btn_ExportStarten_Click(object sender, EventArgs e)
@@ -264,15 +264,15 @@ namespace ProjektXPCSoftware
 			if (!Form1.abfrageZeitpunktGesetzt)
 			{
 				Form1.abfrageZeitpunktGesetzt = true;
-				Form1.abfrageZeitpunkt = Module1.clock();
+				Form1.abfrageZeitpunkt = Environment.TickCount;
 			}
 			// Every minimum is seeded with a large value so that the first measured interval
 			// replaces it.
 			if (Form1.ersterAbfragezyklus && this.DebugModus)
 			{
-				for (int i = 0; i < this.Timer2Intervall_MIN.Length; i++)
+				for (int i = 0; i < Form1.Timer2Intervall_MIN.Length; i++)
 				{
-					this.Timer2Intervall_MIN[i] = 99999999.0;
+					Form1.Timer2Intervall_MIN[i] = 99999999.0;
 				}
 				Form1.ersterAbfragezyklus = false;
 			}
@@ -289,15 +289,15 @@ namespace ProjektXPCSoftware
 				// entries.
 				if (Form1.abfrageSchritt == 1)
 				{
-					int num2 = (int)((Module1.clock() - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0);
-					this.Timer2IntervallAuslesezeit[20] = num2;
+					int num2 = (int)((Environment.TickCount - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0);
+					Form1.Timer2IntervallAuslesezeit[20] = num2;
 				}
 				else
 				{
-					int num2 = (int)((Module1.clock() - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0);
-					this.Timer2IntervallAuslesezeit[(int)(Form1.abfrageSchritt - 1)] = num2;
+					int num2 = (int)((Environment.TickCount - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0);
+					Form1.Timer2IntervallAuslesezeit[(int)(Form1.abfrageSchritt - 1)] = num2;
 				}
-				Form1.abfrageZeitpunkt = Module1.clock();
+				Form1.abfrageZeitpunkt = Environment.TickCount;
 			}
 			switch (Form1.abfrageSchritt)
 			{
@@ -314,7 +314,7 @@ namespace ProjektXPCSoftware
 				}
 				break;
 			case 1:
-				this.Messwert1 = new Wert(Module1.ZuordnungMesswert1, this);
+				this.Messwert1 = new Wert(this.ZuordnungMesswert1, this);
 				this.lbl_Messwert1.Text = this.Messwert1.GetValueString();
 				break;
 			case 2:
@@ -326,7 +326,7 @@ namespace ProjektXPCSoftware
 				this.lbl_Messwert1_MAX.Text = this.Messwert1.GetMaxValueString();
 				break;
 			case 4:
-				this.Messwert2 = new Wert(Module1.ZuordnungMesswert2, this);
+				this.Messwert2 = new Wert(this.ZuordnungMesswert2, this);
 				this.lbl_Messwert2.Text = this.Messwert2.GetValueString();
 				break;
 			case 5:
@@ -338,7 +338,7 @@ namespace ProjektXPCSoftware
 				this.lbl_Messwert2_MAX.Text = this.Messwert2.GetMaxValueString();
 				break;
 			case 7:
-				this.Messwert3 = new Wert(Module1.ZuordnungMesswert3, this);
+				this.Messwert3 = new Wert(this.ZuordnungMesswert3, this);
 				this.lbl_Messwert3.Text = this.Messwert3.GetValueString();
 				break;
 			case 8:
@@ -350,7 +350,7 @@ namespace ProjektXPCSoftware
 				this.lbl_Messwert3_MAX.Text = this.Messwert3.GetMaxValueString();
 				break;
 			case 10:
-				this.Messwert4 = new Wert(Module1.ZuordnungMesswert4, this);
+				this.Messwert4 = new Wert(this.ZuordnungMesswert4, this);
 				this.lbl_Messwert4.Text = this.Messwert4.GetValueString();
 				break;
 			case 11:
@@ -362,40 +362,40 @@ namespace ProjektXPCSoftware
 				this.lbl_Messwert4_MAX.Text = this.Messwert4.GetMaxValueString();
 				break;
 			case 13:
-				Form1.AbfragenStatusSchaltFehlermeldeausgaenge();
+				this.AbfragenStatusSchaltFehlermeldeausgaenge();
 				break;
 			case 14:
-				Form1.AbfragenEinheitenIBetrieb();
+				this.AbfragenEinheitenIBetrieb();
 				break;
 			case 15:
-				Form1.AbfragenEinheitenIIBetrieb();
+				this.AbfragenEinheitenIIBetrieb();
 				break;
 			case 16:
-				Form1.AbfragenZuordnungTotalisatorBetrieb();
+				this.AbfragenZuordnungTotalisatorBetrieb();
 				break;
 			case 17:
-				Form1.AbfragenSchaltausgaengeZuordnungBetrieb();
+				this.AbfragenSchaltausgaengeZuordnungBetrieb();
 				break;
 			case 18:
-				Form1.AbfragenFehlermeldeausgangModusBetrieb();
+				this.AbfragenFehlermeldeausgangModusBetrieb();
 				break;
 			case 19:
-				Form1.AbfrageSchleichmengeEinstellung();
+				this.AbfrageSchleichmengeEinstellung();
 				break;
 			// The last step does the work that is needed once per cycle: the last error, the
 			// chart, and the spreadsheet row when export is on.
 			case 20:
-				if (Module1.VerbindungOK != 0)
+				if (this.VerbindungOK != 0)
 				{
-					Form1.AbfrageLetzterFehler();
+					this.AbfrageLetzterFehler();
 					this.Visualisierung();
-					if (Module1.ExportVariable == 1)
+					if (this.ExportVariable == 1)
 					{
 						this.ExcelExport();
 					}
 				}
 				this.ReiterBetriebSteuerung();
-				Form1.ReiterBetriebStatusAktualisieren();
+				this.ReiterBetriebStatusAktualisieren();
 				if (this.DebugModus)
 				{
 					this.textBox5.Text = "";
@@ -411,16 +411,16 @@ namespace ProjektXPCSoftware
 							this.textBox5.Text,
 							Convert.ToString(i),
 							": ",
-							Convert.ToString(this.Timer2Intervall_MIN[i]),
+							Convert.ToString(Form1.Timer2Intervall_MIN[i]),
 							" < ",
-							Convert.ToString(this.Timer2Intervall[i]),
+							Convert.ToString(Form1.Timer2Intervall[i]),
 							" < ",
-							Convert.ToString(this.Timer2Intervall_MAX[i]),
+							Convert.ToString(Form1.Timer2Intervall_MAX[i]),
 							" : ",
-							Convert.ToString(this.Timer2IntervallAuslesezeit[i]),
+							Convert.ToString(Form1.Timer2IntervallAuslesezeit[i]),
 							"\r\n"
 						});
-						num3 += this.Timer2IntervallAuslesezeit[i] / 20;
+						num3 += Form1.Timer2IntervallAuslesezeit[i] / 20;
 					}
 					this.textBox5.Text += "Abfragezyklus: " + Convert.ToString(num3 * 20) + " ms";
 				}
@@ -430,15 +430,15 @@ namespace ProjektXPCSoftware
 			// minimum and maximum.
 			if (this.DebugModus)
 			{
-				double num3 = (Module1.clock() - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0;
-				this.Timer2Intervall[Form1.abfrageSchritt] = num3;
-				if (this.Timer2Intervall[Form1.abfrageSchritt] > this.Timer2Intervall_MAX[Form1.abfrageSchritt])
+				double num3 = (Environment.TickCount - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0;
+				Form1.Timer2Intervall[Form1.abfrageSchritt] = num3;
+				if (Form1.Timer2Intervall[Form1.abfrageSchritt] > Form1.Timer2Intervall_MAX[Form1.abfrageSchritt])
 				{
-					this.Timer2Intervall_MAX[Form1.abfrageSchritt] = num3;
+					Form1.Timer2Intervall_MAX[Form1.abfrageSchritt] = num3;
 				}
-				if (this.Timer2Intervall[Form1.abfrageSchritt] < this.Timer2Intervall_MIN[Form1.abfrageSchritt])
+				if (Form1.Timer2Intervall[Form1.abfrageSchritt] < Form1.Timer2Intervall_MIN[Form1.abfrageSchritt])
 				{
-					this.Timer2Intervall_MIN[Form1.abfrageSchritt] = num3;
+					Form1.Timer2Intervall_MIN[Form1.abfrageSchritt] = num3;
 				}
 			}
 		}
@@ -455,19 +455,19 @@ namespace ProjektXPCSoftware
 		{
 			if (this.cbo_VisualisierungOben.Text == this.cbo_Messwert1.Text)
 			{
-				Module1.VisualisierungOben = 1;
+				this.VisualisierungOben = 1;
 			}
 			if (this.cbo_VisualisierungOben.Text == this.cbo_Messwert2.Text)
 			{
-				Module1.VisualisierungOben = 2;
+				this.VisualisierungOben = 2;
 			}
 			if (this.cbo_VisualisierungOben.Text == this.cbo_Messwert3.Text)
 			{
-				Module1.VisualisierungOben = 3;
+				this.VisualisierungOben = 3;
 			}
 			if (this.cbo_VisualisierungOben.Text == this.cbo_Messwert4.Text)
 			{
-				Module1.VisualisierungOben = 4;
+				this.VisualisierungOben = 4;
 			}
 		}
 
@@ -475,19 +475,19 @@ namespace ProjektXPCSoftware
 		{
 			if (this.cbo_VisualisierungUnten.Text == this.cbo_Messwert1.Text)
 			{
-				Module1.VisualisierungUnten = 1;
+				this.VisualisierungUnten = 1;
 			}
 			if (this.cbo_VisualisierungUnten.Text == this.cbo_Messwert2.Text)
 			{
-				Module1.VisualisierungUnten = 2;
+				this.VisualisierungUnten = 2;
 			}
 			if (this.cbo_VisualisierungUnten.Text == this.cbo_Messwert3.Text)
 			{
-				Module1.VisualisierungUnten = 3;
+				this.VisualisierungUnten = 3;
 			}
 			if (this.cbo_VisualisierungUnten.Text == this.cbo_Messwert4.Text)
 			{
-				Module1.VisualisierungUnten = 4;
+				this.VisualisierungUnten = 4;
 			}
 		}
 
@@ -504,16 +504,16 @@ namespace ProjektXPCSoftware
 		{
 			this.label59.Text = "";
 			Thread.Sleep(200);
-			this.ExportVariableStatus = Module1.ExportVariable;
-			Module1.ExportVariable = 0;
+			this.ExportVariableStatus = this.ExportVariable;
+			this.ExportVariable = 0;
 			this.tmr_Betrieb.Enabled = false;
 			this.Verbindungscheck();
-			if (Module1.VerbindungOK == 1)
+			if (this.VerbindungOK == 1)
 			{
-				Form1.AbfrageTypKonstante();
-				Form1.AbfrageGeraetevarianteInformation();
-				Form1.AbfrageSperrcode();
-				Module1.ExportVariable = this.ExportVariableStatus;
+				this.AbfrageTypKonstante();
+				this.AbfrageGeraetevarianteInformation();
+				this.AbfrageSperrcode();
+				this.ExportVariable = this.ExportVariableStatus;
 				return;
 			}
 			this.label59.Text = "---";
@@ -527,15 +527,15 @@ namespace ProjektXPCSoftware
 		{
 			this.label61.Text = "";
 			Thread.Sleep(200);
-			this.ExportVariableStatus = Module1.ExportVariable;
-			Module1.ExportVariable = 0;
+			this.ExportVariableStatus = this.ExportVariable;
+			this.ExportVariable = 0;
 			this.tmr_Betrieb.Enabled = false;
 			this.Verbindungscheck();
-			if (Module1.VerbindungOK == 1)
+			if (this.VerbindungOK == 1)
 			{
-				Form1.AbfrageFirmwareversion();
+				this.AbfrageFirmwareversion();
 				this.AuslesenStarten();
-				Module1.ExportVariable = this.ExportVariableStatus;
+				this.ExportVariable = this.ExportVariableStatus;
 				return;
 			}
 			this.label61.Text = "---";
@@ -608,20 +608,20 @@ namespace ProjektXPCSoftware
 		private void cbo_Sensortyp_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.label11.ForeColor = Color.Black;
-			Konfig.Sensortyp = Form1.GetSensorIndex(this.cbo_Sensortyp.Text);
+			Konfig.Sensortyp = this.GetSensorIndex(this.cbo_Sensortyp.Text);
 			this.EinAusgrauenKonfiguration(true);
 		}
 
 		private void cbo_Sensoradapter_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.label22.ForeColor = Color.Black;
-			Konfig.Sensoradapter = Form1.GetTPBVIndex(this.cbo_Sensoradapter.Text);
+			Konfig.Sensoradapter = this.GetTPBVIndex(this.cbo_Sensoradapter.Text);
 		}
 
 		private void cbo_ZuordnungTotalisator_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			this.lbl_ZuordnungTotalisator.ForeColor = Color.Black;
-			Konfig.ZuordnungTotalisator = Form1.GetZuordnungIndex(this.cbo_ZuordnungTotalisator.Text);
+			Konfig.ZuordnungTotalisator = this.GetZuordnungIndex(this.cbo_ZuordnungTotalisator.Text);
 			this.EinheitenSetzen();
 		}
 
@@ -631,74 +631,74 @@ namespace ProjektXPCSoftware
 		/// </summary>
 		private void btn_Reset_MAX_1_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert1.GetZuordnung(), 2);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert1.GetZuordnung(), 2);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Reset_MIN_1_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert1.GetZuordnung(), 1);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert1.GetZuordnung(), 1);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Reset_MAX_2_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert2.GetZuordnung(), 2);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert2.GetZuordnung(), 2);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Reset_MIN_2_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert2.GetZuordnung(), 1);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert2.GetZuordnung(), 1);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Reset_MAX_3_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert3.GetZuordnung(), 2);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert3.GetZuordnung(), 2);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Reset_MIN_3_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert3.GetZuordnung(), 1);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert3.GetZuordnung(), 1);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Reset_MAX_4_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert4.GetZuordnung(), 2);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert4.GetZuordnung(), 2);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Reset_MIN_4_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert4.GetZuordnung(), 1);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert4.GetZuordnung(), 1);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Totalisator_Reset_4_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert4.GetZuordnung(), 255);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert4.GetZuordnung(), 255);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Totalisator_Reset_3_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert3.GetZuordnung(), 255);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert3.GetZuordnung(), 255);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Totalisator_Reset_2_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert2.GetZuordnung(), 255);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert2.GetZuordnung(), 255);
+			this.WerteZuruecksetzen();
 		}
 
 		private void btn_Totalisator_Reset_1_Click(object sender, EventArgs e)
 		{
-			Form1.MaskResetMinMax(this.Messwert1.GetZuordnung(), 255);
-			Form1.WerteZuruecksetzen();
+			this.MaskResetMinMax(this.Messwert1.GetZuordnung(), 255);
+			this.WerteZuruecksetzen();
 		}
 
 		/// <summary>
@@ -708,7 +708,7 @@ namespace ProjektXPCSoftware
 		private void button1_Click(object sender, EventArgs e)
 		{
 			int num = 0;
-			if (Module1.VerbindungOK != 0)
+			if (this.VerbindungOK != 0)
 			{
 				for (;;)
 				{
@@ -717,11 +717,11 @@ namespace ProjektXPCSoftware
 						// A configuration is written only when the loaded variant and type
 						// constant match the connected device, so it cannot be applied to another
 						// device model.
-						if (Module1.GeraetevarianteGeladen == Module1.GeraetevarianteVerbunden && Module1.TypKonstanteGeladen == Module1.TypKonstanteVerbunden)
+						if (this.GeraetevarianteGeladen == this.GeraetevarianteVerbunden && this.TypKonstanteGeladen == this.TypKonstanteVerbunden)
 						{
 							// A nonzero result means the device is still heating, and
 							// configuration is refused until that phase ends.
-							if (Form1.AbfragenHeizphase() != 0)
+							if (this.AbfragenHeizphase() != 0)
 							{
 								if (this.SprachePCSoftware != 0)
 								{
@@ -738,10 +738,10 @@ namespace ProjektXPCSoftware
 								// PIN entry does not carry over. If the queried lock code equals
 								// this value, no PIN is asked for. Otherwise the PIN dialog sets
 								// the flag.
-								Module1.PINokay = 0;
-								if (Form1.abgefragterSperrcode == 10055u)
+								this.PINokay = 0;
+								if (this.abgefragterSperrcode == 10055u)
 								{
-									Module1.PINokay = 1;
+									this.PINokay = 1;
 								}
 								else
 								{
@@ -749,17 +749,17 @@ namespace ProjektXPCSoftware
 									this.PinManagerInstance.groupBox2.Visible = true;
 									this.PinManagerInstance.ShowDialog();
 								}
-								if (Module1.PINokay == 1)
+								if (this.PINokay == 1)
 								{
 									// Export is paused and the timer stopped while the
 									// configuration is written and read back, and the export state
 									// is restored afterwards.
-									this.ExportVariableStatus = Module1.ExportVariable;
-									Module1.ExportVariable = 0;
+									this.ExportVariableStatus = this.ExportVariable;
+									this.ExportVariable = 0;
 									this.tmr_Betrieb.Enabled = false;
 									this.KonfigurationSetzen();
 									this.AuslesenStarten();
-									Module1.ExportVariable = this.ExportVariableStatus;
+									this.ExportVariable = this.ExportVariableStatus;
 								}
 							}
 						}
@@ -778,35 +778,11 @@ namespace ProjektXPCSoftware
 					Thread.Sleep(2000);
 					num++;
 					this.label3.Text = Convert.ToString(num);
-					if (Module1.VerbindungOK == 0)
+					if (this.VerbindungOK == 0)
 					{
 						break;
 					}
 				}
-			}
-		}
-
-		/// <summary>
-		/// This attribute lets corrupted-state exceptions reach the handler. The finally block
-		/// makes sure the base form is disposed even if Bereinigen throws.
-		/// </summary>
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
-		{
-			if (e)
-			{
-				try
-				{
-					this.Bereinigen();
-				}
-				finally
-				{
-					base.Dispose(true);
-				}
-			}
-			else
-			{
-				base.Dispose(false);
 			}
 		}
 	}

@@ -69,11 +69,11 @@ namespace ProjektXPCSoftware
 					// in the fresh buffer, which the checksum check in SendenEmpfangen usually
 					// rejects.
 					this.serialPort.Read(buffer, 0, 5);
-					this.ReceiveArray[0] = buffer[0];
-					this.ReceiveArray[1] = buffer[1];
-					this.ReceiveArray[2] = buffer[2];
-					this.ReceiveArray[3] = buffer[3];
-					this.ReceiveArray[4] = buffer[4];
+					Form1.ReceiveArray[0] = buffer[0];
+					Form1.ReceiveArray[1] = buffer[1];
+					Form1.ReceiveArray[2] = buffer[2];
+					Form1.ReceiveArray[3] = buffer[3];
+					Form1.ReceiveArray[4] = buffer[4];
 				}
 				catch (ArgumentException ex)
 				{
@@ -176,15 +176,15 @@ namespace ProjektXPCSoftware
 			this.COMPortOpen(comPort);
 			// Clearing byte 0 first means an unanswered check leaves 0 there, so a stale reply
 			// from an earlier exchange cannot pass the 206 test.
-			this.ReceiveArray[0] = 0;
+			Form1.ReceiveArray[0] = 0;
 			this.checkPort();
 			this.COMPortClose();
 			// The reply is five bytes: byte 0 must be 206 and byte 4 must equal the low byte of
 			// the sum of bytes 0 to 3. For example 206+1+2+3 = 212, so byte 4 must be 212.
-			ushort empfangenePruefsumme = this.ReceiveArray[4];
-			int summe = this.ReceiveArray[3] + this.ReceiveArray[2] + this.ReceiveArray[1];
-			ushort gesamtsumme = (ushort)(this.ReceiveArray[0] + summe);
-			if (empfangenePruefsumme == (ushort)(gesamtsumme & 255) && this.ReceiveArray[0] == 206)
+			ushort empfangenePruefsumme = Form1.ReceiveArray[4];
+			int summe = Form1.ReceiveArray[3] + Form1.ReceiveArray[2] + Form1.ReceiveArray[1];
+			ushort gesamtsumme = (ushort)(Form1.ReceiveArray[0] + summe);
+			if (empfangenePruefsumme == (ushort)(gesamtsumme & 255) && Form1.ReceiveArray[0] == 206)
 			{
 				this.label45.Text = this.serialPort.PortName;
 				this.VerbindungOKSetzen();
@@ -195,13 +195,13 @@ namespace ProjektXPCSoftware
 				// port is given up; only the second failure returns 0.
 				this.COMPortClose();
 				this.COMPortOpen(comPort);
-				this.ReceiveArray[0] = 0;
+				Form1.ReceiveArray[0] = 0;
 				this.checkPort();
 				this.COMPortClose();
-				empfangenePruefsumme = this.ReceiveArray[4];
-				summe = this.ReceiveArray[3] + this.ReceiveArray[2] + this.ReceiveArray[1];
-				gesamtsumme = (ushort)(this.ReceiveArray[0] + summe);
-				if (empfangenePruefsumme != (ushort)(gesamtsumme & 255) || this.ReceiveArray[0] != 206)
+				empfangenePruefsumme = Form1.ReceiveArray[4];
+				summe = Form1.ReceiveArray[3] + Form1.ReceiveArray[2] + Form1.ReceiveArray[1];
+				gesamtsumme = (ushort)(Form1.ReceiveArray[0] + summe);
+				if (empfangenePruefsumme != (ushort)(gesamtsumme & 255) || Form1.ReceiveArray[0] != 206)
 				{
 					return 0;
 				}
@@ -232,12 +232,12 @@ namespace ProjektXPCSoftware
 				// The fifth byte is the checksum, the low byte of address + argByte2 + argByte3 +
 				// argByte4. The byte cast wraps, so 200+100+0+0 gives 44.
 				this.COMPortSendenEmpfangen(address, argByte2, argByte3, argByte4, (byte)(address + argByte2 + argByte3 + argByte4), Senden);
-				ushort empfangenePruefsumme = this.ReceiveArray[4];
-				int summe = this.ReceiveArray[1] + this.ReceiveArray[2] + this.ReceiveArray[3];
-				ushort pruefsumme = (ushort)((this.ReceiveArray[0] + summe) & 255);
+				ushort empfangenePruefsumme = Form1.ReceiveArray[4];
+				int summe = Form1.ReceiveArray[1] + Form1.ReceiveArray[2] + Form1.ReceiveArray[3];
+				ushort pruefsumme = (ushort)((Form1.ReceiveArray[0] + summe) & 255);
 				// A reply counts only if its checksum matches and it echoes the requested address
 				// in byte 0; anything else is treated as a failed attempt.
-				if (empfangenePruefsumme == pruefsumme && this.ReceiveArray[0] == address)
+				if (empfangenePruefsumme == pruefsumme && Form1.ReceiveArray[0] == address)
 				{
 					Form1.anzahlVersuche = 0;
 					return 1;
@@ -487,7 +487,7 @@ namespace ProjektXPCSoftware
 
 		public byte GetMediumIndex(string argString)
 		{
-			return this.GetIndexDeEn(this.MediumIndexDE, this.MediumIndexEN, argString);
+			return this.GetIndexDeEn(Form1.MediumIndexDE, Form1.MediumIndexEN, argString);
 		}
 
 		public string GetMediumString(byte argIndex)
@@ -497,11 +497,11 @@ namespace ProjektXPCSoftware
 			{
 				if (this.SprachePCSoftware != 0)
 				{
-					result = this.MediumIndexDE[(int)argIndex];
+					result = Form1.MediumIndexDE[(int)argIndex];
 				}
 				else
 				{
-					result = this.MediumIndexEN[(int)argIndex];
+					result = Form1.MediumIndexEN[(int)argIndex];
 				}
 			}
 			catch (IndexOutOfRangeException)
@@ -513,7 +513,7 @@ namespace ProjektXPCSoftware
 
 		public byte GetNormbedingungenIndex(string argString)
 		{
-			return this.GetIndex(this.NormbedingungenIndex, argString);
+			return this.GetIndex(Form1.NormbedingungenIndex, argString);
 		}
 
 		public string GetNormbedingungenString(byte argIndex)
@@ -521,7 +521,7 @@ namespace ProjektXPCSoftware
 			string result;
 			try
 			{
-				result = this.NormbedingungenIndex[(int)argIndex];
+				result = Form1.NormbedingungenIndex[(int)argIndex];
 			}
 			catch (IndexOutOfRangeException)
 			{
@@ -532,7 +532,7 @@ namespace ProjektXPCSoftware
 
 		public byte GetDurchflussIndex(string argString)
 		{
-			return this.GetIndex(this.VolumenstromIndex, argString);
+			return this.GetIndex(Form1.VolumenstromIndex, argString);
 		}
 
 		public string GetDurchflussString(byte argIndex)
@@ -540,7 +540,7 @@ namespace ProjektXPCSoftware
 			string result;
 			try
 			{
-				result = this.VolumenstromIndex[(int)argIndex];
+				result = Form1.VolumenstromIndex[(int)argIndex];
 			}
 			catch (IndexOutOfRangeException)
 			{
@@ -551,47 +551,47 @@ namespace ProjektXPCSoftware
 
 		public byte GetMengeIndex(string argString)
 		{
-			return this.GetIndex(this.VolumenIndex, argString);
+			return this.GetIndex(Form1.VolumenIndex, argString);
 		}
 
 		public string GetMengeString(byte argIndex)
 		{
-			return this.GetString(this.VolumenIndex, argIndex);
+			return this.GetString(Form1.VolumenIndex, argIndex);
 		}
 
 		public byte GetGeschwindigkeitIndex(string argString)
 		{
-			return this.GetIndex(this.GeschwindigkeitIndex, argString);
+			return this.GetIndex(Form1.GeschwindigkeitIndex, argString);
 		}
 
 		public string GetGeschwindigkeitString(byte argIndex)
 		{
-			return this.GetString(this.GeschwindigkeitIndex, argIndex);
+			return this.GetString(Form1.GeschwindigkeitIndex, argIndex);
 		}
 
 		public byte GetTemperaturIndex(string argString)
 		{
-			return this.GetIndex(this.TemperaturIndex, argString);
+			return this.GetIndex(Form1.TemperaturIndex, argString);
 		}
 
 		public string GetTemperaturString(byte argIndex)
 		{
-			return this.GetString(this.TemperaturIndex, argIndex);
+			return this.GetString(Form1.TemperaturIndex, argIndex);
 		}
 
 		public byte GetDruckIndex(string argString)
 		{
-			return this.GetIndex(this.DruckIndex, argString);
+			return this.GetIndex(Form1.DruckIndex, argString);
 		}
 
 		public string GetDruckString(byte argIndex)
 		{
-			return this.GetString(this.DruckIndex, argIndex);
+			return this.GetString(Form1.DruckIndex, argIndex);
 		}
 
 		public byte GetSensorIndex(string argString)
 		{
-			byte index = this.GetIndex(this.SensorIndexStandard, argString);
+			byte index = this.GetIndex(Form1.SensorIndexStandard, argString);
 			byte result;
 			if (index < 255)
 			{
@@ -599,19 +599,19 @@ namespace ProjektXPCSoftware
 			}
 			else
 			{
-				result = this.GetIndex(this.SensorIndexEx, argString);
+				result = this.GetIndex(Form1.SensorIndexEx, argString);
 			}
 			return result;
 		}
 
 		public string GetSensorStringStandard(byte argIndex)
 		{
-			return this.GetString(this.SensorIndexStandard, argIndex);
+			return this.GetString(Form1.SensorIndexStandard, argIndex);
 		}
 
 		public string GetSensorStringEx(byte argIndex)
 		{
-			return this.GetString(this.SensorIndexEx, argIndex);
+			return this.GetString(Form1.SensorIndexEx, argIndex);
 		}
 
 		public byte GetGeraetevarianteIndex(string argString, byte argTypKonstante)
@@ -621,23 +621,23 @@ namespace ProjektXPCSoftware
 			// PerfluEx. Any other value gives index 0.
 			if (argTypKonstante == 0)
 			{
-				result = this.GetIndex(this.GeraetevarianteStandardIndex, argString);
+				result = this.GetIndex(Form1.GeraetevarianteStandardIndex, argString);
 			}
 			else if (argTypKonstante == 1)
 			{
-				result = this.GetIndex(this.GeraetevarianteExIndex, argString);
+				result = this.GetIndex(Form1.GeraetevarianteExIndex, argString);
 			}
 			else if (argTypKonstante == 2)
 			{
-				result = this.GetIndex(this.GeraetevarianteDbExIndex, argString);
+				result = this.GetIndex(Form1.GeraetevarianteDbExIndex, argString);
 			}
 			else if (argTypKonstante == 3)
 			{
-				result = this.GetIndex(this.GeraetevariantePerfluIndex, argString);
+				result = this.GetIndex(Form1.GeraetevariantePerfluIndex, argString);
 			}
 			else if (argTypKonstante == 4)
 			{
-				result = this.GetIndex(this.GeraetevariantePerfluExIndex, argString);
+				result = this.GetIndex(Form1.GeraetevariantePerfluExIndex, argString);
 			}
 			else
 			{
@@ -654,23 +654,23 @@ namespace ProjektXPCSoftware
 				string variante;
 				if (argTypKonstante == 0)
 				{
-					variante = this.GeraetevarianteStandardIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevarianteStandardIndex[(int)argGeraetevariante];
 				}
 				else if (argTypKonstante == 1)
 				{
-					variante = this.GeraetevarianteExIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevarianteExIndex[(int)argGeraetevariante];
 				}
 				else if (argTypKonstante == 2)
 				{
-					variante = this.GeraetevarianteDbExIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevarianteDbExIndex[(int)argGeraetevariante];
 				}
 				else if (argTypKonstante == 3)
 				{
-					variante = this.GeraetevariantePerfluIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevariantePerfluIndex[(int)argGeraetevariante];
 				}
 				else if (argTypKonstante == 4)
 				{
-					variante = this.GeraetevariantePerfluExIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevariantePerfluExIndex[(int)argGeraetevariante];
 				}
 				else
 				{
@@ -692,11 +692,11 @@ namespace ProjektXPCSoftware
 			{
 				if (this.SprachePCSoftware != 0)
 				{
-					result = this.SchaltausgangStatusIndexDE[(int)argIndex];
+					result = Form1.SchaltausgangStatusIndexDE[(int)argIndex];
 				}
 				else
 				{
-					result = this.SchaltausgangStatusIndexEN[(int)argIndex];
+					result = Form1.SchaltausgangStatusIndexEN[(int)argIndex];
 				}
 			}
 			catch (IndexOutOfRangeException)
@@ -713,11 +713,11 @@ namespace ProjektXPCSoftware
 			{
 				if (this.SprachePCSoftware != 0)
 				{
-					result = this.FehlermeldeausgangStatusIndexDE[(int)argIndex];
+					result = Form1.FehlermeldeausgangStatusIndexDE[(int)argIndex];
 				}
 				else
 				{
-					result = this.FehlermeldeausgangStatusIndexEN[(int)argIndex];
+					result = Form1.FehlermeldeausgangStatusIndexEN[(int)argIndex];
 				}
 			}
 			catch (IndexOutOfRangeException)
@@ -729,12 +729,12 @@ namespace ProjektXPCSoftware
 
 		public byte GetSchaltausgangStatusIndex(string argString)
 		{
-			return this.GetIndexDeEn(this.SchaltausgangStatusIndexDE, this.SchaltausgangStatusIndexEN, argString);
+			return this.GetIndexDeEn(Form1.SchaltausgangStatusIndexDE, Form1.SchaltausgangStatusIndexEN, argString);
 		}
 
 		public byte GetFehlermeldeausgangStatusIndex(string argString)
 		{
-			return this.GetIndexDeEn(this.FehlermeldeausgangStatusIndexDE, this.FehlermeldeausgangStatusIndexEN, argString);
+			return this.GetIndexDeEn(Form1.FehlermeldeausgangStatusIndexDE, Form1.FehlermeldeausgangStatusIndexEN, argString);
 		}
 
 		public bool ArrayContains(string[] argArray, string argString)
@@ -761,11 +761,11 @@ namespace ProjektXPCSoftware
 				{
 					if (this.SprachePCSoftware != 0)
 					{
-						result = this.SchleichmengenunterdrueckungIndexDE[(int)argIndex];
+						result = Form1.SchleichmengenunterdrueckungIndexDE[(int)argIndex];
 					}
 					else
 					{
-						result = this.SchleichmengenunterdrueckungIndexEN[(int)argIndex];
+						result = Form1.SchleichmengenunterdrueckungIndexEN[(int)argIndex];
 					}
 				}
 				else
@@ -782,7 +782,7 @@ namespace ProjektXPCSoftware
 
 		public byte GetSchleichmengenunterdrueckungIndex(string argString)
 		{
-			return this.GetIndexDeEn(this.SchleichmengenunterdrueckungIndexDE, this.SchleichmengenunterdrueckungIndexEN, argString);
+			return this.GetIndexDeEn(Form1.SchleichmengenunterdrueckungIndexDE, Form1.SchleichmengenunterdrueckungIndexEN, argString);
 		}
 
 		public uint GetDigitFactor(byte argDigits)
@@ -806,7 +806,7 @@ namespace ProjektXPCSoftware
 			byte result;
 			try
 			{
-				result = (byte)this.ZuordnungDigits[(int)argZuordnung];
+				result = (byte)Form1.ZuordnungDigits[(int)argZuordnung];
 			}
 			catch (IndexOutOfRangeException)
 			{
@@ -817,17 +817,17 @@ namespace ProjektXPCSoftware
 
 		public byte GetTPBVIndex(string argString)
 		{
-			return this.GetIndex(this.TPBVIndex, argString);
+			return this.GetIndex(Form1.TPBVIndex, argString);
 		}
 
 		public string GetTPBVString(byte argIndex)
 		{
-			return this.GetString(this.TPBVIndex, argIndex);
+			return this.GetString(Form1.TPBVIndex, argIndex);
 		}
 
 		public byte GetZuordnungIndex(string argString)
 		{
-			return this.GetIndexDeEn(this.ZuordnungIndexDE, this.ZuordnungIndexEN, argString);
+			return this.GetIndexDeEn(Form1.ZuordnungIndexDE, Form1.ZuordnungIndexEN, argString);
 		}
 
 		public string GetZuordnungString(byte argIndex)
@@ -835,28 +835,28 @@ namespace ProjektXPCSoftware
 			string result;
 			if (this.SprachePCSoftware != 0)
 			{
-				result = this.GetString(this.ZuordnungIndexDE, argIndex);
+				result = this.GetString(Form1.ZuordnungIndexDE, argIndex);
 			}
 			else
 			{
-				result = this.GetString(this.ZuordnungIndexEN, argIndex);
+				result = this.GetString(Form1.ZuordnungIndexEN, argIndex);
 			}
 			return result;
 		}
 
 		public byte GetAnaOutModusIndex(string argString)
 		{
-			return this.GetIndex(this.AnaOutModusIndex, argString);
+			return this.GetIndex(Form1.AnaOutModusIndex, argString);
 		}
 
 		public string GetAnaOutModusString(byte argIndex)
 		{
-			return this.GetString(this.AnaOutModusIndex, argIndex);
+			return this.GetString(Form1.AnaOutModusIndex, argIndex);
 		}
 
 		public byte GetAnaOutFehlermeldungIndex(string argString)
 		{
-			return this.GetIndexDeEn(this.AnaOutFehlermeldungIndexDE, this.AnaOutFehlermeldungIndexEN, argString);
+			return this.GetIndexDeEn(Form1.AnaOutFehlermeldungIndexDE, Form1.AnaOutFehlermeldungIndexEN, argString);
 		}
 
 		public string GetAnaOutFehlermeldungString(byte argIndex)
@@ -864,28 +864,28 @@ namespace ProjektXPCSoftware
 			string result;
 			if (this.SprachePCSoftware != 0)
 			{
-				result = this.GetString(this.AnaOutFehlermeldungIndexDE, argIndex);
+				result = this.GetString(Form1.AnaOutFehlermeldungIndexDE, argIndex);
 			}
 			else
 			{
-				result = this.GetString(this.AnaOutFehlermeldungIndexEN, argIndex);
+				result = this.GetString(Form1.AnaOutFehlermeldungIndexEN, argIndex);
 			}
 			return result;
 		}
 
 		public byte GetSchaltausgangLogikIndex(string argString)
 		{
-			return this.GetIndex(this.SchaltausgangLogikIndex, argString);
+			return this.GetIndex(Form1.SchaltausgangLogikIndex, argString);
 		}
 
 		public string GetSchaltausgangLogikString(byte argIndex)
 		{
-			return this.GetString(this.SchaltausgangLogikIndex, argIndex);
+			return this.GetString(Form1.SchaltausgangLogikIndex, argIndex);
 		}
 
 		public byte GetFehlermeldeausgangIndex(string argString)
 		{
-			return this.GetIndexDeEn(this.FehlermeldeausgangIndexDE, this.FehlermeldeausgangIndexEN, argString);
+			return this.GetIndexDeEn(Form1.FehlermeldeausgangIndexDE, Form1.FehlermeldeausgangIndexEN, argString);
 		}
 
 		public string GetFehlermeldeausgangString(byte argIndex)
@@ -893,11 +893,11 @@ namespace ProjektXPCSoftware
 			string result;
 			if (this.SprachePCSoftware != 0)
 			{
-				result = this.GetString(this.FehlermeldeausgangIndexDE, argIndex);
+				result = this.GetString(Form1.FehlermeldeausgangIndexDE, argIndex);
 			}
 			else
 			{
-				result = this.GetString(this.FehlermeldeausgangIndexEN, argIndex);
+				result = this.GetString(Form1.FehlermeldeausgangIndexEN, argIndex);
 			}
 			return result;
 		}
@@ -910,7 +910,7 @@ namespace ProjektXPCSoftware
 				// The display text is mapped to its position in the DE/EN tables and then to the
 				// device code in ZuordnungDisplayIndex. An unknown text gives 255, which is out of
 				// range and falls through to the catch, returning 255.
-				result = this.ZuordnungDisplayIndex[(int)this.GetIndexDeEn(this.ZuordnungDisplayIndexDE, this.ZuordnungDisplayIndexEN, argString)];
+				result = Form1.ZuordnungDisplayIndex[(int)this.GetIndexDeEn(Form1.ZuordnungDisplayIndexDE, Form1.ZuordnungDisplayIndexEN, argString)];
 			}
 			catch (IndexOutOfRangeException)
 			{
@@ -928,15 +928,15 @@ namespace ProjektXPCSoftware
 			try
 			{
 				int index = 0;
-				while (index < this.ZuordnungDisplayIndex.Length)
+				while (index < Form1.ZuordnungDisplayIndex.Length)
 				{
-					if (this.ZuordnungDisplayIndex[index] == argIndex)
+					if (Form1.ZuordnungDisplayIndex[index] == argIndex)
 					{
 						if (this.SprachePCSoftware != 0)
 						{
-							return this.GetString(this.ZuordnungDisplayIndexDE, (byte)index);
+							return this.GetString(Form1.ZuordnungDisplayIndexDE, (byte)index);
 						}
-						return this.GetString(this.ZuordnungDisplayIndexEN, (byte)index);
+						return this.GetString(Form1.ZuordnungDisplayIndexEN, (byte)index);
 					}
 					index++;
 				}
@@ -950,7 +950,7 @@ namespace ProjektXPCSoftware
 
 		public byte GetDisplaySpracheIndex(string argString)
 		{
-			return this.GetIndexDeEn(this.DisplaySpracheIndexDE, this.DisplaySpracheIndexEN, argString);
+			return this.GetIndexDeEn(Form1.DisplaySpracheIndexDE, Form1.DisplaySpracheIndexEN, argString);
 		}
 
 		public string GetDisplaySpracheString(byte argIndex)
@@ -958,18 +958,18 @@ namespace ProjektXPCSoftware
 			string result;
 			if (this.SprachePCSoftware != 0)
 			{
-				result = this.GetString(this.DisplaySpracheIndexDE, argIndex);
+				result = this.GetString(Form1.DisplaySpracheIndexDE, argIndex);
 			}
 			else
 			{
-				result = this.GetString(this.DisplaySpracheIndexEN, argIndex);
+				result = this.GetString(Form1.DisplaySpracheIndexEN, argIndex);
 			}
 			return result;
 		}
 
 		public byte GetDisplayBeleuchtungIndex(string argString)
 		{
-			return this.GetIndexDeEn(this.DisplayBeleuchtungIndexDE, this.DisplayBeleuchtungIndexEN, argString);
+			return this.GetIndexDeEn(Form1.DisplayBeleuchtungIndexDE, Form1.DisplayBeleuchtungIndexEN, argString);
 		}
 
 		public string GetDisplayBeleuchtungString(byte argIndex)
@@ -977,11 +977,11 @@ namespace ProjektXPCSoftware
 			string result;
 			if (this.SprachePCSoftware != 0)
 			{
-				result = this.GetString(this.DisplayBeleuchtungIndexDE, argIndex);
+				result = this.GetString(Form1.DisplayBeleuchtungIndexDE, argIndex);
 			}
 			else
 			{
-				result = this.GetString(this.DisplayBeleuchtungIndexEN, argIndex);
+				result = this.GetString(Form1.DisplayBeleuchtungIndexEN, argIndex);
 			}
 			return result;
 		}

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using COM_Sensorlib;
 using System.Drawing.Design;
 using System.Xml.Serialization;
 using System.Xml.Xsl;

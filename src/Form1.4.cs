@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Media;
 using System.Windows.Forms;
 using System.IO.Ports;
-using SimpleIOLib;
-using SimpleIOLib.Outputs.DTRRTS;
-using SimpleIOLib.Measurements;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace ProjektXPCSoftware

@@ -23,6 +23,86 @@ namespace ProjektXPCSoftware
 	        Senden(96, GetNormbedingungenIndex(cbo_Normbedingungen.Text), 0, 0);
 	    }
 
+	    /// <summary>
+	    /// Sends the number in argText times 10^argDigits as two bytes, high byte first.
+	    /// </summary>
+	    public byte	SendenFloat2Bytes(byte address, string argText, byte argDigits)
+	    {
+	        int wert = (int)Math.Round(MyRound(Convert.ToDouble(argText), argDigits) * GetDigitFactor(argDigits));
+	        return Senden(address, (byte)(wert >> 8), (byte)wert, 0);
+	    }
+
+	    /// <summary>
+	    /// Sends the number in argText times 10^argDigits as a 24-bit two's complement number,
+	    /// high byte first, so that negative temperatures fit as well.
+	    /// </summary>
+	    public byte	SendenFloat3Bytes(byte address, string argText, byte argDigits)
+	    {
+	        int wert = (int)Math.Round(MyRound(Convert.ToDouble(argText), argDigits) * GetDigitFactor(argDigits));
+	        return Senden(address, (byte)(wert >> 16), (byte)(wert >> 8), (byte)wert);
+	    }
+
+	    /// <summary>
+	    /// Writes the configuration that the form holds to the device, for the fields that are
+	    /// enabled on this device variant. Reading a value back uses its command number + 128.
+	    /// </summary>
+	    public void	KonfigurationSetzen()
+	    {
+	        bool f = true;
+	        if (cbo_Sensortyp.Enabled == f) Senden(75, Konfig.Sensortyp, 0, 0);
+	        if (cbo_Sensoradapter.Enabled == f) Senden(20, Konfig.Sensoradapter, 0, 0);
+	        if (txt_Rohrinnendurchmesser.Enabled == f) SendenFloat2Bytes(21, txt_Rohrinnendurchmesser.Text, (byte)DIGITS_ROHRINNENDURCHMESSER);
+	        if (txt_CWert.Enabled == f) SendenFloat3Bytes(22, txt_CWert.Text, 0);
+	        if (txt_TWert.Enabled == f) SendenFloat2Bytes(23, txt_TWert.Text, 0);
+	        // The device keeps the line pressure in MPa with 2 digits.
+	        if (txt_Leitungsdruck.Enabled == f)
+	        {
+	            double druck = Convert.ToDouble(txt_Leitungsdruck.Text);
+	            if (Konfig.Einheiten[15] != 2) druck = druck / 10;
+	            SendenFloat2Bytes(24, Convert.ToString(druck), 2);
+	        }
+	        if (cbo_Medium.Enabled == f) Senden(25, Konfig.Medium, 0, 0);
+	        if (cbo_Normbedingungen.Enabled == f) SetzenNormbedingungen();
+	        if (cbo_ZuordnungTotalisator.Enabled == f) Senden(84, Konfig.ZuordnungTotalisator, 0, 0);
+	        if (cbo_ZuordnungPulsausgang.Enabled == f) Senden(26, Konfig.ZuordnungPulsausgang, 0, 0);
+	        if (txt_Mittelwertbildung.Enabled == f) Senden(27, Convert.ToByte(txt_Mittelwertbildung.Text), 0, 0);
+	        if (txt_Korrekturfaktor.Enabled == f) SetzenKorrekturfaktor();
+
+	        // Two 4-bit unit codes a byte, low half first, as AbfragenEinheitenIBetrieb reads them.
+	        if (cbo_Normvolumenstrom.Enabled == f)
+	        {
+	            Senden(86, (byte)(Konfig.Einheiten[1] | (Konfig.Einheiten[2] << 4)), (byte)(Konfig.Einheiten[3] | (Konfig.Einheiten[4] << 4)), (byte)(Konfig.Einheiten[5] | (Konfig.Einheiten[6] << 4)));
+	            Senden(88, (byte)(Konfig.Einheiten[7] | (Konfig.Einheiten[8] << 4)), (byte)(Konfig.Einheiten[9] | (Konfig.Einheiten[15] << 4)), 0);
+	        }
+
+	        if (grp_Schaltausgang1.Enabled == f)
+	        {
+	            Senden(117, Konfig.ZuordnungSchaltausgang1, Konfig.ZuordnungSchaltausgang2, 0);
+	            Senden(28, Konfig.Schaltausgang1Logik, Konfig.Schaltausgang2Logik, 0);
+	            SendenFloat3Bytes(29, txt_Schaltausgang1_Schaltpunkt.Text, GetDigits(Konfig.ZuordnungSchaltausgang1));
+	            SendenFloat3Bytes(30, txt_Schaltausgang1_Hysterese.Text, GetDigits(Konfig.ZuordnungSchaltausgang1));
+	            SendenFloat3Bytes(31, txt_Schaltausgang2_Schaltpunkt.Text, GetDigits(Konfig.ZuordnungSchaltausgang2));
+	            SendenFloat3Bytes(32, txt_Schaltausgang2_Hysterese.Text, GetDigits(Konfig.ZuordnungSchaltausgang2));
+	        }
+	        if (grp_AnaOut_Stroemung.Enabled == f)
+	        {
+	            Senden(33, Konfig.ZuordnungAnalogausgang1, Konfig.ZuordnungAnalogausgang2, 0);
+	            Senden(34, Konfig.Analogausgang1Modus, Konfig.Analogausgang2Modus, 0);
+	            Senden(35, Konfig.Analogausgang1Fehlermeldung, Konfig.Analogausgang2Fehlermeldung, 0);
+	            SendenFloat3Bytes(36, txt_AnaOut_Stroemung_Anfangswert.Text, GetDigits(Konfig.ZuordnungAnalogausgang1));
+	            SendenFloat3Bytes(37, txt_AnaOut_Stroemung_Endwert.Text, GetDigits(Konfig.ZuordnungAnalogausgang1));
+	            SendenFloat3Bytes(38, txt_AnaOut_Temperatur_Anfangswert.Text, GetDigits(Konfig.ZuordnungAnalogausgang2));
+	            SendenFloat3Bytes(39, txt_AnaOut_Temperatur_Endwert.Text, GetDigits(Konfig.ZuordnungAnalogausgang2));
+	        }
+	        if (comboBox15.Enabled == f)
+	        {
+	            Senden(40, Konfig.ZuordnungDisplayZeile1, Konfig.ZuordnungDisplayZeile2, Konfig.ZuordnungDisplayZeile3);
+	            Senden(41, Konfig.ZuordnungDisplayZeile4, Konfig.DisplayBeleuchtung, Konfig.DisplaySprache);
+	        }
+	        if (textBox13.Enabled == f) SendenFloat2Bytes(42, textBox13.Text, (byte)DIGITS_PULSAUSGANG);
+	        if (comboBox21.Enabled == f) Senden(102, Konfig.FehlerausgangModus, 0, 0);
+	    }
+
 	    public void	SetzenSperrcode()
 	    {
 	        uint Sperrcode = eingegebenerSperrcode;

@@ -462,6 +462,197 @@ namespace ProjektXPCSoftware
         }
     }
 
+    public void AbfrageFirmwareversion()
+    {
+        // The version is a 24-bit number, high byte first, for example 230216.
+        if (Abfragen(176) != 0)
+        {
+            FirmwareversionVerbunden = (ReceiveArray[1] * 256 + ReceiveArray[2]) * 256 + ReceiveArray[3];
+            label61.Text = Convert.ToString(FirmwareversionVerbunden);
+        }
+    }
+    public void AbfrageTypKonstante()
+    {
+        // 0 Standard, 1 Ex, 2 dbEx, 3 PERFLU, 4 PERFLU Ex
+        if (Abfragen(177) != 0) TypKonstanteVerbunden = ReceiveArray[1];
+    }
+    public void AbfrageGeraetevarianteInformation()
+    {
+        if (Abfragen(178) != 0)
+        {
+            GeraetevarianteVerbunden = ReceiveArray[1];
+            label59.Text = GetGeraetevarianteString(TypKonstanteVerbunden, GeraetevarianteVerbunden);
+        }
+    }
+    public void AbfrageGeraetevarianteBetrieb()
+    {
+        if (Abfragen(178) != 0) GeraetevarianteVerbunden = ReceiveArray[1];
+    }
+    public void AbfrageSperrcode()
+    {
+        // Counterpart of SetzenSperrcode: the 16-bit code comes high byte first.
+        if (Abfragen(147) != 0) abgefragterSperrcode = (uint)(ReceiveArray[1] * 256 + ReceiveArray[2]);
+    }
+    public void AbfragenMesskopftyp()
+    {
+        // The remote measuring head reports its own type constant.
+        if (Abfragen(179) != 0) TypKonstanteVerbunden = ReceiveArray[1];
+    }
+    public byte AbfragenHeizphase()
+    {
+        // 0 = always at temperature, 1 = still heating; 255 when the device did not answer.
+        if (Abfragen(180) != 0) return ReceiveArray[1];
+        return 255;
+    }
+    public void AbfrageLetzterFehler()
+    {
+        if (Abfragen(181) != 0) LetzterFehler = ReceiveArray[1];
+    }
+    public void AbfrageSchleichmengeEinstellung()
+    {
+        // Counterpart of Schleichmengenunterdr: the index 0 to 10 of the setting.
+        if (Abfragen(217) != 0) EinstellungSchleichmenge = ReceiveArray[1];
+    }
+    public void AbfragenStatusSchaltFehlermeldeausgaenge()
+    {
+        if (Abfragen(182) != 0)
+        {
+            StatusSchaltausgang1 = ReceiveArray[1];
+            StatusSchaltausgang2 = ReceiveArray[2];
+            StatusFehlerausgang = ReceiveArray[3];
+        }
+    }
+
+    /// <summary>
+    /// Counterpart of SendenFloat2Bytes: bytes 1 and 2, high first, divided by 10^digits. An
+    /// unanswered query gives "".
+    /// </summary>
+    public string AbfrageFloat2Bytes(byte address, byte argDigits)
+    {
+        if (Abfragen(address) != 0) return GetFormattedString((double)(ReceiveArray[1] * 256 + ReceiveArray[2]) / GetDigitFactor(argDigits), argDigits);
+        return "";
+    }
+    /// <summary>
+    /// Counterpart of SendenFloat3Bytes: bytes 1 to 3 as a 24-bit two's complement number.
+    /// </summary>
+    public string AbfrageFloat3Bytes(byte address, byte argDigits)
+    {
+        if (Abfragen(address) != 0)
+        {
+            int wert = (ReceiveArray[1] * 256 + ReceiveArray[2]) * 256 + ReceiveArray[3];
+            if (wert > 0x7FFFFF) wert = wert - 0x1000000;
+            return GetFormattedString((double)wert / GetDigitFactor(argDigits), argDigits);
+        }
+        return "";
+    }
+
+    /// <summary>
+    /// Reads the configuration of the device into Konfig and the text fields, for the fields that
+    /// are enabled on this device variant. Command numbers are those of KonfigurationSetzen + 128.
+    /// </summary>
+    public void KonfigurationAbfragen()
+    {
+        bool f = true;
+        TypKonstanteGeladen = TypKonstanteVerbunden;
+        // The sensor type decides which fields the variant has, so it is read first.
+        if (cbo_Sensortyp.Enabled == f)
+        {
+            if (Abfragen(203) != 0) Konfig.Sensortyp = ReceiveArray[1];
+            EinAusgrauenKonfiguration(true);
+        }
+        // The units come before the values, as the line pressure depends on its unit.
+        if (Abfragen(214) != 0)
+        {
+            Konfig.Einheiten[1] = (byte)(ReceiveArray[1] & 0b00001111);
+            Konfig.Einheiten[2] = (byte)(((uint)ReceiveArray[1] >> 4) & 0b00001111);
+            Konfig.Einheiten[3] = (byte)(ReceiveArray[2] & 0b00001111);
+            Konfig.Einheiten[4] = (byte)(((uint)ReceiveArray[2] >> 4) & 0b00001111);
+            Konfig.Einheiten[5] = (byte)(ReceiveArray[3] & 0b00001111);
+            Konfig.Einheiten[6] = (byte)(((uint)ReceiveArray[3] >> 4) & 0b00001111);
+        }
+        if (Abfragen(216) != 0)
+        {
+            Konfig.Einheiten[7] = (byte)(ReceiveArray[1] & 0b00001111);
+            Konfig.Einheiten[8] = (byte)(((uint)ReceiveArray[1] >> 4) & 0b00001111);
+            Konfig.Einheiten[9] = (byte)(ReceiveArray[2] & 0b00001111);
+            Konfig.Einheiten[15] = (byte)(((uint)ReceiveArray[2] >> 4) & 0b00001111);
+        }
+        if (cbo_Sensoradapter.Enabled == f && Abfragen(148) != 0) Konfig.Sensoradapter = ReceiveArray[1];
+        if (txt_Rohrinnendurchmesser.Enabled == f) txt_Rohrinnendurchmesser.Text = AbfrageFloat2Bytes(149, (byte)DIGITS_ROHRINNENDURCHMESSER);
+        if (txt_CWert.Enabled == f) txt_CWert.Text = AbfrageFloat3Bytes(150, 0);
+        if (txt_TWert.Enabled == f) txt_TWert.Text = AbfrageFloat2Bytes(151, 0);
+        // The device keeps the line pressure in MPa with 2 digits; bar is shown with DIGITS_LEITUNGSDRUCK.
+        if (txt_Leitungsdruck.Enabled == f && Abfragen(152) != 0)
+        {
+            double druck = (ReceiveArray[1] * 256 + ReceiveArray[2]) / 100.0;
+            if (Konfig.Einheiten[15] == 2) txt_Leitungsdruck.Text = GetFormattedString(druck, 2);
+            else txt_Leitungsdruck.Text = GetFormattedString(druck * 10, (byte)DIGITS_LEITUNGSDRUCK);
+        }
+        if (cbo_Medium.Enabled == f && Abfragen(153) != 0) Konfig.Medium = ReceiveArray[1];
+        if (cbo_Normbedingungen.Enabled == f && Abfragen(224) != 0) Konfig.Normbedingungen = ReceiveArray[1];
+        if (cbo_ZuordnungTotalisator.Enabled == f && Abfragen(212) != 0) Konfig.ZuordnungTotalisator = ReceiveArray[1];
+        if (cbo_ZuordnungPulsausgang.Enabled == f && Abfragen(154) != 0) Konfig.ZuordnungPulsausgang = ReceiveArray[1];
+        if (txt_Mittelwertbildung.Enabled == f && Abfragen(155) != 0) txt_Mittelwertbildung.Text = Convert.ToString(ReceiveArray[1]);
+        if (txt_Korrekturfaktor.Enabled == f) txt_Korrekturfaktor.Text = AbfrageFloat2Bytes(210, (byte)DIGITS_KORREKTURFAKTOR);
+
+        if (grp_Schaltausgang1.Enabled == f)
+        {
+            if (Abfragen(245) != 0)
+            {
+                Konfig.ZuordnungSchaltausgang1 = ReceiveArray[1];
+                Konfig.ZuordnungSchaltausgang2 = ReceiveArray[2];
+            }
+            if (Abfragen(156) != 0)
+            {
+                Konfig.Schaltausgang1Logik = ReceiveArray[1];
+                Konfig.Schaltausgang2Logik = ReceiveArray[2];
+            }
+            txt_Schaltausgang1_Schaltpunkt.Text = AbfrageFloat3Bytes(157, GetDigits(Konfig.ZuordnungSchaltausgang1));
+            txt_Schaltausgang1_Hysterese.Text = AbfrageFloat3Bytes(158, GetDigits(Konfig.ZuordnungSchaltausgang1));
+            txt_Schaltausgang2_Schaltpunkt.Text = AbfrageFloat3Bytes(159, GetDigits(Konfig.ZuordnungSchaltausgang2));
+            txt_Schaltausgang2_Hysterese.Text = AbfrageFloat3Bytes(160, GetDigits(Konfig.ZuordnungSchaltausgang2));
+        }
+        if (grp_AnaOut_Stroemung.Enabled == f)
+        {
+            if (Abfragen(161) != 0)
+            {
+                Konfig.ZuordnungAnalogausgang1 = ReceiveArray[1];
+                Konfig.ZuordnungAnalogausgang2 = ReceiveArray[2];
+            }
+            if (Abfragen(162) != 0)
+            {
+                Konfig.Analogausgang1Modus = ReceiveArray[1];
+                Konfig.Analogausgang2Modus = ReceiveArray[2];
+            }
+            if (Abfragen(163) != 0)
+            {
+                Konfig.Analogausgang1Fehlermeldung = ReceiveArray[1];
+                Konfig.Analogausgang2Fehlermeldung = ReceiveArray[2];
+            }
+            txt_AnaOut_Stroemung_Anfangswert.Text = AbfrageFloat3Bytes(164, GetDigits(Konfig.ZuordnungAnalogausgang1));
+            txt_AnaOut_Stroemung_Endwert.Text = AbfrageFloat3Bytes(165, GetDigits(Konfig.ZuordnungAnalogausgang1));
+            txt_AnaOut_Temperatur_Anfangswert.Text = AbfrageFloat3Bytes(166, GetDigits(Konfig.ZuordnungAnalogausgang2));
+            txt_AnaOut_Temperatur_Endwert.Text = AbfrageFloat3Bytes(167, GetDigits(Konfig.ZuordnungAnalogausgang2));
+        }
+        if (comboBox15.Enabled == f)
+        {
+            if (Abfragen(168) != 0)
+            {
+                Konfig.ZuordnungDisplayZeile1 = ReceiveArray[1];
+                Konfig.ZuordnungDisplayZeile2 = ReceiveArray[2];
+                Konfig.ZuordnungDisplayZeile3 = ReceiveArray[3];
+            }
+            if (Abfragen(169) != 0)
+            {
+                Konfig.ZuordnungDisplayZeile4 = ReceiveArray[1];
+                Konfig.DisplayBeleuchtung = ReceiveArray[2];
+                Konfig.DisplaySprache = ReceiveArray[3];
+            }
+        }
+        if (textBox13.Enabled == f) textBox13.Text = AbfrageFloat2Bytes(170, (byte)DIGITS_PULSAUSGANG);
+        if (comboBox21.Enabled == f && Abfragen(230) != 0) Konfig.FehlerausgangModus = ReceiveArray[1];
+    }
+
 	#region Excel Export
 
     //###################################################################################################################################

@@ -1,7 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using SFBluegigaUSBtoBLE;
-using ProjektXCommon;
 
 
 namespace ProjektXPCSoftware

@@ -205,22 +205,11 @@ namespace ProjektXPCSoftware
         /// </summary>
         public byte serialPortOpen;
 
-        public byte VerbindungOK;                                    // 1 = Verbindung zwischen PC und Gerät funktioniert
-        public byte AusleseintervallOK;
         public byte GeraetCA;
         public byte GeraetevarianteVerbunden;           // Geraetevariante des verbundenen Gerätes (STANDARD, Ex oder DB_Ex)
         public byte TypKonstanteGeladen;
         public byte GeraetevarianteGeladen;             // Geraetevariante der geladenen Einstellungen (STANDARD, Ex oder DB_Ex)
         public byte TypKonstanteVerbunden;
-        public byte WerteZuruecksetzenByte2;
-        public byte WerteZuruecksetzenByte3;
-        public byte WerteZuruecksetzenByte4;
-        public byte NullpunktabgleichVariable;
-        public byte NullpunktabgleichErgebnis;
-        /// <summary>
-        /// Only 0, 1 and 2 are meaningful: idle, start export and stop export.
-        /// </summary>
-        public byte ExportVariable;                     // 0 = nicht aktiv / Initialisierung, 1 = Export starten, 2 = Export beenden
         public byte ExportVariableStatus;
         /// <summary>
         /// 0 = normal sensor operation, 1 = buttons emulated for configuration.
@@ -237,24 +226,13 @@ namespace ProjektXPCSoftware
 
 
 
-        /// <summary>
-        /// Holds the last five-byte reply from checkPort. It is static, so all Form1 instances
-        /// share it.
-        /// </summary>
-        public static byte[] ReceiveArray; //(vorher readBuffer[])
 
-        public static double[] VisualisierungMesswert1;
-        public static double[] VisualisierungMesswert2;
-        public static double[] VisualisierungMesswert3;
-        public static double[] VisualisierungMesswert4;
         #endregion
 
         public bool WerkseinstellungenGeladen = false;
         public byte[] indizes;
 
 
-        public byte VisualisierungUnten;
-        public byte VisualisierungOben;
 
 
         public byte Fehler = 0; // 1 = mindestens ein ungültiger Wert vorhanden, 0 = alle Werte korrekt
@@ -273,7 +251,6 @@ namespace ProjektXPCSoftware
         public ushort PINokay;
 
         
-        public byte SprachePCSoftware;//1 = deutsch, 0 = englisch
         
         /* Globale Variable für Zeitmessung */
         public static uint Zeitmessung;
@@ -286,15 +263,7 @@ namespace ProjektXPCSoftware
         public Wert Messwert4;
         public byte LetzterFehler;
         public byte ZuordnungTotalisatorBetrieb;
-        public byte FehlermeldeausgangModusBetrieb;
-        public byte Schaltausgang1_ZuordnungBetrieb;
-        public byte Schaltausgang2_ZuordnungBetrieb;
         public static byte[] EinheitenBetrieb;
-        public byte SensortypBetrieb;
-        public byte StatusSchaltausgang1;
-        public byte StatusSchaltausgang2;
-        public byte StatusFehlerausgang;
-        public byte EinstellungSchleichmenge;
         public byte ZuordnungMesswert1;
         public byte ZuordnungMesswert2;
         public byte ZuordnungMesswert3;

@@ -37,12 +37,7 @@ namespace ProjektXPCSoftware
         public static Double[] VisualisierungMesswert4 = new Double[51]; // Array fuer Visualisierung
         public Byte VisualisierungUnten = 0;
         public Byte VisualisierungOben = 0;
-        public Byte Fehler = 0;
         public Byte SprachePCSoftware = 0; // 0 = englisch, sonst deutsch
-        public Wert Messwert1; // Durchfluss
-        public Wert Messwert2; // Menge/Volumen
-        public Wert Messwert3; // Temperatur
-        public Wert Messwert4; // Fließgeschwindigkeit
         /// <summary>
         /// These start values lie outside the normal codes and mark the state as not yet known.
         /// </summary>
@@ -54,51 +49,6 @@ namespace ProjektXPCSoftware
         public Byte StatusSchaltausgang2 = 0;
         public Byte StatusFehlerausgang = 0;
         public Byte EinstellungSchleichmenge = 0;
-        public Label lbl_KeineVerbindung;
-        public Button btn_Reset_MAX_4;
-        public Button btn_Reset_MIN_4;
-        public Button btn_Totalisator_Reset_1;
-        public Button btn_Totalisator_Reset_2;
-        public Button btn_Totalisator_Reset_3;
-        public Label label133;
-        public Label label132;
-        public Button button26;
-        public Button button25;
-        public Label label114;
-        public Label label113;
-        public System.Windows.Forms.DataVisualization.Charting.Chart chart1;
-        public Button button28;
-        public Button button24;
-        public Button button23;
-        public Label label104;
-        public ComboBox cbo_Schleichmengenunterdrueckung;
-        public Label label95;
-        public Label label96;
-        public Label label98;
-        public Label label99;
-        public Label label90;
-        public Label label91;
-        public Label label89;
-        public Label label88;
-        public Button btn_Reset_MAX_3;
-        public Button btn_Reset_MAX_2;
-        public Button btn_Reset_MAX_1;
-        public Button btn_Reset_MIN_3;
-        public Button btn_Reset_MIN_2;
-        public Button btn_Reset_MIN_1;
-        public Button btn_Totalisator_Reset_4;
-        public TextBox textBox16;
-        public Button btn_ExportBeenden;
-        public Button btn_ExportStarten;
-        public ComboBox cbo_Normbedingungen;
-        public TextBox txt_Rohrinnendurchmesser;
-        public ComboBox cbo_Sensoradapter;
-        public ComboBox cbo_Medium;
-        private SaveFileDialog saveFileDialog2;
-        public ComboBox cbo_Messwert4;
-        public ComboBox cbo_Messwert3;
-        public ComboBox cbo_Messwert2;
-        public ComboBox cbo_Messwert1;
 
 
 
@@ -362,6 +312,19 @@ namespace ProjektXPCSoftware
             WerteZuruecksetzenByte4 = 0;
         }
 
+        /// <summary>
+        /// Chooses what WerteZuruecksetzen resets: bytes 2 and 3 carry a mask of the quantities (bit
+        /// n = quantity n, high byte first, 0xFF = every quantity), byte 4 the kind: 1 minimum, 2
+        /// maximum, 255 totaliser, 0 minimum and maximum.
+        /// </summary>
+        public void MaskResetMinMax(Byte argZuordnung, Byte argArt)
+        {
+            UInt16 maske = (UInt16)(argZuordnung == 0xFF ? 0xFFFF : 1 << (argZuordnung & 0x0F));
+            WerteZuruecksetzenByte2 = (Byte)(maske >> 8);
+            WerteZuruecksetzenByte3 = (Byte)maske;
+            WerteZuruecksetzenByte4 = argArt;
+        }
+
         public void Nullpunktabgleich()
         {
             NullpunktabgleichErgebnis = 0;
@@ -498,6 +461,46 @@ namespace ProjektXPCSoftware
             }
         }
 
+
+        /// <summary>
+        /// Unit code that the configuration chose for this quantity; 0 for a quantity without one.
+        /// </summary>
+        public Byte GetEinheit(Byte argZuordnung)
+        {
+            try
+            {
+                return Konfig.Einheiten[argZuordnung];
+            }
+            catch (IndexOutOfRangeException)
+            {
+                return 0;
+            }
+        }
+
+        public String GetEinheitAnaOutStroemung()
+        {
+            return GetEinheitStringArray(Konfig.ZuordnungAnalogausgang1, Konfig.Einheiten);
+        }
+
+        public String GetEinheitAnaOutTemperatur()
+        {
+            return GetEinheitStringArray(Konfig.ZuordnungAnalogausgang2, Konfig.Einheiten);
+        }
+
+        public String GetEinheitSchaltausgang1()
+        {
+            return GetEinheitStringArray(Konfig.ZuordnungSchaltausgang1, Konfig.Einheiten);
+        }
+
+        public String GetEinheitSchaltausgang2()
+        {
+            return GetEinheitStringArray(Konfig.ZuordnungSchaltausgang2, Konfig.Einheiten);
+        }
+
+        public String GetEinheitPulsausgang()
+        {
+            return GetEinheitStringArray(Konfig.ZuordnungPulsausgang, Konfig.Einheiten);
+        }
 
         public void InitLabelBetriebDeEn(Label argLabel, String argTextDE, String argTextEN)
         {
