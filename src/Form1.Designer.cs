@@ -1062,9 +1062,9 @@ namespace ProjektXPCSoftware
             // label52
             // 
             this.label52.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
-            this.label52.AutoSize = true;
-            this.label52.Location = new System.Drawing.Point(340, 300);
+            this.label52.Location = new System.Drawing.Point(340, 290);
             this.label52.Name = "label52";
+            this.label52.Size = new System.Drawing.Size(320, 30);
             this.label52.Text = " Konfiguration - Display | Totalisator | Pulsausgang | Fehlermeldeausgang";
             // 
             // label38
@@ -1206,7 +1206,7 @@ namespace ProjektXPCSoftware
             // 
             this.textBox13.Location = new System.Drawing.Point(600, 532);
             this.textBox13.Name = "textBox13";
-            this.textBox13.Size = new System.Drawing.Size(40, 20);
+            this.textBox13.Size = new System.Drawing.Size(60, 20);
             this.textBox13.TextChanged += new System.EventHandler(this.textBox13_TextChanged);
             // 
             // label51
@@ -1395,7 +1395,7 @@ namespace ProjektXPCSoftware
             // 
             this.label48.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.label48.AutoSize = true;
-            this.label48.Location = new System.Drawing.Point(665, 276);
+            this.label48.Location = new System.Drawing.Point(665, 274);
             this.label48.Name = "label48";
             this.label48.Text = " Konfiguration - Analogausgänge";
             // 
@@ -1411,7 +1411,7 @@ namespace ProjektXPCSoftware
             this.grp_AnaOut_Stroemung.Controls.Add(this.txt_AnaOut_Stroemung_Anfangswert);
             this.grp_AnaOut_Stroemung.Controls.Add(this.lbl_AnaOut_Stroemung_Endwert);
             this.grp_AnaOut_Stroemung.Controls.Add(this.txt_AnaOut_Stroemung_Endwert);
-            this.grp_AnaOut_Stroemung.Location = new System.Drawing.Point(665, 296);
+            this.grp_AnaOut_Stroemung.Location = new System.Drawing.Point(665, 300);
             this.grp_AnaOut_Stroemung.Name = "grp_AnaOut_Stroemung";
             this.grp_AnaOut_Stroemung.Size = new System.Drawing.Size(320, 146);
             this.grp_AnaOut_Stroemung.TabStop = false;
@@ -1508,7 +1508,7 @@ namespace ProjektXPCSoftware
             this.grp_AnaOut_Temperatur.Controls.Add(this.txt_AnaOut_Temperatur_Anfangswert);
             this.grp_AnaOut_Temperatur.Controls.Add(this.lbl_AnaOut_Temperatur_Endwert);
             this.grp_AnaOut_Temperatur.Controls.Add(this.txt_AnaOut_Temperatur_Endwert);
-            this.grp_AnaOut_Temperatur.Location = new System.Drawing.Point(665, 446);
+            this.grp_AnaOut_Temperatur.Location = new System.Drawing.Point(665, 452);
             this.grp_AnaOut_Temperatur.Name = "grp_AnaOut_Temperatur";
             this.grp_AnaOut_Temperatur.Size = new System.Drawing.Size(320, 146);
             this.grp_AnaOut_Temperatur.TabStop = false;
@@ -2147,7 +2147,7 @@ namespace ProjektXPCSoftware
             // label95
             // 
             this.label95.AutoSize = true;
-            this.label95.Location = new System.Drawing.Point(770, 365);
+            this.label95.Location = new System.Drawing.Point(815, 365);
             this.label95.Name = "label95";
             this.label95.Text = "vom Messbereichsendwert";
             // 
@@ -2164,13 +2164,13 @@ namespace ProjektXPCSoftware
             this.cbo_Schleichmengenunterdrueckung.FormattingEnabled = true;
             this.cbo_Schleichmengenunterdrueckung.Location = new System.Drawing.Point(720, 389);
             this.cbo_Schleichmengenunterdrueckung.Name = "cbo_Schleichmengenunterdrueckung";
-            this.cbo_Schleichmengenunterdrueckung.Size = new System.Drawing.Size(45, 21);
+            this.cbo_Schleichmengenunterdrueckung.Size = new System.Drawing.Size(90, 21);
             this.cbo_Schleichmengenunterdrueckung.SelectedIndexChanged += new System.EventHandler(this.cbo_Schleichmengenunterdrueckung_SelectedIndexChanged);
             // 
             // label104
             // 
             this.label104.AutoSize = true;
-            this.label104.Location = new System.Drawing.Point(770, 392);
+            this.label104.Location = new System.Drawing.Point(815, 392);
             this.label104.Name = "label104";
             this.label104.Text = "vom Messbereichsendwert";
             // 

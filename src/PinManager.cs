@@ -88,7 +88,7 @@ namespace ProjektXPCSoftware
         }
 
         /// <summary>
-        /// Removing protection writes 10055. InitPinManager treats this same value (0x2757) as "no
+        /// Removing protection writes 10055. InitPinManager treats this same value (0x2747) as "no
         /// PIN set".
         /// </summary>
         private void btn_PinManagerSchutzAufheben_Click(object sender, EventArgs e)
@@ -389,14 +389,14 @@ namespace ProjektXPCSoftware
 
         /// <summary>
         /// Call this before showing the dialog. It clears both inputs and picks the layout from the
-        /// code last read from the sensor. 0x2757 means unprotected, so only setting is offered.
+        /// code last read from the sensor. 0x2747 (10055) means unprotected, so only setting is offered.
         /// Any other code first requires the current PIN.
         /// </summary>
         public void InitPinManager()
         {
             this.textBox17.Text = "";
             this.textBox18.Text = "";
-            if (this.parent.abgefragterSperrcode == 0x2757)
+            if (this.parent.abgefragterSperrcode == 0x2747)
             {
                 this.label142.Enabled = false;
                 this.textBox17.Enabled = false;

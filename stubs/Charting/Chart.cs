@@ -24,6 +24,20 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPointCollection : Collection<DataPoint>
     {
+        internal Action Changed = delegate { };
+
+        protected override void InsertItem(int index, DataPoint item)
+        {
+            base.InsertItem(index, item);
+            Changed();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed();
+        }
+
         public void AddXY(double xValue, double yValue)
         {
             Add(new DataPoint { XValue = xValue, YValue = yValue });
@@ -38,16 +52,28 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public DataPointCollection Points { get; } = new DataPointCollection();
     }
 
+    public class SeriesCollection : Collection<Series>
+    {
+        internal Action Changed = delegate { };
+
+        protected override void InsertItem(int index, Series item)
+        {
+            base.InsertItem(index, item);
+            item.Points.Changed = () => Changed();
+        }
+    }
+
     public class Chart : Control
     {
         public Collection<ChartArea> ChartAreas { get; } = new Collection<ChartArea>();
-        public Collection<Series> Series { get; } = new Collection<Series>();
+        public SeriesCollection Series { get; } = new SeriesCollection();
 
         public Chart()
         {
             BackColor = Color.White;
             DoubleBuffered = true;
             ResizeRedraw = true;
+            Series.Changed = Invalidate;
         }
 
         protected override void OnPaint(PaintEventArgs e)
