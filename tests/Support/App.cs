@@ -21,6 +21,8 @@ namespace ProjektXPCSoftware.Tests
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.OK;
         public Action<PinManager> OnPin;
+        private readonly HashSet<Form> answered = new HashSet<Form>();
+        private bool pinBusy;
         private readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
 
         public App(bool debug = false)
@@ -38,22 +40,29 @@ namespace ProjektXPCSoftware.Tests
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
             {
+                bool first = answered.Add(dialog);
                 FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
                 {
-                    Messages.Add(dialog.Text + ": " + text.GetValue(dialog));
+                    if (first) Messages.Add(dialog.Text + ": " + text.GetValue(dialog));
                     dialog.DialogResult = Answer;
                 }
-                else if (dialog is PinManager pin && OnPin != null)
+                else if (dialog is PinManager pin)
                 {
-                    Action<PinManager> answer = OnPin;
-                    OnPin = null;
-                    answer(pin);
+                    if (OnPin != null)
+                    {
+                        Action<PinManager> answer = OnPin;
+                        OnPin = null;
+                        pinBusy = true;
+                        // Answered after this tick, so that a message box it opens is answered too.
+                        pin.BeginInvoke(new Action(() => { answer(pin); pinBusy = false; }));
+                    }
+                    else if (!pinBusy) pin.Close();
                 }
-                else
+                else if (first)
                 {
-                    Button save = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "&Save" || b.Text == "&Open");
-                    if (save != null) save.PerformClick(); else dialog.Close();
+                    Button save = All(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+                    if (save != null) dialog.BeginInvoke(new Action(save.PerformClick)); else dialog.Close();
                 }
             }
         }
