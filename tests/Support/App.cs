@@ -29,8 +29,11 @@ namespace ProjektXPCSoftware.Tests
         {
             closer.Tick += delegate { AnswerDialogs(); };
             closer.Start();
-            // The operating cycle's step is static; in the program one window ever counts it.
+            // The operating cycle's step and the last error's row are static; in the program one
+            // window ever sets them, so each test starts them as the program does.
             typeof(Form1).GetField("abfrageSchritt", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (sbyte)0);
+            typeof(Form1).GetField("cachedLetzterFehler", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (byte)0);
+            typeof(Form1).GetField("LetzterFehlerSchleife", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (byte)0);
             Form = new Form1(debug);
             Form.Show();
             Pump(300);
@@ -115,8 +118,8 @@ namespace ProjektXPCSoftware.Tests
             {
                 Form.lbl_Messwert1.Text = "wait";
                 Assert.True(WaitFor(() => Form.lbl_Messwert1.Text != "wait", 20));
-                Form.label109.Text = "wait";
-                Assert.True(WaitFor(() => Form.label109.Text != "wait", 20));
+                Form.label96.Text = "wait";
+                Assert.True(WaitFor(() => Form.label96.Text != "wait", 20));
             }
         }
 
