@@ -561,22 +561,9 @@ namespace ProjektXPCSoftware
             EinAusgrauenKonfiguration(true);
         }
         // The units come before the values, as the line pressure depends on its unit.
-        if (Abfragen(214) != 0)
-        {
-            Konfig.Einheiten[1] = (byte)(ReceiveArray[1] & 0b00001111);
-            Konfig.Einheiten[2] = (byte)(((uint)ReceiveArray[1] >> 4) & 0b00001111);
-            Konfig.Einheiten[3] = (byte)(ReceiveArray[2] & 0b00001111);
-            Konfig.Einheiten[4] = (byte)(((uint)ReceiveArray[2] >> 4) & 0b00001111);
-            Konfig.Einheiten[5] = (byte)(ReceiveArray[3] & 0b00001111);
-            Konfig.Einheiten[6] = (byte)(((uint)ReceiveArray[3] >> 4) & 0b00001111);
-        }
-        if (Abfragen(216) != 0)
-        {
-            Konfig.Einheiten[7] = (byte)(ReceiveArray[1] & 0b00001111);
-            Konfig.Einheiten[8] = (byte)(((uint)ReceiveArray[1] >> 4) & 0b00001111);
-            Konfig.Einheiten[9] = (byte)(ReceiveArray[2] & 0b00001111);
-            Konfig.Einheiten[15] = (byte)(((uint)ReceiveArray[2] >> 4) & 0b00001111);
-        }
+        AbfragenEinheitenIBetrieb();
+        AbfragenEinheitenIIBetrieb();
+        Array.Copy(EinheitenBetrieb, Konfig.Einheiten, Konfig.Einheiten.Length);
         if (cbo_Sensoradapter.Enabled == f && Abfragen(148) != 0) Konfig.Sensoradapter = ReceiveArray[1];
         if (txt_Rohrinnendurchmesser.Enabled == f) txt_Rohrinnendurchmesser.Text = AbfrageFloat2Bytes(149, (byte)DIGITS_ROHRINNENDURCHMESSER);
         if (txt_CWert.Enabled == f) txt_CWert.Text = AbfrageFloat3Bytes(150, 0);
