@@ -289,6 +289,13 @@ namespace ProjektXPCSoftware.Tests
                 // Mono disables the window while the file dialog is open, so the adapter, which
                 // InitialisierungTexte fills only while it is enabled, stays empty here.
                 Assert.Equal(saved.Where(f => !f.StartsWith("cbo_Sensoradapter")), Fields(app.Form).Where(f => !f.StartsWith("cbo_Sensoradapter")));
+
+                // Written to the sensor and read back, the file's values come back.
+                app.Form.cbo_Sensoradapter.Text = "TP/BV-03... (DN25)";
+                app.Click(app.Form.btn_PC_Sensor);
+                app.Click(app.Form.btn_Loeschen);
+                app.Click(app.Form.btn_Sensor_PC);
+                Assert.Equal(saved, Fields(app.Form));
             }
         }
 
