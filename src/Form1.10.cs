@@ -400,10 +400,7 @@ namespace ProjektXPCSoftware
 				{
 					this.textBox5.Text = "";
 					int num3 = 0;
-					// Each readout time is divided by 20 before it is summed, and the sum is then
-					// multiplied by 20, so the integer division truncates each term. For example,
-					// 20 steps of 39 ms each add 1 apiece, which gives a sum of 20 and a displayed
-					// cycle of 400 ms.
+					// The readout times of the 20 steps add up to the displayed cycle time.
 					for (int i = 1; i < 21; i++)
 					{
 						this.textBox5.Text = string.Concat(new string[]
@@ -420,9 +417,9 @@ namespace ProjektXPCSoftware
 							Convert.ToString(Form1.Timer2IntervallAuslesezeit[i]),
 							"\r\n"
 						});
-						num3 += Form1.Timer2IntervallAuslesezeit[i] / 20;
+						num3 += Form1.Timer2IntervallAuslesezeit[i];
 					}
-					this.textBox5.Text += "Abfragezyklus: " + Convert.ToString(num3 * 20) + " ms";
+					this.textBox5.Text += "Abfragezyklus: " + Convert.ToString(num3) + " ms";
 				}
 				break;
 			}
@@ -498,7 +495,8 @@ namespace ProjektXPCSoftware
 
 		/// <summary>
 		/// Export is paused and the cycle timer is stopped so the device queries do not overlap
-		/// with cycle traffic. Export is restored only when the connection check succeeds.
+		/// with cycle traffic. Reading starts again and export is restored only when the
+		/// connection check succeeds.
 		/// </summary>
 		private void btn_GeraetevarianteAktualisieren_Click(object sender, EventArgs e)
 		{
@@ -513,6 +511,7 @@ namespace ProjektXPCSoftware
 				this.AbfrageTypKonstante();
 				this.AbfrageGeraetevarianteInformation();
 				this.AbfrageSperrcode();
+				this.AuslesenStarten();
 				this.ExportVariable = this.ExportVariableStatus;
 				return;
 			}
@@ -703,7 +702,7 @@ namespace ProjektXPCSoftware
 
 		/// <summary>
 		/// While connected, this repeats every 2 seconds and shows the pass count in label3. It
-		/// stops only once VerbindungOK becomes 0.
+		/// stops once VerbindungOK becomes 0 or the window is closed.
 		/// </summary>
 		private void button1_Click(object sender, EventArgs e)
 		{
@@ -775,10 +774,16 @@ namespace ProjektXPCSoftware
 							}
 						}
 					}
-					Thread.Sleep(2000);
+					// The two seconds pass in short steps that let the window handle its messages,
+					// so label3 repaints and the window stays usable while the loop runs.
+					for (int i = 0; i < 20 && !this.IsDisposed; i++)
+					{
+						Application.DoEvents();
+						Thread.Sleep(100);
+					}
 					num++;
 					this.label3.Text = Convert.ToString(num);
-					if (this.VerbindungOK == 0)
+					if (this.VerbindungOK == 0 || this.IsDisposed)
 					{
 						break;
 					}

@@ -166,8 +166,7 @@ namespace ProjektXPCSoftware
             try {
 
             // The flag is set only for the duration of the check, so the cursor placement inside
-            // it happens only for this button. A FormatException skips the reset, so the flag
-            // stays at 1 afterwards.
+            // it happens only for this button. After a FormatException the handler resets it.
             ButtonPlausCheckGedrueckt = 1;
             Plausibilitaetscheck();
             ButtonPlausCheckGedrueckt = 0; //ButtonPlausCheckGedrueckt wird nur für die Cursorsetzfunktion benötigt
@@ -176,6 +175,7 @@ namespace ProjektXPCSoftware
             catch (FormatException exception) {
                 // Only FormatException is caught here. Other exceptions from the check are passed
                 // on.
+                ButtonPlausCheckGedrueckt = 0;
                 KritischerFehler(exception, 3);
             }
         }

@@ -226,8 +226,8 @@ namespace ProjektXPCSoftware
 					return 0;
 				}
 				// The attempt counter is static and shared by all calls. It is reset to 0 on
-				// success and when the retry limit is reached, so one command's failures do not
-				// count against the next.
+				// success, when the retry limit is reached and when the rescan finds no device,
+				// so one command's failures do not count against the next.
 				Form1.anzahlVersuche = (sbyte)(Form1.anzahlVersuche + 1);
 				// The fifth byte is the checksum, the low byte of address + argByte2 + argByte3 +
 				// argByte4. The byte cast wraps, so 200+100+0+0 gives 44.
@@ -266,6 +266,7 @@ namespace ProjektXPCSoftware
 				this.ScanComPorts();
 				if (this.VerbindungOK != 1)
 				{
+					Form1.anzahlVersuche = 0;
 					return 0;
 				}
 			}
@@ -414,7 +415,7 @@ namespace ProjektXPCSoftware
 
 		/// <summary>
 		/// Half-away-from-zero rounding at argDigits decimals. With 1.25 and 1 digit: 12.5 has
-		/// fraction .5, rounded to 5 &gt; 4, so the result is 13/10 = 1.3; -1.25 gives -13/10 =
+		/// fraction .5, one half, so the result is 13/10 = 1.3; -1.25 gives -13/10 =
 		/// -1.3. Values that scale to exactly 0 take the argValue &lt;= 0 branch.
 		/// </summary>
 		public double MyRound(double argValue, byte argDigits)
@@ -422,9 +423,9 @@ namespace ProjektXPCSoftware
 			double wert = this.GetDigitFactor(argDigits) * argValue;
 			double nachkomma = wert - Math.Truncate(wert);
 			int ganzzahl = (int)Math.Truncate(wert);
-			// The fraction is checked at one decimal, so a fraction of 0.45 becomes 5 (with
-			// round-to-even, 4.5 rounds to 4, while 4.6 gives 5).
-			if (Math.Abs((int)Math.Round(nachkomma * 10.0)) > 4)
+			// The fraction is compared with one half after rounding off the binary noise, so 0.48
+			// stays below and 234.4999... (2.345 at 2 digits) counts as one half.
+			if (Math.Abs(Math.Round(nachkomma, 9)) >= 0.5)
 			{
 				if (argValue <= 0.0)
 				{

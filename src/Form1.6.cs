@@ -395,10 +395,14 @@ namespace ProjektXPCSoftware
             cachedLetzterFehler = LetzterFehler;
             for (int LetzterFehlerZeilenkusu = 0; LetzterFehlerZeilenkusu < LetzterFehlerNummer.Length; LetzterFehlerZeilenkusu++)
             {
-                // Every matching row is taken, not just the first, so if a code appears twice the
-                // last row wins. Position in the table and error number are separate, since row 3
-                // holds 21 and row 4 holds 20.
-                if (LetzterFehler == LetzterFehlerNummer[LetzterFehlerZeilenkusu]) LetzterFehlerSchleife = Convert.ToByte(LetzterFehlerZeilenkusu);
+                // The first matching row is taken: the unfilled rows 8 and 9 hold 0 as well, the
+                // number of row 0. Position in the table and error number are separate, since row
+                // 3 holds 21 and row 4 holds 20.
+                if (LetzterFehler == LetzterFehlerNummer[LetzterFehlerZeilenkusu])
+                {
+                    LetzterFehlerSchleife = Convert.ToByte(LetzterFehlerZeilenkusu);
+                    break;
+                }
             }
         }
 
@@ -672,23 +676,30 @@ namespace ProjektXPCSoftware
                                      , ";", Messwert3.GetMinValueFormatted()
                                      , ";", Messwert3.GetMaxValueFormatted()
                                      , ";", Messwert4.GetMinValueFormatted()
-                                     , ";", Messwert4.GetMaxValueFormatted()
-                                     , ";", label89.Text
-                                     , ";", label90.Text
-                                     , ";", label98.Text
-                                     , ";", label109.Text);
+                                     , ";", Messwert4.GetMaxValueFormatted(), ";");
 
-            // Removing one pair per pass leaves runs of three or more separators, so this repeats
-            // until no empty field is left. Because every empty value is dropped rather than kept
-            // as an empty cell, a row with a blank reading has fewer columns, and the later values
-            // shift left under the wrong headings.
+            // Only the values are collapsed: the empty MIN and MAX of assignment 10 have no column
+            // in the header. Removing one pair per pass leaves runs of three or more separators,
+            // so this repeats until no empty field is left.
             while (Messwerte.Contains(";;"))
             {
                 Messwerte = Messwerte.Replace(";;", ";");
             }
+            // The status labels are added after that, so an empty one stays an empty cell.
+            Messwerte = String.Concat(Messwerte, label89.Text
+                                     , ";", label90.Text
+                                     , ";", label98.Text
+                                     , ";", label109.Text);
 
-            Dateiobjekt_WriteOnly.WriteLine(Messwerte);
-            Dateiobjekt_WriteOnly.Close();
+            // Closing in finally releases the file even when the write fails.
+            try
+            {
+                Dateiobjekt_WriteOnly.WriteLine(Messwerte);
+            }
+            finally
+            {
+                Dateiobjekt_WriteOnly.Close();
+            }
         }
         catch (Exception)
         {

@@ -790,9 +790,9 @@ namespace ProjektXPCSoftware
         {
             try
             {
-                // The flag is set before Open, and each handler below sets it back to 0. After a
-                // handled failure the port therefore counts as closed, and COMPortClose will not
-                // try to close it.
+                // The flag is set before Open, and each handler below sets it back to 0 unless the
+                // port is still open. After a handled failure the flag therefore says whether
+                // COMPortClose has a port to close.
                 serialPortOpen = 1;
                 // PortName cannot be changed while the port is open. In that case the
                 // InvalidOperationException is caught below and reported as an open error.
@@ -818,7 +818,8 @@ namespace ProjektXPCSoftware
             }
             catch (InvalidOperationException e)
             {
-                serialPortOpen = 0;
+                // Thrown for a port that is already open, which stays open.
+                serialPortOpen = (byte)(serialPort.IsOpen ? 1 : 0);
                 VerbindungFehlerSetzen(VERBINDUNG_FEHLER.COM_OPEN, e.ToString(), true);
             }
         }

@@ -113,39 +113,44 @@ namespace ProjektXPCSoftware
                     // the same encoding.
                     myFile = new StreamWriter(saveFileDialog2.FileName, true, Encoding.BigEndianUnicode);       //wir wählen das Encoding aus den UTF16
 
-                    // The header is written only for new or foreign files. Appending to a file
-                    // that already has a header only brings up the warning below.
-                    if (HeaderText != "CSV Export")                                             // Überschriften schreiben, wird nur getan, falls es noch nicht gemacht wurde
+                    // Closing in finally releases the file even when a write fails.
+                    try
                     {
-                        myFile.WriteLine("FVone / PERFLU 5");
-                        myFile.WriteLine("CSV Export");
-                        myFile.WriteLine("");
-                        argHeadline = "";
-                        if (SprachePCSoftware != 0) { argHeadline += "Datum;Zeit;"; }
-                        else { argHeadline += "Date;Time;"; }
-                        // 1. Alle Werte schreiben
-                        argHeadline += (ExcelExportZeile(Messwert1, 0) + ExcelExportZeile(Messwert2, 0) + ExcelExportZeile(Messwert3, 0) + ExcelExportZeile(Messwert4, 0) +
-                                        ExcelExportZeile(Messwert1, 16) + ExcelExportZeile(Messwert1, 32) +
-                                        ExcelExportZeile(Messwert2, 16) + ExcelExportZeile(Messwert2, 32) +
-                                        ExcelExportZeile(Messwert3, 16) + ExcelExportZeile(Messwert3, 32) +
-                                        ExcelExportZeile(Messwert4, 16) + ExcelExportZeile(Messwert4, 32));
+                        // The header is written only for new or foreign files. Appending to a file
+                        // that already has a header only brings up the warning below.
+                        if (HeaderText != "CSV Export")                                             // Überschriften schreiben, wird nur getan, falls es noch nicht gemacht wurde
+                        {
+                            myFile.WriteLine("FVone / PERFLU 5");
+                            myFile.WriteLine("CSV Export");
+                            myFile.WriteLine("");
+                            argHeadline = "";
+                            if (SprachePCSoftware != 0) { argHeadline += "Datum;Zeit;"; }
+                            else { argHeadline += "Date;Time;"; }
+                            // 1. Alle Werte schreiben
+                            argHeadline += (ExcelExportZeile(Messwert1, 0) + ExcelExportZeile(Messwert2, 0) + ExcelExportZeile(Messwert3, 0) + ExcelExportZeile(Messwert4, 0) +
+                                            ExcelExportZeile(Messwert1, 16) + ExcelExportZeile(Messwert1, 32) +
+                                            ExcelExportZeile(Messwert2, 16) + ExcelExportZeile(Messwert2, 32) +
+                                            ExcelExportZeile(Messwert3, 16) + ExcelExportZeile(Messwert3, 32) +
+                                            ExcelExportZeile(Messwert4, 16) + ExcelExportZeile(Messwert4, 32));
 
-                        // Status
-                        if (SprachePCSoftware != 0) { argHeadline += "Schaltausgang 1;Schaltausgang 2;Fehlermeldeausgang;letzer Fehler"; }
-                        else { argHeadline += "Switching output 1;Switching output 2;Error output;Last error occured"; }
-                        // 5. Zeile schreiben
-                        myFile.WriteLine(argHeadline);
+                            // Status
+                            if (SprachePCSoftware != 0) { argHeadline += "Schaltausgang 1;Schaltausgang 2;Fehlermeldeausgang;letzer Fehler"; }
+                            else { argHeadline += "Switching output 1;Switching output 2;Error output;Last error occured"; }
+                            // 5. Zeile schreiben
+                            myFile.WriteLine(argHeadline);
+                        }
+                        else                                                                        // hier schreibt der User in eine alte Datei rein
+                        {
+                            sAttention = "";
+                            if (SprachePCSoftware != 0) { sAttention = "Achtung: CSV-Datei enthält bereits Daten. Dies kann zu Inkonsistenzen führen, falls die Zuordnung der Messwerte im Reiter Betrieb geändert wurde"; }
+                            else { sAttention = "Attention: CSV file already contains data. This can lead to inconsistencies if the assignment of the measured values in the Operation tab has been changed"; }
+                            overwrite = MessageBox.Show(sAttention, "CSV Export", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+                        }
                     }
-                    else                                                                        // hier schreibt der User in eine alte Datei rein
+                    finally
                     {
-                        sAttention = "";
-                        if (SprachePCSoftware != 0) { sAttention = "Achtung: CSV-Datei enthält bereits Daten. Dies kann zu Inkonsistenzen führen, falls die Zuordnung der Messwerte im Reiter Betrieb geändert wurde"; }
-                        else { sAttention = "Attention: CSV file already contains data. This can lead to inconsistencies if the assignment of the measured values in the Operation tab has been changed"; }
-                        overwrite = MessageBox.Show(sAttention, "CSV Export", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+                        myFile.Close();                                                         //Datei wieder schließen
                     }
-                    // The file is closed before the user answers the prompt. It is never held open
-                    // between export rows.
-                    myFile.Close();                                                             //Datei wieder schließen
 
 
                     // Closing the box with OK or any result other than Cancel starts the export.
@@ -785,11 +790,11 @@ namespace ProjektXPCSoftware
             {
                 if (UmrechnenNach == 2) //Kelvin
                 {
-                    argReturn = Wert - 273.15;
+                    argReturn = Wert + 273.15;
                 }
                 else if (UmrechnenNach == 3) //Fahrenheit
                 {
-                    argReturn = Wert * 1.8 - 459.67;
+                    argReturn = Wert * 1.8 + 32;
                 }
             }
             else if (UmrechnenVon == 2) //Kelvin
@@ -800,8 +805,8 @@ namespace ProjektXPCSoftware
             {
                 argReturn = (Wert + 459.67) * 5.0 / 9.0;
             }
-            // auf eine Nachkommastelle runden
-            return (int)(argReturn * 10 + 0.5) / 10.0;
+            // auf eine Nachkommastelle runden; Math.Floor rounds negative values half up as well
+            return Math.Floor(argReturn * 10 + 0.5) / 10.0;
         }
 
         public double VolumenstromBerechnen(Double Wert, Byte source, Byte dest)
@@ -865,17 +870,17 @@ namespace ProjektXPCSoftware
             argDurch = argDurch * 3600.0 * 3.1416 * argID2 * argID2 * 0.25;
 
             // von m3/h auf Einheit von dest
-            if (dest == 5) //l/min
+            if (dest == 5) //Nl/min
             {
                 // m³/h to l/min is 1000/60 ≈ 16.667. For example, 2.262 m³/h ≈ 37.7 l/min.
                 argDurch = argDurch * 16.667;
             }
-            else if (dest == 6) //l/s
+            else if (dest == 6) //Nl/s
             {
                 // m³/h to l/s is 1000/3600 ≈ 0.27778.
                 argDurch = argDurch * 0.27778;
             }
-            else if (dest == 7 || dest == 10) //kg/s + lb/s
+            else if (dest == 7 || dest == 10) //kg/h + lb/h
             {
                 // Density is chosen by medium and reference condition index 1..3. A medium or
                 // condition not listed leaves the value unchanged.
@@ -928,7 +933,7 @@ namespace ProjektXPCSoftware
                     argDurch = argDurch * 2.20462;
                 }
             }
-            else if (dest == 9) //CFS
+            else if (dest == 9) //Nft³/h
             {
                 // m³ to ft³ is 35.3147, applied to the m³/h value.
                 argDurch = argDurch * (35.31467011169671);

@@ -137,7 +137,7 @@ namespace ProjektXPCSoftware
                 num1 = 1;
             }
 			// Cyclic reading is paused before talking to the sensor. ExportVariable is saved so it
-			// can be restored after a successful write.
+			// can be restored after the write, or after a refused PIN.
 			Thread.Sleep(200);
             this.parent.ExportVariableStatus = this.parent.ExportVariable;
             this.parent.ExportVariable = 0;
@@ -187,6 +187,13 @@ namespace ProjektXPCSoftware
             }
             else
             {
+                // Reading restarts only on a working connection; Verbindungscheck has already
+                // reported a lost one.
+                if (this.parent.VerbindungOK == 1)
+                {
+                    this.parent.AuslesenStarten();
+                }
+                this.parent.ExportVariable = this.parent.ExportVariableStatus;
                 if (this.parent.SprachePCSoftware != 0)
                 {
                     MessageBox.Show("PIN ungültig. Es sind nur Zahlen zwischen 0 und 9999 zulässig.", "PIN ungültig", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -37,9 +37,8 @@ namespace ProjektXPCSoftware
             this.Gui = argForm1;
             this.MinValue = 0.0;
             this.MaxValue = 0.0;
-            // The unit is chosen from the unmasked argument, while every other lookup here uses
-            // the masked value.
-            if (argZuordnung == 10)
+            // The unit is chosen from the masked value, like every other lookup here.
+            if (num1 == 10)
             {
                 this.Einheit = argForm1.GetEinheitStringArray(argForm1.ZuordnungTotalisatorBetrieb, Form1.EinheitenBetrieb);
             }

@@ -122,6 +122,20 @@ namespace ProjektXPCSoftware.Tests
         }
 
         [Fact]
+        public void Rounding_IsHalfAwayFromZero_AndCelsiusConvertsToKelvinAndFahrenheit()
+        {
+            using (var app = new App())
+            {
+                Assert.Equal(0.14, app.Form.MyRound(0.1448, 2));
+                Assert.Equal(2.35, app.Form.MyRound(2.345, 2));
+                Assert.Equal(-1.3, app.Form.MyRound(-1.25, 1));
+                Assert.Equal(293.2, app.Form.UmrechnungTemperatur(1, 2, 20));
+                Assert.Equal(68, app.Form.UmrechnungTemperatur(1, 3, 20));
+                Assert.Equal(-10.3, app.Form.UmrechnungTemperatur(1, 3, -23.5));
+            }
+        }
+
+        [Fact]
         public void Units_GoOutTwoToAByteAndComeBackInTheOperatingTab()
         {
             using (new SensorStandIn())
@@ -186,6 +200,18 @@ namespace ProjektXPCSoftware.Tests
             using (var app = new App())
             {
                 Assert.Equal(10055u, app.Form.abgefragterSperrcode);
+                // A refused PIN lets the readout go on.
+                app.OnPin = pin =>
+                {
+                    Set(pin, "textBox18", "12345");
+                    pin.btn_PinManagerSetzen.PerformClick();
+                    pin.Close();
+                };
+                app.Click(app.Form.btn_PinManager);
+                Assert.Equal(new[] { "PIN ungültig: PIN ungültig. Es sind nur Zahlen zwischen 0 und 9999 zulässig." }, app.Messages);
+                Assert.True(app.Form.tmr_Betrieb.Enabled);
+
+                app.Messages.Clear();
                 app.OnPin = pin =>
                 {
                     Assert.True(pin.btn_PinManagerSetzen.Enabled);

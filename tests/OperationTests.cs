@@ -15,7 +15,7 @@ namespace ProjektXPCSoftware.Tests
         [Fact]
         public void Betrieb_ShowsFourValuesWithUnitsOutputStatusAndLastError()
         {
-            using (new SensorStandIn("--fehler", "30"))
+            using (var sensor = new SensorStandIn("--fehler", "30"))
             using (var app = new App())
             {
                 app.Form.tabControl1.SelectedTab = app.Form.tabPage3;
@@ -32,6 +32,14 @@ namespace ProjektXPCSoftware.Tests
                 double total = Number(app.Form.lbl_Messwert4);
                 app.Cycles(1);
                 Assert.True(Number(app.Form.lbl_Messwert4) > total);
+                // A device whose error memory is empty again shows no error.
+                sensor.Dispose();
+                using (new SensorStandIn())
+                {
+                    app.Click(app.Form.btn_VerbindungAktualisieren);
+                    app.Cycles(1);
+                    Assert.Equal(new[] { "kein Fehler", "Fehlerspeicher leer" }, new[] { app.Form.label109.Text, app.Form.label108.Text });
+                }
             }
         }
 
@@ -142,6 +150,12 @@ namespace ProjektXPCSoftware.Tests
                 Assert.Equal("CSV Export", lines[1]);
                 Assert.StartsWith("Datum;Zeit;Normvolumenstrom in Nm³/h;Normgeschwindigkeit in Nm/s;Temperatur in °C;Totalisator in Nm³;MIN Normvolumenstrom", lines[3]);
                 Assert.EndsWith(";Kontakt geschlossen;Kontakt offen;High (Ein);kein Fehler", lines.Last());
+                // A status without text stays an empty cell under its heading.
+                app.Form.label90.Text = "";
+                app.Cycles(1);
+                lines = File.ReadAllLines(file, Encoding.BigEndianUnicode);
+                Assert.Equal(lines[3].Split(';').Length, lines.Last().Split(';').Length);
+                Assert.EndsWith(";Kontakt geschlossen;;High (Ein);kein Fehler", lines.Last());
                 app.Click(app.Form.btn_ExportBeenden);
                 Assert.Equal(0, app.Form.ExportVariable);
                 int rows = File.ReadAllLines(file, Encoding.BigEndianUnicode).Length;
@@ -190,6 +204,29 @@ namespace ProjektXPCSoftware.Tests
                 app.Click(app.Form.button1);
                 Assert.Contains("Hinweis: Eine Konfiguration des Gerätes ist erst nach Beendigung der Heizphase möglich", app.Messages);
                 Assert.NotEqual("0", app.Form.label3.Text);
+                Assert.Equal(0, app.Form.VerbindungOK);
+            }
+            // Writing, the loop lets the window count its passes while the sensor is still there.
+            using (var sensor = new SensorStandIn())
+            using (var app = new App(debug: true))
+            {
+                app.Click(app.Form.btn_Sensor_PC);
+                app.Click(app.Form.btn_Werkseinstellungen);
+                string counted = null;
+                var watch = new System.Windows.Forms.Timer { Interval = 200 };
+                watch.Tick += delegate
+                {
+                    if (counted == null && app.Form.label3.Text != "0" && app.Form.VerbindungOK == 1)
+                    {
+                        counted = app.Form.label3.Text;
+                        sensor.Dispose();
+                    }
+                };
+                watch.Start();
+                new Thread(() => { Thread.Sleep(20000); sensor.Dispose(); }) { IsBackground = true }.Start();
+                app.Click(app.Form.button1);
+                watch.Dispose();
+                Assert.Equal("1", counted);
                 Assert.Equal(0, app.Form.VerbindungOK);
             }
         }

@@ -49,6 +49,10 @@ namespace ProjektXPCSoftware.Tests
                     app.Choose(app.Form.comboBox28, SensorStandIn.Port);
                     Assert.Equal(SensorStandIn.Port, app.Form.label45.Text);
                     Assert.Equal("230216", app.Form.label61.Text);
+                    // Opening the port while it is open fails, and the port can still be closed.
+                    app.Form.COMPortOpen(SensorStandIn.Port);
+                    app.Form.COMPortClose();
+                    Assert.False(app.Field<System.IO.Ports.SerialPort>("serialPort").IsOpen);
                 }
                 app.Click(app.Form.btn_VerbindungAktualisieren);
                 Assert.Equal(0, app.Form.VerbindungOK);
@@ -84,6 +88,7 @@ namespace ProjektXPCSoftware.Tests
                     app.Click(app.Form.btn_GeraetevarianteAktualisieren);
                     if (app.Form.VerbindungOK == 0) app.Click(app.Form.btn_GeraetevarianteAktualisieren);
                     Assert.Equal("FVone-EX-NP-CA...01/02...", app.Form.label59.Text);
+                    Assert.True(app.Form.tmr_Betrieb.Enabled);
                     app.Click(app.Form.btn_FirmwareversionAktualisieren);
                     Assert.Equal("240101", app.Form.label61.Text);
                     Assert.Equal(5, app.Form.GeraetevarianteVerbunden);
