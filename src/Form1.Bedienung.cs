@@ -1,10 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 
 namespace ProjektXPCSoftware
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
-using SimpleIO;
 
 namespace ProjektXPCSoftware
 {

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using System.Drawing.Design;
-using System.Xml.Serialization;
-using System.Xml.Xsl;
 
 
 

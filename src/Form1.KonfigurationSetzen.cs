@@ -1,9 +1,5 @@
 using System;
-using System.Drawing;
-using SimpleIO;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using System.Xml.Serialization;
 
 namespace ProjektXPCSoftware
 {

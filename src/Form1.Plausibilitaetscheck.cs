@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
-using System.Media;
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace ProjektXPCSoftware
 {

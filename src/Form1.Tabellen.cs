@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Windows.Forms.DataVisualization.Charting;
 namespace ProjektXPCSoftware
 {
 	public partial class Form1 : Form

@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 
 namespace ProjektXPCSoftware
 {

@@ -1,13 +1,9 @@
 using System;
-using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
-using System.IO;
 
 using SimpleIO; //fuer den USB-Konverter!
 
 using System.IO.Ports;
-using System.Threading;
 
 namespace ProjektXPCSoftware
 {
