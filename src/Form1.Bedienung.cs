@@ -292,7 +292,7 @@ namespace ProjektXPCSoftware
 				else
 				{
 					int num2 = (int)((Environment.TickCount - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0);
-					Form1.Timer2IntervallAuslesezeit[(int)(Form1.abfrageSchritt - 1)] = num2;
+					Form1.Timer2IntervallAuslesezeit[Form1.abfrageSchritt - 1] = num2;
 				}
 				Form1.abfrageZeitpunkt = Environment.TickCount;
 			}

@@ -345,7 +345,7 @@ namespace ProjektXPCSoftware
         public void Schleichmengenunterdr()
         {
             // The index of the selected text is sent as the first data byte.
-            Senden(89, (Byte)GetSchleichmengenunterdrueckungIndex(cbo_Schleichmengenunterdrueckung.Text), 0x00, 0x00);
+            Senden(89, GetSchleichmengenunterdrueckungIndex(cbo_Schleichmengenunterdrueckung.Text), 0x00, 0x00);
         }
 
 
@@ -390,7 +390,7 @@ namespace ProjektXPCSoftware
                     break;
             }
             // Überprüfung ob Messwert noch intakt ist und Begrenzung des
-            if (Abfragen2ByteAddress((byte)argCommand, argMesswertNr) != 0)
+            if (Abfragen2ByteAddress(argCommand, argMesswertNr) != 0)
             {
 
                 // The reply is a 24-bit big-endian value in bytes 1..3. For example, bytes 0x01,

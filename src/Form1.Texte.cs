@@ -520,9 +520,7 @@ namespace ProjektXPCSoftware
 				toolTip1.SetToolTip(this.pictureBox11, "The quantities selected in the Operation tab\r\nare available for the visualisation");
             }
 
-            // The index is kept as sbyte, so this assumes fewer than 128 items; -1 for no
-            // selection survives the cast.
-            sbyte index = ((sbyte)(cbo_VisualisierungOben.SelectedIndex));
+            int indexOben = cbo_VisualisierungOben.SelectedIndex;
             cbo_VisualisierungOben.Items.Clear();
             // The choices here are built from the texts that cbo_Messwert1 to 4 currently show, so
             // ReiterBetriebTexte must have refilled those lists in the new language first;
@@ -533,14 +531,14 @@ namespace ProjektXPCSoftware
             this.ComboAddUnique(cbo_VisualisierungOben, cbo_Messwert4.Text);
             // If duplicate measured values make this list shorter than before, a saved index past
             // the end throws ArgumentOutOfRangeException.
-            this.cbo_VisualisierungOben.SelectedIndex = (int)(index);
-            sbyte index2 = ((sbyte)(cbo_VisualisierungUnten.SelectedIndex));
+            this.cbo_VisualisierungOben.SelectedIndex = indexOben;
+            int indexUnten = cbo_VisualisierungUnten.SelectedIndex;
             cbo_VisualisierungUnten.Items.Clear();
             this.ComboAddUnique(cbo_VisualisierungUnten, cbo_Messwert1.Text);
             this.ComboAddUnique(cbo_VisualisierungUnten, cbo_Messwert2.Text);
             this.ComboAddUnique(cbo_VisualisierungUnten, cbo_Messwert3.Text);
             this.ComboAddUnique(cbo_VisualisierungUnten, cbo_Messwert4.Text);
-            this.cbo_VisualisierungUnten.SelectedIndex = (int)(index2);
+            this.cbo_VisualisierungUnten.SelectedIndex = indexUnten;
             // The visualisations are reset after the lists are refilled, so any selection shown
             // before a language switch is cleared.
             VisualisierungAlleZuruecksetzen();

@@ -129,7 +129,7 @@ namespace ProjektXPCSoftware
 				// Firmware versions below 230216 are rejected. The device stays marked as
 				// connected until VerbindungFehlerSetzen runs, and that call passes argMeldung
 				// false so no second dialog appears.
-				if ((long)this.FirmwareversionVerbunden < 230216L)
+				if (this.FirmwareversionVerbunden < 230216)
 				{
 					if (this.SprachePCSoftware != 0)
 					{
@@ -374,7 +374,7 @@ namespace ProjektXPCSoftware
 		{
 			// The value is rounded first and then formatted with argDigits decimals, so 2.345 with
 			// 2 gives "2.35" or "2.34", depending on double rounding.
-			return string.Format("{0:F" + argDigits + "}", Math.Round(argValue, (int)argDigits));
+			return string.Format("{0:F" + argDigits + "}", Math.Round(argValue, argDigits));
 		}
 
 		public string GetReformattedString(string argString, byte argDigits)
@@ -427,13 +427,13 @@ namespace ProjektXPCSoftware
 			{
 				if (argValue <= 0.0)
 				{
-					return (double)(ganzzahl - 1) / (double)this.GetDigitFactor(argDigits);
+					return (double)(ganzzahl - 1) / this.GetDigitFactor(argDigits);
 				}
-				return (double)(ganzzahl + 1) / (double)this.GetDigitFactor(argDigits);
+				return (double)(ganzzahl + 1) / this.GetDigitFactor(argDigits);
 			}
 			else
 			{
-				return (double)ganzzahl / (double)this.GetDigitFactor(argDigits);
+				return (double)ganzzahl / this.GetDigitFactor(argDigits);
 			}
 		}
 
@@ -475,7 +475,7 @@ namespace ProjektXPCSoftware
 			string result;
 			try
 			{
-				result = argArray[(int)argIndex];
+				result = argArray[argIndex];
 			}
 			catch (IndexOutOfRangeException)
 			{
@@ -496,11 +496,11 @@ namespace ProjektXPCSoftware
 			{
 				if (this.SprachePCSoftware != 0)
 				{
-					result = Form1.MediumIndexDE[(int)argIndex];
+					result = Form1.MediumIndexDE[argIndex];
 				}
 				else
 				{
-					result = Form1.MediumIndexEN[(int)argIndex];
+					result = Form1.MediumIndexEN[argIndex];
 				}
 			}
 			catch (IndexOutOfRangeException)
@@ -520,7 +520,7 @@ namespace ProjektXPCSoftware
 			string result;
 			try
 			{
-				result = Form1.NormbedingungenIndex[(int)argIndex];
+				result = Form1.NormbedingungenIndex[argIndex];
 			}
 			catch (IndexOutOfRangeException)
 			{
@@ -539,7 +539,7 @@ namespace ProjektXPCSoftware
 			string result;
 			try
 			{
-				result = Form1.VolumenstromIndex[(int)argIndex];
+				result = Form1.VolumenstromIndex[argIndex];
 			}
 			catch (IndexOutOfRangeException)
 			{
@@ -653,23 +653,23 @@ namespace ProjektXPCSoftware
 				string variante;
 				if (argTypKonstante == 0)
 				{
-					variante = Form1.GeraetevarianteStandardIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevarianteStandardIndex[argGeraetevariante];
 				}
 				else if (argTypKonstante == 1)
 				{
-					variante = Form1.GeraetevarianteExIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevarianteExIndex[argGeraetevariante];
 				}
 				else if (argTypKonstante == 2)
 				{
-					variante = Form1.GeraetevarianteDbExIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevarianteDbExIndex[argGeraetevariante];
 				}
 				else if (argTypKonstante == 3)
 				{
-					variante = Form1.GeraetevariantePerfluIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevariantePerfluIndex[argGeraetevariante];
 				}
 				else if (argTypKonstante == 4)
 				{
-					variante = Form1.GeraetevariantePerfluExIndex[(int)argGeraetevariante];
+					variante = Form1.GeraetevariantePerfluExIndex[argGeraetevariante];
 				}
 				else
 				{
@@ -691,11 +691,11 @@ namespace ProjektXPCSoftware
 			{
 				if (this.SprachePCSoftware != 0)
 				{
-					result = Form1.SchaltausgangStatusIndexDE[(int)argIndex];
+					result = Form1.SchaltausgangStatusIndexDE[argIndex];
 				}
 				else
 				{
-					result = Form1.SchaltausgangStatusIndexEN[(int)argIndex];
+					result = Form1.SchaltausgangStatusIndexEN[argIndex];
 				}
 			}
 			catch (IndexOutOfRangeException)
@@ -712,11 +712,11 @@ namespace ProjektXPCSoftware
 			{
 				if (this.SprachePCSoftware != 0)
 				{
-					result = Form1.FehlermeldeausgangStatusIndexDE[(int)argIndex];
+					result = Form1.FehlermeldeausgangStatusIndexDE[argIndex];
 				}
 				else
 				{
-					result = Form1.FehlermeldeausgangStatusIndexEN[(int)argIndex];
+					result = Form1.FehlermeldeausgangStatusIndexEN[argIndex];
 				}
 			}
 			catch (IndexOutOfRangeException)
@@ -760,11 +760,11 @@ namespace ProjektXPCSoftware
 				{
 					if (this.SprachePCSoftware != 0)
 					{
-						result = Form1.SchleichmengenunterdrueckungIndexDE[(int)argIndex];
+						result = Form1.SchleichmengenunterdrueckungIndexDE[argIndex];
 					}
 					else
 					{
-						result = Form1.SchleichmengenunterdrueckungIndexEN[(int)argIndex];
+						result = Form1.SchleichmengenunterdrueckungIndexEN[argIndex];
 					}
 				}
 				else
@@ -791,7 +791,7 @@ namespace ProjektXPCSoftware
 			{
 				// The IndexOutOfRangeException handler never fires here. Large argDigits overflow
 				// the uint cast instead, so keep digits at 9 or less; 10^9 still fits.
-				result = (uint)Math.Pow(10.0, (double)argDigits);
+				result = (uint)Math.Pow(10.0, argDigits);
 			}
 			catch (IndexOutOfRangeException)
 			{
@@ -805,7 +805,7 @@ namespace ProjektXPCSoftware
 			byte result;
 			try
 			{
-				result = (byte)Form1.ZuordnungDigits[(int)argZuordnung];
+				result = (byte)Form1.ZuordnungDigits[argZuordnung];
 			}
 			catch (IndexOutOfRangeException)
 			{
@@ -909,7 +909,7 @@ namespace ProjektXPCSoftware
 				// The display text is mapped to its position in the DE/EN tables and then to the
 				// device code in ZuordnungDisplayIndex. An unknown text gives 255, which is out of
 				// range and falls through to the catch, returning 255.
-				result = Form1.ZuordnungDisplayIndex[(int)this.GetIndexDeEn(Form1.ZuordnungDisplayIndexDE, Form1.ZuordnungDisplayIndexEN, argString)];
+				result = Form1.ZuordnungDisplayIndex[this.GetIndexDeEn(Form1.ZuordnungDisplayIndexDE, Form1.ZuordnungDisplayIndexEN, argString)];
 			}
 			catch (IndexOutOfRangeException)
 			{
