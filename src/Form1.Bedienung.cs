@@ -286,13 +286,13 @@ namespace ProjektXPCSoftware
 				// entries.
 				if (Form1.abfrageSchritt == 1)
 				{
-					int num2 = (int)((Environment.TickCount - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0);
-					Form1.Timer2IntervallAuslesezeit[20] = num2;
+					int auslesezeit = (int)(Environment.TickCount - Form1.abfrageZeitpunkt);
+					Form1.Timer2IntervallAuslesezeit[20] = auslesezeit;
 				}
 				else
 				{
-					int num2 = (int)((Environment.TickCount - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0);
-					Form1.Timer2IntervallAuslesezeit[Form1.abfrageSchritt - 1] = num2;
+					int auslesezeit = (int)(Environment.TickCount - Form1.abfrageZeitpunkt);
+					Form1.Timer2IntervallAuslesezeit[Form1.abfrageSchritt - 1] = auslesezeit;
 				}
 				Form1.abfrageZeitpunkt = Environment.TickCount;
 			}
@@ -396,7 +396,7 @@ namespace ProjektXPCSoftware
 				if (this.DebugModus)
 				{
 					this.textBox5.Text = "";
-					int num3 = 0;
+					int zyklusdauer = 0;
 					// The readout times of the 20 steps add up to the displayed cycle time.
 					for (int i = 1; i < 21; i++)
 					{
@@ -414,9 +414,9 @@ namespace ProjektXPCSoftware
 							Convert.ToString(Form1.Timer2IntervallAuslesezeit[i]),
 							"\r\n"
 						});
-						num3 += Form1.Timer2IntervallAuslesezeit[i];
+						zyklusdauer += Form1.Timer2IntervallAuslesezeit[i];
 					}
-					this.textBox5.Text += "Abfragezyklus: " + Convert.ToString(num3) + " ms";
+					this.textBox5.Text += "Abfragezyklus: " + Convert.ToString(zyklusdauer) + " ms";
 				}
 				break;
 			}
@@ -424,15 +424,15 @@ namespace ProjektXPCSoftware
 			// minimum and maximum.
 			if (this.DebugModus)
 			{
-				double num3 = (Environment.TickCount - Form1.abfrageZeitpunkt) * 1000.0 / 1000.0;
-				Form1.Timer2Intervall[Form1.abfrageSchritt] = num3;
+				double schrittdauer = Environment.TickCount - Form1.abfrageZeitpunkt;
+				Form1.Timer2Intervall[Form1.abfrageSchritt] = schrittdauer;
 				if (Form1.Timer2Intervall[Form1.abfrageSchritt] > Form1.Timer2Intervall_MAX[Form1.abfrageSchritt])
 				{
-					Form1.Timer2Intervall_MAX[Form1.abfrageSchritt] = num3;
+					Form1.Timer2Intervall_MAX[Form1.abfrageSchritt] = schrittdauer;
 				}
 				if (Form1.Timer2Intervall[Form1.abfrageSchritt] < Form1.Timer2Intervall_MIN[Form1.abfrageSchritt])
 				{
-					Form1.Timer2Intervall_MIN[Form1.abfrageSchritt] = num3;
+					Form1.Timer2Intervall_MIN[Form1.abfrageSchritt] = schrittdauer;
 				}
 			}
 		}
@@ -703,7 +703,7 @@ namespace ProjektXPCSoftware
 		/// </summary>
 		private void button1_Click(object sender, EventArgs e)
 		{
-			int num = 0;
+			int durchlauf = 0;
 			if (this.VerbindungOK != 0)
 			{
 				for (;;)
@@ -735,7 +735,7 @@ namespace ProjektXPCSoftware
 								// this value, no PIN is asked for. Otherwise the PIN dialog sets
 								// the flag.
 								this.PINokay = 0;
-								if (this.abgefragterSperrcode == 10055u)
+								if (this.abgefragterSperrcode == 10055)
 								{
 									this.PINokay = 1;
 								}
@@ -778,8 +778,8 @@ namespace ProjektXPCSoftware
 						Application.DoEvents();
 						Thread.Sleep(100);
 					}
-					num++;
-					this.label3.Text = Convert.ToString(num);
+					durchlauf++;
+					this.label3.Text = Convert.ToString(durchlauf);
 					if (this.VerbindungOK == 0 || this.IsDisposed)
 					{
 						break;

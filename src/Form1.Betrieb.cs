@@ -76,8 +76,6 @@ namespace ProjektXPCSoftware
 
         public void ExcelExportStarten()
         {
-            Boolean argTrue = true;
-
             saveFileDialog2.ShowDialog();                                                       //Man wird aufgefordert eine Datei auszuwählen in die geschrieben werden
             if (saveFileDialog2.FileName != "")                                                 //es wurde eine Datei ausgewählt
             {
@@ -87,7 +85,7 @@ namespace ProjektXPCSoftware
                     StreamWriter myFile;
                     string sAttention;
                     string HeaderText = "";
-                    if (File.Exists(saveFileDialog2.FileName) == argTrue)                       //Wenn es die Datei schon gibt wird der Header ausgelesen
+                    if (File.Exists(saveFileDialog2.FileName))                                   //Wenn es die Datei schon gibt wird der Header ausgelesen
                     {
                         // Only the second line is compared; the first line holds the title. An
                         // empty file leaves HeaderText null, which still differs from "CSV
@@ -157,8 +155,7 @@ namespace ProjektXPCSoftware
                     {
                         btn_ExportStarten.Enabled = false;                                      // deaktiviert den StartButton
                         btn_ExportBeenden.Enabled = true;                                       // aktiviert den Beenden Button
-                        Color argGruen = System.Drawing.Color.YellowGreen;
-                        btn_ExportBeenden.BackColor = argGruen;
+                        btn_ExportBeenden.BackColor = System.Drawing.Color.YellowGreen;
                         // ExportVariable = 1 marks the export as running. The measurement combo
                         // boxes are locked so the column assignment cannot drift from the header
                         // just written.
@@ -183,8 +180,7 @@ namespace ProjektXPCSoftware
         {
             btn_ExportStarten.Enabled = true;                   // aktiviert den StartButton
             btn_ExportBeenden.Enabled = false;                  // deaktiviert den Beenden Button
-            Color argJungfrau = System.Drawing.Color.Transparent;
-            btn_ExportBeenden.BackColor = argJungfrau;
+            btn_ExportBeenden.BackColor = System.Drawing.Color.Transparent;
             // The cleared name makes the FileName check in ExcelExportStarten fail until a file is
             // chosen again.
             saveFileDialog2.FileName = "";                      // löscht den Dateinamen, man muss die Datei neu auswählen
@@ -254,14 +250,12 @@ namespace ProjektXPCSoftware
         {
             if (VerbindungOK != 0)
             {
-                string dummy = "";
                 // Empty texts blank the "not connected" label.
-                InitLabel(lbl_KeineVerbindung, dummy, dummy);
+                InitLabel(lbl_KeineVerbindung, "", "");
             }
             else
             {
-                Color argJungfrau = System.Drawing.Color.Transparent;
-                btn_ExportBeenden.BackColor = argJungfrau;
+                btn_ExportBeenden.BackColor = System.Drawing.Color.Transparent;
                 InitLabel(lbl_KeineVerbindung, "Gerät nicht verbunden", "Device not connected");
             }
 
@@ -296,11 +290,8 @@ namespace ProjektXPCSoftware
             button28.Enabled = UCharToBool(VerbindungOK);
 
             // Schleichmenge
-            Byte dummybyte;
             // The low-flow button needs a connection and suppression switched off.
-            if (VerbindungOK != 0 && EinstellungSchleichmenge == 0) { dummybyte = 1; }
-            else { dummybyte = 0; }
-            button23.Enabled = UCharToBool(dummybyte);
+            button23.Enabled = VerbindungOK != 0 && EinstellungSchleichmenge == 0;
 
 
         }
@@ -512,8 +503,7 @@ namespace ProjektXPCSoftware
             if (VerbindungOK != 0) { InitLabel(argLabel, argTextDE, argTextEN); }
             else
             {
-                String dummy = "---";
-                InitLabel(argLabel, dummy, dummy);
+                InitLabel(argLabel, "---", "---");
             }
         }
 
@@ -810,7 +800,6 @@ namespace ProjektXPCSoftware
 
         public double VolumenstromBerechnen(Double Wert, Byte source, Byte dest)
         {
-            Boolean argTrue = true;
             Double argDurch = 0;
             Double argID = 0;
 
@@ -839,7 +828,7 @@ namespace ProjektXPCSoftware
             }
 
             // A diameter that cannot be parsed becomes 0, which makes every resulting flow 0.
-            if (txt_Rohrinnendurchmesser.Enabled == argTrue)
+            if (txt_Rohrinnendurchmesser.Enabled)
             {
                 try
                 {
@@ -852,7 +841,7 @@ namespace ProjektXPCSoftware
             }
             // The adapter is checked after the text box, so when both are enabled the adapter's
             // fixed bore in mm overrides the typed diameter.
-            if (cbo_Sensoradapter.Enabled == argTrue)
+            if (cbo_Sensoradapter.Enabled)
             {
                 if (GetTPBVIndex(cbo_Sensoradapter.Text) == 1) { argID = 16; }
                 if (GetTPBVIndex(cbo_Sensoradapter.Text) == 2) { argID = 20; }

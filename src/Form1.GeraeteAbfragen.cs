@@ -13,7 +13,7 @@ namespace ProjektXPCSoftware
     /// Both start at 0, so until a code other than 0 arrives, row 0 ("no error") is shown.
     /// </summary>
     private static byte cachedLetzterFehler = 0;
-    private static byte LetzterFehlerSchleife = 0;
+    private static byte LetzterFehlerZeile = 0;
 
     //###################################################################################################################################
     //Belegung der Funktionen aus Konfiguration laden
@@ -386,26 +386,26 @@ namespace ProjektXPCSoftware
     public void LetzterFehlerTexte()
     {
         // The index into the text arrays is searched again only when the error code changes. If no
-        // entry matches, LetzterFehlerSchleife keeps the previous index, so an unknown code shows
+        // entry matches, LetzterFehlerZeile keeps the previous index, so an unknown code shows
         // the text of the last known one.
         if (cachedLetzterFehler != LetzterFehler)
         {
             cachedLetzterFehler = LetzterFehler;
-            for (int LetzterFehlerZeilenkusu = 0; LetzterFehlerZeilenkusu < LetzterFehlerNummer.Length; LetzterFehlerZeilenkusu++)
+            for (int zeile = 0; zeile < LetzterFehlerNummer.Length; zeile++)
             {
                 // The first matching row is taken: the unfilled rows 8 and 9 hold 0 as well, the
                 // number of row 0. Position in the table and error number are separate, since row
                 // 3 holds 21 and row 4 holds 20.
-                if (LetzterFehler == LetzterFehlerNummer[LetzterFehlerZeilenkusu])
+                if (LetzterFehler == LetzterFehlerNummer[zeile])
                 {
-                    LetzterFehlerSchleife = Convert.ToByte(LetzterFehlerZeilenkusu);
+                    LetzterFehlerZeile = Convert.ToByte(zeile);
                     break;
                 }
             }
         }
 
-        InitLabelBetriebDeEn(label109, LetzterFehlerDE[LetzterFehlerSchleife], LetzterFehlerEN[LetzterFehlerSchleife]);
-        InitLabelBetriebDeEn(label108, LetzterFehlerBeschreibungDE[LetzterFehlerSchleife], LetzterFehlerBeschreibungEN[LetzterFehlerSchleife]);
+        InitLabelBetriebDeEn(label109, LetzterFehlerDE[LetzterFehlerZeile], LetzterFehlerEN[LetzterFehlerZeile]);
+        InitLabelBetriebDeEn(label108, LetzterFehlerBeschreibungDE[LetzterFehlerZeile], LetzterFehlerBeschreibungEN[LetzterFehlerZeile]);
     }
 
 
@@ -652,11 +652,10 @@ namespace ProjektXPCSoftware
         try
         {
             string Messwerte = "";
-            Encoding Test = Encoding.BigEndianUnicode;
             // Opened in append mode with BigEndianUnicode, so each export adds one row to the same
             // file. Appending to a file first written in another encoding would mix encodings in
             // one file.
-            StreamWriter Dateiobjekt_WriteOnly = new StreamWriter(saveFileDialog2.FileName, true, Test);
+            StreamWriter Dateiobjekt_WriteOnly = new StreamWriter(saveFileDialog2.FileName, true, Encoding.BigEndianUnicode);
             DateTime datum = DateTime.Now;
 
             // One row has the date and time as two fields, then four values, then the min and max

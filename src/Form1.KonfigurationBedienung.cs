@@ -217,9 +217,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Normvolumen_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Normvolumen.ForeColor = FarbeSchwarz;
+            lbl_Normvolumen.ForeColor = Color.Black;
 
             // Volume and mass quantities use GetMengeIndex, while flow quantities use
             // GetDurchflussIndex, so each combo must be paired with the matching lookup.
@@ -231,9 +229,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Normvolumenstrom_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Normvolumenstrom.ForeColor = FarbeSchwarz;
+            lbl_Normvolumenstrom.ForeColor = Color.Black;
 
             Konfig.Einheiten[1] = GetDurchflussIndex(cbo_Normvolumenstrom.Text);
 
@@ -242,9 +238,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Massenstrom_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Massenstrom.ForeColor = FarbeSchwarz;
+            lbl_Massenstrom.ForeColor = Color.Black;
 
             Konfig.Einheiten[3] = GetDurchflussIndex(cbo_Massenstrom.Text);
 
@@ -253,9 +247,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Masse_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Masse.ForeColor = FarbeSchwarz;
+            lbl_Masse.ForeColor = Color.Black;
 
             Konfig.Einheiten[4] = GetMengeIndex(cbo_Masse.Text);
 
@@ -264,9 +256,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Betriebsvolumenstrom_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Betriebsvolumenstrom.ForeColor = FarbeSchwarz;
+            lbl_Betriebsvolumenstrom.ForeColor = Color.Black;
 
             Konfig.Einheiten[5] = GetDurchflussIndex(cbo_Betriebsvolumenstrom.Text);
 
@@ -275,9 +265,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Betriebsvolumen_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Betriebsvolumen.ForeColor = FarbeSchwarz;
+            lbl_Betriebsvolumen.ForeColor = Color.Black;
 
             Konfig.Einheiten[6] = GetMengeIndex(cbo_Betriebsvolumen.Text);
 
@@ -286,9 +274,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Normgeschwindigkeit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Normgeschwindigkeit.ForeColor = FarbeSchwarz;
+            lbl_Normgeschwindigkeit.ForeColor = Color.Black;
 
             Konfig.Einheiten[7] = GetGeschwindigkeitIndex(cbo_Normgeschwindigkeit.Text);
 
@@ -297,9 +283,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Betriebsgeschwindigkeit_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Betriebsgeschwindigkeit.ForeColor = FarbeSchwarz;
+            lbl_Betriebsgeschwindigkeit.ForeColor = Color.Black;
 
             Konfig.Einheiten[8] = GetGeschwindigkeitIndex(cbo_Betriebsgeschwindigkeit.Text);
 
@@ -308,9 +292,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Temperatur_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Temperatur.ForeColor = FarbeSchwarz;
+            lbl_Temperatur.ForeColor = Color.Black;
 
             Konfig.Einheiten[9] = GetTemperaturIndex(cbo_Temperatur.Text);
 
@@ -319,9 +301,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Druck_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Druck.ForeColor = FarbeSchwarz;
+            lbl_Druck.ForeColor = Color.Black;
 
             Konfig.Einheiten[15] = GetDruckIndex(cbo_Druck.Text);
 
@@ -337,9 +317,7 @@ namespace ProjektXPCSoftware
 
         private void cbo_Schaltausgang1_Zuordnung_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Schaltausgang1_Zuordnung.ForeColor = FarbeSchwarz;
+            lbl_Schaltausgang1_Zuordnung.ForeColor = Color.Black;
 
             Konfig.ZuordnungSchaltausgang1 = GetZuordnungIndex(cbo_Schaltausgang1_Zuordnung.Text);
 
@@ -353,32 +331,24 @@ namespace ProjektXPCSoftware
 
         private void cbo_Schaltausgang1_Logik_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Schaltausgang1_Logik.ForeColor = FarbeSchwarz;
+            lbl_Schaltausgang1_Logik.ForeColor = Color.Black;
 
             Konfig.Schaltausgang1Logik = GetSchaltausgangLogikIndex(cbo_Schaltausgang1_Logik.Text);
         }
 
         private void txt_Schaltausgang1_Schaltpunkt_TextChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Schaltausgang1_Schaltpunkt.ForeColor = FarbeSchwarz;
+            lbl_Schaltausgang1_Schaltpunkt.ForeColor = Color.Black;
         }
 
         private void txt_Schaltausgang1_Hysterese_TextChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Schaltausgang1_Hysterese.ForeColor = FarbeSchwarz;
+            lbl_Schaltausgang1_Hysterese.ForeColor = Color.Black;
         }
 
         private void cbo_Schaltausgang2_Zuordnung_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Schaltausgang2_Zuordnung.ForeColor = FarbeSchwarz;
+            lbl_Schaltausgang2_Zuordnung.ForeColor = Color.Black;
 
             Konfig.ZuordnungSchaltausgang2 = GetZuordnungIndex(cbo_Schaltausgang2_Zuordnung.Text);
 
@@ -391,25 +361,19 @@ namespace ProjektXPCSoftware
 
         private void cbo_Schaltausgang2_Logik_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Schaltausgang2_Logik.ForeColor = FarbeSchwarz;
+            lbl_Schaltausgang2_Logik.ForeColor = Color.Black;
 
             Konfig.Schaltausgang2Logik = GetSchaltausgangLogikIndex(cbo_Schaltausgang2_Logik.Text);
         }
 
         private void txt_Schaltausgang2_Schaltpunkt_TextChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Schaltausgang2_Schaltpunkt.ForeColor = FarbeSchwarz;
+            lbl_Schaltausgang2_Schaltpunkt.ForeColor = Color.Black;
         }
 
         private void txt_Schaltausgang2_Hysterese_TextChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            lbl_Schaltausgang2_Hysterese.ForeColor = FarbeSchwarz;
+            lbl_Schaltausgang2_Hysterese.ForeColor = Color.Black;
         }
     }
 }

@@ -232,8 +232,7 @@ namespace ProjektXPCSoftware
         private void openFileDialog1_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Starts as empty rather than null so the first loop test passes.
-            string lesen_String = "";
-            byte TypKonstanteGe1;
+            string Bezeichnung = "";
             // File.OpenText throws if the file cannot be opened. That happens outside the try
             // below, so no message is shown for it.
             System.IO.StreamReader Eingabedatei = System.IO.File.OpenText(openFileDialog1.FileName);
@@ -254,22 +253,22 @@ namespace ProjektXPCSoftware
                 // Once the first label of a file is "Firmwareversion", this flag keeps the newer
                 // import path for the rest of the file. Files without that first label are handled
                 // entry by entry by the older importer.
-                bool NormalLesenStarteBitteDiesesMalCheckEinbauen = false;
+                bool NeuesFormat = false;
 
                 // Each step consumes two lines. At end of file, ReadLine returns null, and that
                 // null pair is still passed to an importer once before the loop ends.
-                while (lesen_String != null)
+                while (Bezeichnung != null)
                 {
-                    lesen_String = Eingabedatei.ReadLine();
+                    Bezeichnung = Eingabedatei.ReadLine();
                     Konfigzeile = Eingabedatei.ReadLine();
 
-                    if ((lesen_String == "Firmwareversion") || (NormalLesenStarteBitteDiesesMalCheckEinbauen == true)) //neueren Konfigurationsdatei kann normal gelesen werden
+                    if ((Bezeichnung == "Firmwareversion") || NeuesFormat) //neueren Konfigurationsdatei kann normal gelesen werden
                     {
-                        KonfigWertImportieren(lesen_String, Konfigzeile);
-                        NormalLesenStarteBitteDiesesMalCheckEinbauen = true;
+                        KonfigWertImportieren(Bezeichnung, Konfigzeile);
+                        NeuesFormat = true;
                     }
                     else //ältere Konfigurationsdatei muss Eintragsweise abgearbeitet werden
-                        KonfigWertImportierenAbwärts(lesen_String, Konfigzeile);
+                        KonfigWertImportierenAbwärts(Bezeichnung, Konfigzeile);
                 }
             }
             catch (Exception)
@@ -291,13 +290,11 @@ namespace ProjektXPCSoftware
             // btn_PC_Sensor_Click blocks writing.
             if (GeraetevarianteGeladen == GeraetevarianteVerbunden) //prüfen ob Geräte zusammen passen
             {
-                TypKonstanteGe1 = TypKonstanteGeladen;
-
                 // A type constant of 0 counts as a wildcard, so older files without this entry
                 // still match any connected device of the same variant.
-                if ((TypKonstanteGe1 == TypKonstanteVerbunden) || (TypKonstanteGe1 == 0))
+                if ((TypKonstanteGeladen == TypKonstanteVerbunden) || (TypKonstanteGeladen == 0))
                 {
-                    if (TypKonstanteGe1 == 0) //falls keine TypKonstante ausgelesen wurde
+                    if (TypKonstanteGeladen == 0) //falls keine TypKonstante ausgelesen wurde
                         TypKonstanteGeladen = TypKonstanteVerbunden;
 
                     FirmwareversionGeladen = FirmwareversionVerbunden;
@@ -313,18 +310,14 @@ namespace ProjektXPCSoftware
 
         private void textBox13_TextChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
             // Editing a field turns its label back to black. This clears the marking that the
             // plausibility check and the loader set on labels.
-            label131.ForeColor = FarbeSchwarz;
+            label131.ForeColor = Color.Black;
         }
 
         private void comboBox21_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            label51.ForeColor = FarbeSchwarz;
+            label51.ForeColor = Color.Black;
 
             // The combo text is translated to a stored index, so the value in Konfig does not
             // depend on the UI language.
@@ -333,54 +326,42 @@ namespace ProjektXPCSoftware
 
         private void comboBox16_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            label38.ForeColor = FarbeSchwarz;
+            label38.ForeColor = Color.Black;
 
             Konfig.ZuordnungDisplayZeile1 = GetDisplayZeileIndex(comboBox16.Text);
         }
 
         private void comboBox15_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            label37.ForeColor = FarbeSchwarz;
+            label37.ForeColor = Color.Black;
 
             Konfig.ZuordnungDisplayZeile2 = GetDisplayZeileIndex(comboBox15.Text);
         }
 
         private void comboBox18_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            label40.ForeColor = FarbeSchwarz;
+            label40.ForeColor = Color.Black;
 
             Konfig.ZuordnungDisplayZeile3 = GetDisplayZeileIndex(comboBox18.Text);
         }
 
         private void comboBox17_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            label39.ForeColor = FarbeSchwarz;
+            label39.ForeColor = Color.Black;
 
             Konfig.ZuordnungDisplayZeile4 = GetDisplayZeileIndex(comboBox17.Text);
         }
 
         private void comboBox20_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            label42.ForeColor = FarbeSchwarz;
+            label42.ForeColor = Color.Black;
 
             Konfig.DisplaySprache = GetDisplaySpracheIndex(comboBox20.Text);
         }
 
         private void comboBox19_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Color FarbeSchwarz = Color.Black;
-
-            label41.ForeColor = FarbeSchwarz;
+            label41.ForeColor = Color.Black;
 
             Konfig.DisplayBeleuchtung = GetDisplayBeleuchtungIndex(comboBox19.Text);
         }
@@ -517,41 +498,39 @@ namespace ProjektXPCSoftware
 
         private void textBox16_TextChanged(object sender, EventArgs e)
         {
-            int ii = 0;
+            int sekunden;
 
             try
             {
                 // Text that is not a number, or too large, becomes 0, which falls outside the
                 // range and shows the warning.
-                ii = Convert.ToInt32(textBox16.Text);
+                sekunden = Convert.ToInt32(textBox16.Text);
             }
             catch (FormatException)
             {
-                ii = 0;
+                sekunden = 0;
             }
             catch (OverflowException)
             {
-                ii = 0;
+                sekunden = 0;
             }
             
             // Range 1 to 100000 seconds. At 100000 the interval is 100000*1000/20 = 5,000,000 ms,
             // which fits in int.
-            if ((ii >= 1) && (ii <= 100000))
+            if ((sekunden >= 1) && (sekunden <= 100000))
             {
                 // The timer ticks 20 times per readout interval. For example, 10 s gives
                 // 10*1000/20 = 500 ms per tick.
-                tmr_Betrieb.Interval = ii * 1000 / 20;
+                tmr_Betrieb.Interval = sekunden * 1000 / 20;
                 label139.Text = textBox16.Text;
 
-                Color FarbeSchwarz = Color.Black;
-                textBox16.ForeColor = FarbeSchwarz;
+                textBox16.ForeColor = Color.Black;
             }
             else
             {
                 // On invalid input the previous timer interval and label stay in effect, and only
                 // the text turns red.
-                Color FarbeRot = Color.Red;
-                textBox16.ForeColor = FarbeRot;
+                textBox16.ForeColor = Color.Red;
 
                 if (SprachePCSoftware != 0)
                     MessageBox.Show("Ausleseintervall wurde nicht gesetzt. Das Ausleseintervall muss zwischen 1 und 100000 Sekunden betragen.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -23,7 +23,7 @@ namespace ProjektXPCSoftware
             ////////////////////////////////////////////////////////////////////////
 
             //Variablen und Arrays erstellen
-            string text2;
+            string Titel;
             // The array index is the field code that the error flags store: 1 C-value, 2 T-value,
             // 3 pipe diameter, 4 line pressure, 5 to 12 the switching and analogue outputs, 13
             // pulse quantity, 14 averaging, 15 correction factor.
@@ -33,9 +33,6 @@ namespace ProjektXPCSoftware
             double Testkomma;
             string Unterer;
             bool HinweisOperatingQ;
-            // The enabled checks compare against this constant, so a field is only validated while
-            // its control is enabled.
-            const bool PlausibiltaetJa = true;
 
             //Alle Fehlerflags löschen
             Fehler = 0;
@@ -104,7 +101,7 @@ namespace ProjektXPCSoftware
             CheckCboEmpty(comboBox21, label51);
 
             //Überprüfung, ob alle Zahlenfelder Zahlen enthalten, die einen CInt-Anforderungen genügen. Außerdem wird auf die wertemäßige Einhaltung von Ober- und Untergrenzen geprüft.
-            if ((txt_CWert.Enabled == PlausibiltaetJa) || (cbo_Sensortyp.Enabled == (PlausibiltaetJa)))
+            if (txt_CWert.Enabled || cbo_Sensortyp.Enabled)
             {
                 try
                 {
@@ -117,8 +114,7 @@ namespace ProjektXPCSoftware
                     // The range is inclusive: 0 and 999999 pass, 1000000 sets range code 1.
                     if (Testzahl < 0 || Testzahl > 999999)
                     {
-                        var Label12Farbe = Color.Red;
-                        label12.ForeColor = Label12Farbe;
+                        label12.ForeColor = Color.Red;
 
                         Fehler = 1;
                         FehlerBereich = 1;
@@ -126,21 +122,19 @@ namespace ProjektXPCSoftware
                 }
                 catch (FormatException)
                 {
-                    var Label12Farbe = Color.Red;
-                    label12.ForeColor = Label12Farbe;
+                    label12.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 1;
                 }
                 catch (OverflowException)
                 {
-                    var Label12Farbe = Color.Red;
-                    label12.ForeColor = Label12Farbe;
+                    label12.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 1;
                 }
             }
 
-            if ((txt_TWert.Enabled == PlausibiltaetJa) || (cbo_Sensortyp.Enabled == (PlausibiltaetJa)))
+            if (txt_TWert.Enabled || cbo_Sensortyp.Enabled)
             {
                 try
                 {
@@ -150,8 +144,7 @@ namespace ProjektXPCSoftware
 
                     if (Testzahl < 0 || Testzahl > 9999)
                     {
-                        var Label13farbe = Color.Red;
-                        label13.ForeColor = Label13farbe;
+                        label13.ForeColor = Color.Red;
 
                         Fehler = 1;
                         FehlerBereich = 2;
@@ -159,21 +152,19 @@ namespace ProjektXPCSoftware
                 }
                 catch (FormatException)
                 {
-                    var Label13farbe = Color.Red;
-                    label13.ForeColor = Label13farbe;
+                    label13.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 2;
                 }
                 catch (OverflowException)
                 {
-                    var Label13farbe = Color.Red;
-                    label13.ForeColor = Label13farbe;
+                    label13.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 2;
                 }
             }
 
-            if ((txt_Leitungsdruck.Enabled == PlausibiltaetJa))
+            if (txt_Leitungsdruck.Enabled)
             {
                 try
                 {
@@ -187,8 +178,7 @@ namespace ProjektXPCSoftware
                             // span is 0.01 to 100.
                             if (Testkomma < 0.1 || Testkomma > 1000)
                             {
-                                var Label17farbe = Color.Red;
-                                label17.ForeColor = Label17farbe;
+                                label17.ForeColor = Color.Red;
 
                                 Fehler = 1;
                                 FehlerBereich = 4;
@@ -197,8 +187,7 @@ namespace ProjektXPCSoftware
                         case 2:     //MPa
                             if (Testkomma < 0.01 || Testkomma > 100)
                             {
-                                var Label17farbe = Color.Red;
-                                label17.ForeColor = Label17farbe;
+                                label17.ForeColor = Color.Red;
 
                                 Fehler = 1;
                                 FehlerBereich = 4;
@@ -208,21 +197,19 @@ namespace ProjektXPCSoftware
                 }
                 catch (FormatException)
                 {
-                    var Label17farbe = Color.Red;
-                    label17.ForeColor = Label17farbe;
+                    label17.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 4;
                 }
                 catch (OverflowException)
                 {
-                    var Label17farbe = Color.Red;
-                    label17.ForeColor = Label17farbe;
+                    label17.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 4;
                 }
             }
 
-            if (txt_Rohrinnendurchmesser.Enabled == PlausibiltaetJa)
+            if (txt_Rohrinnendurchmesser.Enabled)
             {
                 try
                 {
@@ -230,8 +217,7 @@ namespace ProjektXPCSoftware
                     // The pipe diameter is accepted from 8 to 2000 inclusive and may be a decimal.
                     if (Testkomma < 8 || Testkomma > 2000)
                     {
-                        var Label20farbe = Color.Red;
-                        label20.ForeColor = Label20farbe;
+                        label20.ForeColor = Color.Red;
 
                         Fehler = 1;
                         FehlerBereich = 3;
@@ -239,15 +225,13 @@ namespace ProjektXPCSoftware
                 }
                 catch (FormatException)
                 {
-                    var Label20farbe = Color.Red;
-                    label20.ForeColor = Label20farbe;
+                    label20.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 3;
                 }
                 catch (OverflowException)
                 {
-                    var Label20farbe = Color.Red;
-                    label20.ForeColor = Label20farbe;
+                    label20.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 3;
                 }
@@ -271,12 +255,10 @@ namespace ProjektXPCSoftware
                 // The && stops the evaluation when the end value box is disabled, so the texts are
                 // only parsed while it is enabled. The start value must be strictly smaller than
                 // the end value: 4 and 4 fail, 4 and 5 pass.
-                if ((txt_AnaOut_Stroemung_Endwert.Enabled == PlausibiltaetJa) && (Convert.ToDouble(txt_AnaOut_Stroemung_Anfangswert.Text) >= Convert.ToDouble(txt_AnaOut_Stroemung_Endwert.Text)))
+                if (txt_AnaOut_Stroemung_Endwert.Enabled && (Convert.ToDouble(txt_AnaOut_Stroemung_Anfangswert.Text) >= Convert.ToDouble(txt_AnaOut_Stroemung_Endwert.Text)))
                 {
-                    var Label50farbe = Color.Red;
-                    lbl_AnaOut_Stroemung_Anfangswert.ForeColor = Label50farbe;
-                    var Label51farbe = Color.Red;
-                    lbl_AnaOut_Stroemung_Endwert.ForeColor = Label51farbe;
+                    lbl_AnaOut_Stroemung_Anfangswert.ForeColor = Color.Red;
+                    lbl_AnaOut_Stroemung_Endwert.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerSonstiges = 1;
                 }
@@ -284,12 +266,10 @@ namespace ProjektXPCSoftware
                 // If either text is not a number, Convert throws and the catch below skips the
                 // remaining comparisons without setting any flag. That input is reported through
                 // the other checks instead.
-                if ((txt_AnaOut_Temperatur_Endwert.Enabled == PlausibiltaetJa) && (Convert.ToDouble(txt_AnaOut_Temperatur_Anfangswert.Text) >= Convert.ToDouble(txt_AnaOut_Temperatur_Endwert.Text)))
+                if (txt_AnaOut_Temperatur_Endwert.Enabled && (Convert.ToDouble(txt_AnaOut_Temperatur_Anfangswert.Text) >= Convert.ToDouble(txt_AnaOut_Temperatur_Endwert.Text)))
                 {
-                    var Label55farbe = Color.Red;
-                    lbl_AnaOut_Temperatur_Anfangswert.ForeColor = Label55farbe;
-                    var Label56farbe = Color.Red;
-                    lbl_AnaOut_Temperatur_Endwert.ForeColor = Label56farbe;
+                    lbl_AnaOut_Temperatur_Anfangswert.ForeColor = Color.Red;
+                    lbl_AnaOut_Temperatur_Endwert.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerSonstiges = 2;
                 }
@@ -312,7 +292,7 @@ namespace ProjektXPCSoftware
             CheckInputLimits(txt_Schaltausgang2_Hysterese, lbl_Schaltausgang2_Hysterese, GetZuordnungIndex(cbo_Schaltausgang2_Zuordnung.Text), GetSensorIndex(cbo_Sensortyp.Text), TypKonstanteVerbunden, GeraetevarianteVerbunden, 8);
 
 
-            if (textBox13.Enabled == PlausibiltaetJa)
+            if (textBox13.Enabled)
             {
                 try
                 {
@@ -321,8 +301,7 @@ namespace ProjektXPCSoftware
                     Testkomma = Convert.ToDouble(textBox13.Text);
                     if (Testkomma < 0.1 || Testkomma > 3000)
                     {
-                        var Label131farbe = Color.Red;
-                        label131.ForeColor = Label131farbe;
+                        label131.ForeColor = Color.Red;
 
                         Fehler = 1;
                         FehlerBereich = 13;
@@ -330,21 +309,19 @@ namespace ProjektXPCSoftware
                 }
                 catch (FormatException)
                 {
-                    var TextBox13farbe = Color.Red;
-                    label131.ForeColor = TextBox13farbe;
+                    label131.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 13;
                 }
                 catch (OverflowException)
                 {
-                    var Label131farbe = Color.Red;
-                    label131.ForeColor = Label131farbe;
+                    label131.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 13;
                 }
             }
 
-            if (txt_Mittelwertbildung.Enabled == PlausibiltaetJa)
+            if (txt_Mittelwertbildung.Enabled)
             {
                 try
                 {
@@ -353,8 +330,7 @@ namespace ProjektXPCSoftware
                     Testzahl = Convert.ToInt64(txt_Mittelwertbildung.Text);
                     if (Testzahl < 1 || Testzahl > 30)
                     {
-                        var Label43farbe = Color.Red;
-                        label43.ForeColor = Label43farbe;
+                        label43.ForeColor = Color.Red;
 
                         Fehler = 1;
                         FehlerBereich = 14;
@@ -362,21 +338,19 @@ namespace ProjektXPCSoftware
                 }
                 catch (FormatException)
                 {
-                    var Label43farbe = Color.Red;
-                    label43.ForeColor = Label43farbe;
+                    label43.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 14;
                 }
                 catch (OverflowException)
                 {
-                    var Label43farbe = Color.Red;
-                    label43.ForeColor = Label43farbe;
+                    label43.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 14;
                 }
             }
 
-            if (txt_Korrekturfaktor.Enabled == PlausibiltaetJa)
+            if (txt_Korrekturfaktor.Enabled)
             {
                 try
                 {
@@ -384,8 +358,7 @@ namespace ProjektXPCSoftware
                     // The correction factor is accepted from 0.001 to 20 inclusive under code 15.
                     if (Testkomma < 0.001 || Testkomma > 20)
                     {
-                        var Label44farbe = Color.Red;
-                        label44.ForeColor = Label44farbe;
+                        label44.ForeColor = Color.Red;
 
                         Fehler = 1;
                         FehlerBereich = 15;
@@ -393,15 +366,13 @@ namespace ProjektXPCSoftware
                 }
                 catch (FormatException)
                 {
-                    var Label44farbe = Color.Red;
-                    label44.ForeColor = Label44farbe;
+                    label44.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 15;
                 }
                 catch (OverflowException)
                 {
-                    var Label44farbe = Color.Red;
-                    label44.ForeColor = Label44farbe;
+                    label44.ForeColor = Color.Red;
                     Fehler = 1;
                     FehlerFormat = 15;
                 }
@@ -737,11 +708,11 @@ namespace ProjektXPCSoftware
 
                 if (SprachePCSoftware == 0)
                 {
-                    text2 = "Plausibility check finished";
+                    Titel = "Plausibility check finished";
                 }
                 else
                 {
-                    text2 = "Plausibilitätscheck abgeschlossen";
+                    Titel = "Plausibilitätscheck abgeschlossen";
                 }
 
 
@@ -796,7 +767,7 @@ namespace ProjektXPCSoftware
 
                 if (ButtonPlausCheckGedrueckt == 1)
                 {
-                    System.Windows.Forms.MessageBox.Show(RueckgabeText, text2, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show(RueckgabeText, Titel, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 }
                 else
                 {
@@ -812,7 +783,7 @@ namespace ProjektXPCSoftware
                         {
                             RueckgabeText = RueckgabeText + "Continue transfer?";
                         }
-                        if (System.Windows.Forms.MessageBox.Show(RueckgabeText, text2, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) != System.Windows.Forms.DialogResult.OK)
+                        if (System.Windows.Forms.MessageBox.Show(RueckgabeText, Titel, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) != System.Windows.Forms.DialogResult.OK)
                         {
                             // Cancelling returns 1, the same value as a failed check, so the
                             // caller does not send the configuration.
@@ -832,8 +803,7 @@ namespace ProjektXPCSoftware
         /// </summary>
         public void AlleKonfigLabelsSchwarzeSchrift()
         {
-            var SchwarzeSchrift = Color.Black;
-            AlleKonfigLabelsFarbe(SchwarzeSchrift);
+            AlleKonfigLabelsFarbe(Color.Black);
         }
 
     }

@@ -49,8 +49,8 @@ namespace ProjektXPCSoftware
         /// </summary>
         private void btn_PinManagerPruefen_Click(object sender, EventArgs e)
         {
-            ushort num1 = 0;
-            // If parsing fails, the parent keeps its previous value. The num1 flag stops that
+            ushort ungueltig = 0;
+            // If parsing fails, the parent keeps its previous value. The ungueltig flag stops that
             // stale value from counting as a match.
             try
             {
@@ -58,13 +58,13 @@ namespace ProjektXPCSoftware
             }
             catch (FormatException)
             {
-                num1 = 1;
+                ungueltig = 1;
             }
             catch (OverflowException)
             {
-                num1 = 1;
+                ungueltig = 1;
             }
-            if ((this.parent.EingabeSperrcodePruefung == this.parent.abgefragterSperrcode) && (num1 == 0))
+            if ((this.parent.EingabeSperrcodePruefung == this.parent.abgefragterSperrcode) && (ungueltig == 0))
             {
                 this.label143.Enabled = true;
                 this.textBox18.Enabled = true;
@@ -88,8 +88,7 @@ namespace ProjektXPCSoftware
         }
 
         /// <summary>
-        /// Removing protection writes 10055. InitPinManager treats this same value (0x2747) as "no
-        /// PIN set".
+        /// Removing protection writes 10055. InitPinManager treats this same value as "no PIN set".
         /// </summary>
         private void btn_PinManagerSchutzAufheben_Click(object sender, EventArgs e)
         {
@@ -123,18 +122,18 @@ namespace ProjektXPCSoftware
         /// </summary>
         private void btn_PinManagerSetzen_Click(object sender, EventArgs e)
         {
-            ushort num1 = 0;
+            ushort ungueltig = 0;
             try
             {
                 this.parent.eingegebenerSperrcode = Convert.ToUInt32(this.textBox18.Text);
             }
             catch (FormatException)
             {
-                num1 = 1;
+                ungueltig = 1;
             }
             catch (OverflowException)
             {
-                num1 = 1;
+                ungueltig = 1;
             }
 			// Cyclic reading is paused before talking to the sensor. ExportVariable is saved so it
 			// can be restored after the write, or after a refused PIN.
@@ -142,15 +141,15 @@ namespace ProjektXPCSoftware
             this.parent.ExportVariableStatus = this.parent.ExportVariable;
             this.parent.ExportVariable = 0;
             this.parent.tmr_Betrieb.Enabled = false;
-            // 0x270f is 9999, the upper bound named in the error message.
-            if (this.parent.eingegebenerSperrcode > 0x270f)
+            // 9999 is the upper bound named in the error message.
+            if (this.parent.eingegebenerSperrcode > 9999)
             {
-                num1 = 1;
+                ungueltig = 1;
             }
             // The connection is re-checked right before the write, so a PIN is never sent over a
             // link already known to be down.
             this.parent.Verbindungscheck();
-            if ((this.parent.VerbindungOK == 1) && (num1 == 0))
+            if ((this.parent.VerbindungOK == 1) && (ungueltig == 0))
             {
                 this.parent.pb_green.Visible = true;
                 this.parent.btn_PinManager.Enabled = true;
@@ -396,14 +395,14 @@ namespace ProjektXPCSoftware
 
         /// <summary>
         /// Call this before showing the dialog. It clears both inputs and picks the layout from the
-        /// code last read from the sensor. 0x2747 (10055) means unprotected, so only setting is offered.
+        /// code last read from the sensor. 10055 means unprotected, so only setting is offered.
         /// Any other code first requires the current PIN.
         /// </summary>
         public void InitPinManager()
         {
             this.textBox17.Text = "";
             this.textBox18.Text = "";
-            if (this.parent.abgefragterSperrcode == 0x2747)
+            if (this.parent.abgefragterSperrcode == 10055)
             {
                 this.label142.Enabled = false;
                 this.textBox17.Enabled = false;
@@ -448,13 +447,12 @@ namespace ProjektXPCSoftware
         }
 
         /// <summary>
-        /// The disposing flag is named e here. The finally ensures that base disposal runs even if
-        /// disposing the components throws.
+        /// The finally ensures that base disposal runs even if disposing the components throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool e)
+        protected override void Dispose(bool disposing)
         {
-            if (e)
+            if (disposing)
             {
                 try
                 {

@@ -30,21 +30,21 @@ namespace ProjektXPCSoftware
         public Wert(byte argZuordnung, Form1 argForm1)
         {
             // Only the low four bits select the channel, so Zuordnung is always in 0..15.
-            byte num1 = (byte) (argZuordnung & 15);
-            this.Anzahl_Digits = argForm1.GetDigits(num1);
-            this.Zuordnung = (byte) (argZuordnung & 15);
-            this.Value = argForm1.AbfrageMesswert(num1);
+            byte zuordnung = (byte) (argZuordnung & 15);
+            this.Anzahl_Digits = argForm1.GetDigits(zuordnung);
+            this.Zuordnung = zuordnung;
+            this.Value = argForm1.AbfrageMesswert(zuordnung);
             this.Gui = argForm1;
             this.MinValue = 0.0;
             this.MaxValue = 0.0;
             // The unit is chosen from the masked value, like every other lookup here.
-            if (num1 == 10)
+            if (zuordnung == 10)
             {
                 this.Einheit = argForm1.GetEinheitStringArray(argForm1.ZuordnungTotalisatorBetrieb, Form1.EinheitenBetrieb);
             }
             else
             {
-                this.Einheit = argForm1.GetEinheitStringArray(num1, Form1.EinheitenBetrieb);
+                this.Einheit = argForm1.GetEinheitStringArray(zuordnung, Form1.EinheitenBetrieb);
             }
             this.Sprache = argForm1.SprachePCSoftware;
         }
@@ -61,8 +61,7 @@ namespace ProjektXPCSoftware
         {
             if (this.Zuordnung != 10)
             {
-                double num1 = this.GetValueAux(this.MaxValue);
-                return string.Format("{0:F" + this.Anzahl_Digits + "}  ", num1);
+                return string.Format("{0:F" + this.Anzahl_Digits + "}  ", this.GetValueAux(this.MaxValue));
             }
             return "";
         }
@@ -83,8 +82,7 @@ namespace ProjektXPCSoftware
         {
             if (this.Zuordnung != 10)
             {
-                double num1 = this.GetValueAux(this.MinValue);
-                return string.Format("{0:F" + this.Anzahl_Digits + "}  ", num1);
+                return string.Format("{0:F" + this.Anzahl_Digits + "}  ", this.GetValueAux(this.MinValue));
             }
             return "";
         }
@@ -109,8 +107,7 @@ namespace ProjektXPCSoftware
             {
                 return 0.0;
             }
-            byte num1 = this.Zuordnung;
-            switch (num1)
+            switch (this.Zuordnung)
             {
                 case 9:
                 {
@@ -122,7 +119,7 @@ namespace ProjektXPCSoftware
                 }
             }
             // The switch only handles 9, so every other channel falls through to this cap.
-            if (((num1 == 10) || (argValue <= 1600000.0)))
+            if ((this.Zuordnung == 10) || (argValue <= 1600000.0))
             {
                 return argValue;
             }
@@ -153,16 +150,15 @@ namespace ProjektXPCSoftware
             {
                 return "---";
             }
-            byte num1 = this.Zuordnung;
             // Channel 9 shows dashes plus the unit rather than the number, which keeps column
             // width in the display.
-            if ((num1 == 9) && (argValue > 599.0))
+            if ((this.Zuordnung == 9) && (argValue > 599.0))
             {
                 return "---  " + this.Einheit;
             }
             // A nonzero Sprache selects the German text. Note that this error string carries no
             // unit.
-            if ((num1 != 10) && (argValue > 1600000.0))
+            if ((this.Zuordnung != 10) && (argValue > 1600000.0))
             {
                 if (this.Sprache != 0)
                 {
@@ -179,8 +175,7 @@ namespace ProjektXPCSoftware
 
         public string GetValueFormatted()
         {
-            double num1 = this.GetValueAux(this.Value);
-            return string.Format("{0:F" + this.Anzahl_Digits + "}  ", num1);
+            return string.Format("{0:F" + this.Anzahl_Digits + "}  ", this.GetValueAux(this.Value));
         }
 
         public string GetValueString() =>

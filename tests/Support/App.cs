@@ -33,7 +33,7 @@ namespace ProjektXPCSoftware.Tests
             // window ever sets them, so each test starts them as the program does.
             typeof(Form1).GetField("abfrageSchritt", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (sbyte)0);
             typeof(Form1).GetField("cachedLetzterFehler", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (byte)0);
-            typeof(Form1).GetField("LetzterFehlerSchleife", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (byte)0);
+            typeof(Form1).GetField("LetzterFehlerZeile", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, (byte)0);
             Form = new Form1(debug);
             Form.Show();
             Pump(300);
