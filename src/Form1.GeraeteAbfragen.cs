@@ -187,7 +187,6 @@ namespace ProjektXPCSoftware
     //###################################################################################################################################
     public void Werkseinstellungen()
     {
-        bool f = true;
         // Must be set before the fields are written, because writing a field can start its change
         // handlers.
         WerkseinstellungenGeladen = true; //True setzen, da die Felder beim Zurücksetzen auf die Werkseinstellungen ebenfalls beschrieben werden können
@@ -206,10 +205,10 @@ namespace ProjektXPCSoftware
         AllesLoeschenAusserGeraetevariante();
 
         // Every default is written only when its control is enabled, so fields that do not apply
-        // to this device variant keep their value. f is just a shorthand for true.
-        if (cbo_Sensortyp.Enabled == f) cbo_Sensortyp.SelectedIndex = 0;
-        if (cbo_Sensoradapter.Enabled == f) cbo_Sensoradapter.Text = GetTPBVString(3);
-        if (txt_Rohrinnendurchmesser.Enabled == f)
+        // to this device variant keep their value.
+        if (cbo_Sensortyp.Enabled) cbo_Sensortyp.SelectedIndex = 0;
+        if (cbo_Sensoradapter.Enabled) cbo_Sensoradapter.Text = GetTPBVString(3);
+        if (txt_Rohrinnendurchmesser.Enabled)
         {
             // Only sensor types 5/8 and 6/9 have a default diameter; for other types the field is
             // left as it is.
@@ -220,59 +219,59 @@ namespace ProjektXPCSoftware
             }
         }
 
-        if (txt_CWert.Enabled == f) txt_CWert.Text = "500500";
-        if (txt_TWert.Enabled == f) txt_TWert.Text = "5050";
-        if (txt_Leitungsdruck.Enabled == f) txt_Leitungsdruck.Text = "1,0";
-        if (cbo_Medium.Enabled == f) cbo_Medium.Text = GetMediumString(1);
-        if (cbo_Normbedingungen.Enabled == f) cbo_Normbedingungen.Text = GetNormbedingungenString(1);
+        if (txt_CWert.Enabled) txt_CWert.Text = "500500";
+        if (txt_TWert.Enabled) txt_TWert.Text = "5050";
+        if (txt_Leitungsdruck.Enabled) txt_Leitungsdruck.Text = "1,0";
+        if (cbo_Medium.Enabled) cbo_Medium.Text = GetMediumString(1);
+        if (cbo_Normbedingungen.Enabled) cbo_Normbedingungen.Text = GetNormbedingungenString(1);
 
-        if (cbo_ZuordnungTotalisator.Enabled == f) cbo_ZuordnungTotalisator.Text = GetZuordnungString(2);
-        if (cbo_ZuordnungPulsausgang.Enabled == f) cbo_ZuordnungPulsausgang.Text = GetZuordnungString(2);
-        if (txt_Mittelwertbildung.Enabled == f) txt_Mittelwertbildung.Text = "1";
-        if (txt_Korrekturfaktor.Enabled == f) txt_Korrekturfaktor.Text = "1,000";
+        if (cbo_ZuordnungTotalisator.Enabled) cbo_ZuordnungTotalisator.Text = GetZuordnungString(2);
+        if (cbo_ZuordnungPulsausgang.Enabled) cbo_ZuordnungPulsausgang.Text = GetZuordnungString(2);
+        if (txt_Mittelwertbildung.Enabled) txt_Mittelwertbildung.Text = "1";
+        if (txt_Korrekturfaktor.Enabled) txt_Korrekturfaktor.Text = "1,000";
 
-        if (cbo_Normvolumenstrom.Enabled == f) cbo_Normvolumenstrom.Text = GetDurchflussString(4);
-        if (cbo_Normvolumen.Enabled == f) cbo_Normvolumen.Text = GetMengeString(1);
-        if (cbo_Massenstrom.Enabled == f) cbo_Massenstrom.Text = GetDurchflussString(7);
-        if (cbo_Masse.Enabled == f) cbo_Masse.Text = GetMengeString(5);
-        if (cbo_Betriebsvolumenstrom.Enabled == f) cbo_Betriebsvolumenstrom.Text = GetDurchflussString(1);
-        if (cbo_Betriebsvolumen.Enabled == f) cbo_Betriebsvolumen.Text = GetMengeString(6);
-        if (cbo_Normgeschwindigkeit.Enabled == f) cbo_Normgeschwindigkeit.Text = GetGeschwindigkeitString(4);
-        if (cbo_Betriebsgeschwindigkeit.Enabled == f) cbo_Betriebsgeschwindigkeit.Text = GetGeschwindigkeitString(1);
-        if (cbo_Temperatur.Enabled == f) cbo_Temperatur.Text = GetTemperaturString(1);
-        if (cbo_Druck.Enabled == f) cbo_Druck.Text = GetDruckString(1);
+        if (cbo_Normvolumenstrom.Enabled) cbo_Normvolumenstrom.Text = GetDurchflussString(4);
+        if (cbo_Normvolumen.Enabled) cbo_Normvolumen.Text = GetMengeString(1);
+        if (cbo_Massenstrom.Enabled) cbo_Massenstrom.Text = GetDurchflussString(7);
+        if (cbo_Masse.Enabled) cbo_Masse.Text = GetMengeString(5);
+        if (cbo_Betriebsvolumenstrom.Enabled) cbo_Betriebsvolumenstrom.Text = GetDurchflussString(1);
+        if (cbo_Betriebsvolumen.Enabled) cbo_Betriebsvolumen.Text = GetMengeString(6);
+        if (cbo_Normgeschwindigkeit.Enabled) cbo_Normgeschwindigkeit.Text = GetGeschwindigkeitString(4);
+        if (cbo_Betriebsgeschwindigkeit.Enabled) cbo_Betriebsgeschwindigkeit.Text = GetGeschwindigkeitString(1);
+        if (cbo_Temperatur.Enabled) cbo_Temperatur.Text = GetTemperaturString(1);
+        if (cbo_Druck.Enabled) cbo_Druck.Text = GetDruckString(1);
 
-        if (cbo_Schaltausgang1_Zuordnung.Enabled == f) cbo_Schaltausgang1_Zuordnung.Text = GetZuordnungString(1);
-        if (cbo_Schaltausgang2_Zuordnung.Enabled == f) cbo_Schaltausgang2_Zuordnung.Text = GetZuordnungString(9);
-        if (cbo_Schaltausgang1_Logik.Enabled == f) cbo_Schaltausgang1_Logik.Text = GetSchaltausgangLogikString(0);
-        if (cbo_Schaltausgang2_Logik.Enabled == f) cbo_Schaltausgang2_Logik.Text = GetSchaltausgangLogikString(0);
-        if (txt_Schaltausgang1_Schaltpunkt.Enabled == f) txt_Schaltausgang1_Schaltpunkt.Text = "2,0";
-        if (txt_Schaltausgang1_Hysterese.Enabled == f) txt_Schaltausgang1_Hysterese.Text = "0,5";
-        if (txt_Schaltausgang2_Schaltpunkt.Enabled == f) txt_Schaltausgang2_Schaltpunkt.Text = "10,0";
-        if (txt_Schaltausgang2_Hysterese.Enabled == f) txt_Schaltausgang2_Hysterese.Text = "0,5";
+        if (cbo_Schaltausgang1_Zuordnung.Enabled) cbo_Schaltausgang1_Zuordnung.Text = GetZuordnungString(1);
+        if (cbo_Schaltausgang2_Zuordnung.Enabled) cbo_Schaltausgang2_Zuordnung.Text = GetZuordnungString(9);
+        if (cbo_Schaltausgang1_Logik.Enabled) cbo_Schaltausgang1_Logik.Text = GetSchaltausgangLogikString(0);
+        if (cbo_Schaltausgang2_Logik.Enabled) cbo_Schaltausgang2_Logik.Text = GetSchaltausgangLogikString(0);
+        if (txt_Schaltausgang1_Schaltpunkt.Enabled) txt_Schaltausgang1_Schaltpunkt.Text = "2,0";
+        if (txt_Schaltausgang1_Hysterese.Enabled) txt_Schaltausgang1_Hysterese.Text = "0,5";
+        if (txt_Schaltausgang2_Schaltpunkt.Enabled) txt_Schaltausgang2_Schaltpunkt.Text = "10,0";
+        if (txt_Schaltausgang2_Hysterese.Enabled) txt_Schaltausgang2_Hysterese.Text = "0,5";
 
-        if (cbo_AnaOut_Stroemung_Zuordnung.Enabled == f) cbo_AnaOut_Stroemung_Zuordnung.Text = GetZuordnungString(1);
+        if (cbo_AnaOut_Stroemung_Zuordnung.Enabled) cbo_AnaOut_Stroemung_Zuordnung.Text = GetZuordnungString(1);
         // Written even when the control is disabled, because the temperature output is always tied
         // to assignment 9.
         cbo_AnaOut_Temperatur_Zuordnung.Text = GetZuordnungString(9);
-        if (cbo_AnaOut_Stroemung_Modus.Enabled == f) cbo_AnaOut_Stroemung_Modus.Text = GetAnaOutModusString(2);
-        if (cbo_AnaOut_Temperatur_Modus.Enabled == f) cbo_AnaOut_Temperatur_Modus.Text = GetAnaOutModusString(2);
-        if (cbo_AnaOut_Stroemung_Fehlermeldung.Enabled == f) cbo_AnaOut_Stroemung_Fehlermeldung.Text = GetAnaOutFehlermeldungString(2);
-        if (cbo_AnaOut_Temperatur_Fehlermeldung.Enabled == f) cbo_AnaOut_Temperatur_Fehlermeldung.Text = GetAnaOutFehlermeldungString(2);
-        if (txt_AnaOut_Stroemung_Anfangswert.Enabled == f) txt_AnaOut_Stroemung_Anfangswert.Text = "0,0";
-        if (txt_AnaOut_Stroemung_Endwert.Enabled == f) txt_AnaOut_Stroemung_Endwert.Text = "100,0";
-        if (txt_AnaOut_Temperatur_Anfangswert.Enabled == f) txt_AnaOut_Temperatur_Anfangswert.Text = "0,0";
-        if (txt_AnaOut_Temperatur_Endwert.Enabled == f) txt_AnaOut_Temperatur_Endwert.Text = "80,0";
+        if (cbo_AnaOut_Stroemung_Modus.Enabled) cbo_AnaOut_Stroemung_Modus.Text = GetAnaOutModusString(2);
+        if (cbo_AnaOut_Temperatur_Modus.Enabled) cbo_AnaOut_Temperatur_Modus.Text = GetAnaOutModusString(2);
+        if (cbo_AnaOut_Stroemung_Fehlermeldung.Enabled) cbo_AnaOut_Stroemung_Fehlermeldung.Text = GetAnaOutFehlermeldungString(2);
+        if (cbo_AnaOut_Temperatur_Fehlermeldung.Enabled) cbo_AnaOut_Temperatur_Fehlermeldung.Text = GetAnaOutFehlermeldungString(2);
+        if (txt_AnaOut_Stroemung_Anfangswert.Enabled) txt_AnaOut_Stroemung_Anfangswert.Text = "0,0";
+        if (txt_AnaOut_Stroemung_Endwert.Enabled) txt_AnaOut_Stroemung_Endwert.Text = "100,0";
+        if (txt_AnaOut_Temperatur_Anfangswert.Enabled) txt_AnaOut_Temperatur_Anfangswert.Text = "0,0";
+        if (txt_AnaOut_Temperatur_Endwert.Enabled) txt_AnaOut_Temperatur_Endwert.Text = "80,0";
 
-        if (comboBox16.Enabled == f) comboBox16.Text = GetDisplayZeileString(33);
-        if (comboBox15.Enabled == f) comboBox15.Text = GetDisplayZeileString(1);
-        if (comboBox18.Enabled == f) comboBox18.Text = GetDisplayZeileString(17);  // Strömung alt Werkseinstellung
-        if (comboBox17.Enabled == f) comboBox17.Text = GetDisplayZeileString(10);  // Strömung
-        if (comboBox20.Enabled == f) comboBox20.Text = GetDisplaySpracheString(2);
-        if (comboBox19.Enabled == f) comboBox19.Text = GetDisplayBeleuchtungString(2);
+        if (comboBox16.Enabled) comboBox16.Text = GetDisplayZeileString(33);
+        if (comboBox15.Enabled) comboBox15.Text = GetDisplayZeileString(1);
+        if (comboBox18.Enabled) comboBox18.Text = GetDisplayZeileString(17);  // Strömung alt Werkseinstellung
+        if (comboBox17.Enabled) comboBox17.Text = GetDisplayZeileString(10);  // Strömung
+        if (comboBox20.Enabled) comboBox20.Text = GetDisplaySpracheString(2);
+        if (comboBox19.Enabled) comboBox19.Text = GetDisplayBeleuchtungString(2);
 
-        if (textBox13.Enabled == f) textBox13.Text = "1,0";
-        if (comboBox21.Enabled == f) comboBox21.Text = GetFehlermeldeausgangString(1);
+        if (textBox13.Enabled) textBox13.Text = "1,0";
+        if (comboBox21.Enabled) comboBox21.Text = GetFehlermeldeausgangString(1);
     }
     //###################################################################################################################################
     //ENDE Zurücksetzen auf Werkseinstellungen
@@ -554,10 +553,9 @@ namespace ProjektXPCSoftware
     /// </summary>
     public void KonfigurationAbfragen()
     {
-        bool f = true;
         TypKonstanteGeladen = TypKonstanteVerbunden;
         // The sensor type decides which fields the variant has, so it is read first.
-        if (cbo_Sensortyp.Enabled == f)
+        if (cbo_Sensortyp.Enabled)
         {
             if (Abfragen(203) != 0) Konfig.Sensortyp = ReceiveArray[1];
             EinAusgrauenKonfiguration(true);
@@ -566,25 +564,25 @@ namespace ProjektXPCSoftware
         AbfragenEinheitenIBetrieb();
         AbfragenEinheitenIIBetrieb();
         Array.Copy(EinheitenBetrieb, Konfig.Einheiten, Konfig.Einheiten.Length);
-        if (cbo_Sensoradapter.Enabled == f && Abfragen(148) != 0) Konfig.Sensoradapter = ReceiveArray[1];
-        if (txt_Rohrinnendurchmesser.Enabled == f) txt_Rohrinnendurchmesser.Text = AbfrageFloat2Bytes(149, (byte)DIGITS_ROHRINNENDURCHMESSER);
-        if (txt_CWert.Enabled == f) txt_CWert.Text = AbfrageFloat3Bytes(150, 0);
-        if (txt_TWert.Enabled == f) txt_TWert.Text = AbfrageFloat2Bytes(151, 0);
+        if (cbo_Sensoradapter.Enabled && Abfragen(148) != 0) Konfig.Sensoradapter = ReceiveArray[1];
+        if (txt_Rohrinnendurchmesser.Enabled) txt_Rohrinnendurchmesser.Text = AbfrageFloat2Bytes(149, (byte)DIGITS_ROHRINNENDURCHMESSER);
+        if (txt_CWert.Enabled) txt_CWert.Text = AbfrageFloat3Bytes(150, 0);
+        if (txt_TWert.Enabled) txt_TWert.Text = AbfrageFloat2Bytes(151, 0);
         // The device keeps the line pressure in MPa with 2 digits; bar is shown with DIGITS_LEITUNGSDRUCK.
-        if (txt_Leitungsdruck.Enabled == f && Abfragen(152) != 0)
+        if (txt_Leitungsdruck.Enabled && Abfragen(152) != 0)
         {
             double druck = (ReceiveArray[1] * 256 + ReceiveArray[2]) / 100.0;
             if (Konfig.Einheiten[15] == 2) txt_Leitungsdruck.Text = GetFormattedString(druck, 2);
             else txt_Leitungsdruck.Text = GetFormattedString(druck * 10, (byte)DIGITS_LEITUNGSDRUCK);
         }
-        if (cbo_Medium.Enabled == f && Abfragen(153) != 0) Konfig.Medium = ReceiveArray[1];
-        if (cbo_Normbedingungen.Enabled == f && Abfragen(224) != 0) Konfig.Normbedingungen = ReceiveArray[1];
-        if (cbo_ZuordnungTotalisator.Enabled == f && Abfragen(212) != 0) Konfig.ZuordnungTotalisator = ReceiveArray[1];
-        if (cbo_ZuordnungPulsausgang.Enabled == f && Abfragen(154) != 0) Konfig.ZuordnungPulsausgang = ReceiveArray[1];
-        if (txt_Mittelwertbildung.Enabled == f && Abfragen(155) != 0) txt_Mittelwertbildung.Text = Convert.ToString(ReceiveArray[1]);
-        if (txt_Korrekturfaktor.Enabled == f) txt_Korrekturfaktor.Text = AbfrageFloat2Bytes(210, (byte)DIGITS_KORREKTURFAKTOR);
+        if (cbo_Medium.Enabled && Abfragen(153) != 0) Konfig.Medium = ReceiveArray[1];
+        if (cbo_Normbedingungen.Enabled && Abfragen(224) != 0) Konfig.Normbedingungen = ReceiveArray[1];
+        if (cbo_ZuordnungTotalisator.Enabled && Abfragen(212) != 0) Konfig.ZuordnungTotalisator = ReceiveArray[1];
+        if (cbo_ZuordnungPulsausgang.Enabled && Abfragen(154) != 0) Konfig.ZuordnungPulsausgang = ReceiveArray[1];
+        if (txt_Mittelwertbildung.Enabled && Abfragen(155) != 0) txt_Mittelwertbildung.Text = Convert.ToString(ReceiveArray[1]);
+        if (txt_Korrekturfaktor.Enabled) txt_Korrekturfaktor.Text = AbfrageFloat2Bytes(210, (byte)DIGITS_KORREKTURFAKTOR);
 
-        if (grp_Schaltausgang1.Enabled == f)
+        if (grp_Schaltausgang1.Enabled)
         {
             if (Abfragen(245) != 0)
             {
@@ -601,7 +599,7 @@ namespace ProjektXPCSoftware
             txt_Schaltausgang2_Schaltpunkt.Text = AbfrageFloat3Bytes(159, GetDigits(Konfig.ZuordnungSchaltausgang2));
             txt_Schaltausgang2_Hysterese.Text = AbfrageFloat3Bytes(160, GetDigits(Konfig.ZuordnungSchaltausgang2));
         }
-        if (grp_AnaOut_Stroemung.Enabled == f)
+        if (grp_AnaOut_Stroemung.Enabled)
         {
             if (Abfragen(161) != 0)
             {
@@ -623,7 +621,7 @@ namespace ProjektXPCSoftware
             txt_AnaOut_Temperatur_Anfangswert.Text = AbfrageFloat3Bytes(166, GetDigits(Konfig.ZuordnungAnalogausgang2));
             txt_AnaOut_Temperatur_Endwert.Text = AbfrageFloat3Bytes(167, GetDigits(Konfig.ZuordnungAnalogausgang2));
         }
-        if (comboBox15.Enabled == f)
+        if (comboBox15.Enabled)
         {
             if (Abfragen(168) != 0)
             {
@@ -638,8 +636,8 @@ namespace ProjektXPCSoftware
                 Konfig.DisplaySprache = ReceiveArray[3];
             }
         }
-        if (textBox13.Enabled == f) textBox13.Text = AbfrageFloat2Bytes(170, (byte)DIGITS_PULSAUSGANG);
-        if (comboBox21.Enabled == f && Abfragen(230) != 0) Konfig.FehlerausgangModus = ReceiveArray[1];
+        if (textBox13.Enabled) textBox13.Text = AbfrageFloat2Bytes(170, (byte)DIGITS_PULSAUSGANG);
+        if (comboBox21.Enabled && Abfragen(230) != 0) Konfig.FehlerausgangModus = ReceiveArray[1];
     }
 
 	#region Excel Export

@@ -44,34 +44,33 @@ namespace ProjektXPCSoftware
 	    /// </summary>
 	    public void	KonfigurationSetzen()
 	    {
-	        bool f = true;
-	        if (cbo_Sensortyp.Enabled == f) Senden(75, Konfig.Sensortyp, 0, 0);
-	        if (cbo_Sensoradapter.Enabled == f) Senden(20, Konfig.Sensoradapter, 0, 0);
-	        if (txt_Rohrinnendurchmesser.Enabled == f) SendenFloat2Bytes(21, txt_Rohrinnendurchmesser.Text, (byte)DIGITS_ROHRINNENDURCHMESSER);
-	        if (txt_CWert.Enabled == f) SendenFloat3Bytes(22, txt_CWert.Text, 0);
-	        if (txt_TWert.Enabled == f) SendenFloat2Bytes(23, txt_TWert.Text, 0);
+	        if (cbo_Sensortyp.Enabled) Senden(75, Konfig.Sensortyp, 0, 0);
+	        if (cbo_Sensoradapter.Enabled) Senden(20, Konfig.Sensoradapter, 0, 0);
+	        if (txt_Rohrinnendurchmesser.Enabled) SendenFloat2Bytes(21, txt_Rohrinnendurchmesser.Text, (byte)DIGITS_ROHRINNENDURCHMESSER);
+	        if (txt_CWert.Enabled) SendenFloat3Bytes(22, txt_CWert.Text, 0);
+	        if (txt_TWert.Enabled) SendenFloat2Bytes(23, txt_TWert.Text, 0);
 	        // The device keeps the line pressure in MPa with 2 digits.
-	        if (txt_Leitungsdruck.Enabled == f)
+	        if (txt_Leitungsdruck.Enabled)
 	        {
 	            double druck = Convert.ToDouble(txt_Leitungsdruck.Text);
 	            if (Konfig.Einheiten[15] != 2) druck = druck / 10;
 	            SendenFloat2Bytes(24, Convert.ToString(druck), 2);
 	        }
-	        if (cbo_Medium.Enabled == f) Senden(25, Konfig.Medium, 0, 0);
-	        if (cbo_Normbedingungen.Enabled == f) SetzenNormbedingungen();
-	        if (cbo_ZuordnungTotalisator.Enabled == f) Senden(84, Konfig.ZuordnungTotalisator, 0, 0);
-	        if (cbo_ZuordnungPulsausgang.Enabled == f) Senden(26, Konfig.ZuordnungPulsausgang, 0, 0);
-	        if (txt_Mittelwertbildung.Enabled == f) Senden(27, Convert.ToByte(txt_Mittelwertbildung.Text), 0, 0);
-	        if (txt_Korrekturfaktor.Enabled == f) SetzenKorrekturfaktor();
+	        if (cbo_Medium.Enabled) Senden(25, Konfig.Medium, 0, 0);
+	        if (cbo_Normbedingungen.Enabled) SetzenNormbedingungen();
+	        if (cbo_ZuordnungTotalisator.Enabled) Senden(84, Konfig.ZuordnungTotalisator, 0, 0);
+	        if (cbo_ZuordnungPulsausgang.Enabled) Senden(26, Konfig.ZuordnungPulsausgang, 0, 0);
+	        if (txt_Mittelwertbildung.Enabled) Senden(27, Convert.ToByte(txt_Mittelwertbildung.Text), 0, 0);
+	        if (txt_Korrekturfaktor.Enabled) SetzenKorrekturfaktor();
 
 	        // Two 4-bit unit codes a byte, low half first, as AbfragenEinheitenIBetrieb reads them.
-	        if (cbo_Normvolumenstrom.Enabled == f)
+	        if (cbo_Normvolumenstrom.Enabled)
 	        {
 	            Senden(86, (byte)(Konfig.Einheiten[1] | (Konfig.Einheiten[2] << 4)), (byte)(Konfig.Einheiten[3] | (Konfig.Einheiten[4] << 4)), (byte)(Konfig.Einheiten[5] | (Konfig.Einheiten[6] << 4)));
 	            Senden(88, (byte)(Konfig.Einheiten[7] | (Konfig.Einheiten[8] << 4)), (byte)(Konfig.Einheiten[9] | (Konfig.Einheiten[15] << 4)), 0);
 	        }
 
-	        if (grp_Schaltausgang1.Enabled == f)
+	        if (grp_Schaltausgang1.Enabled)
 	        {
 	            Senden(117, Konfig.ZuordnungSchaltausgang1, Konfig.ZuordnungSchaltausgang2, 0);
 	            Senden(28, Konfig.Schaltausgang1Logik, Konfig.Schaltausgang2Logik, 0);
@@ -80,7 +79,7 @@ namespace ProjektXPCSoftware
 	            SendenFloat3Bytes(31, txt_Schaltausgang2_Schaltpunkt.Text, GetDigits(Konfig.ZuordnungSchaltausgang2));
 	            SendenFloat3Bytes(32, txt_Schaltausgang2_Hysterese.Text, GetDigits(Konfig.ZuordnungSchaltausgang2));
 	        }
-	        if (grp_AnaOut_Stroemung.Enabled == f)
+	        if (grp_AnaOut_Stroemung.Enabled)
 	        {
 	            Senden(33, Konfig.ZuordnungAnalogausgang1, Konfig.ZuordnungAnalogausgang2, 0);
 	            Senden(34, Konfig.Analogausgang1Modus, Konfig.Analogausgang2Modus, 0);
@@ -90,13 +89,13 @@ namespace ProjektXPCSoftware
 	            SendenFloat3Bytes(38, txt_AnaOut_Temperatur_Anfangswert.Text, GetDigits(Konfig.ZuordnungAnalogausgang2));
 	            SendenFloat3Bytes(39, txt_AnaOut_Temperatur_Endwert.Text, GetDigits(Konfig.ZuordnungAnalogausgang2));
 	        }
-	        if (comboBox15.Enabled == f)
+	        if (comboBox15.Enabled)
 	        {
 	            Senden(40, Konfig.ZuordnungDisplayZeile1, Konfig.ZuordnungDisplayZeile2, Konfig.ZuordnungDisplayZeile3);
 	            Senden(41, Konfig.ZuordnungDisplayZeile4, Konfig.DisplayBeleuchtung, Konfig.DisplaySprache);
 	        }
-	        if (textBox13.Enabled == f) SendenFloat2Bytes(42, textBox13.Text, (byte)DIGITS_PULSAUSGANG);
-	        if (comboBox21.Enabled == f) Senden(102, Konfig.FehlerausgangModus, 0, 0);
+	        if (textBox13.Enabled) SendenFloat2Bytes(42, textBox13.Text, (byte)DIGITS_PULSAUSGANG);
+	        if (comboBox21.Enabled) Senden(102, Konfig.FehlerausgangModus, 0, 0);
 	    }
 
 	    public void	SetzenSperrcode()
@@ -163,9 +162,8 @@ namespace ProjektXPCSoftware
 	    // Fuer spaetere Pruefungen
 	    public void	NachkommastellenPruefen(System.Windows.Forms.TextBox argTextBox, System.Windows.Forms.Label argLbl, byte argDigits)
 	    {
-	        bool b = true;
 	        // Disabled text boxes are left untouched.
-	        if (argTextBox.Enabled == b)  // Funktion nur ausfuehren wenn die Textbox aktiv ist
+	        if (argTextBox.Enabled)  // Funktion nur ausfuehren wenn die Textbox aktiv ist
 	        {
 	            // Text that cannot be parsed is ignored here; the format error is reported by the
 	            // limit check.
@@ -193,7 +191,6 @@ namespace ProjektXPCSoftware
 	    // Prueft ob "argEingabe" innerhalb der Grenzen der Einheit "argZuordnung" liegt
 	    public void	CheckInputLimits(System.Windows.Forms.TextBox argEingabe, System.Windows.Forms.Label argLabel, byte argZuordnung, byte argSensor, byte argTypKonstante, byte argGeraetevariante, byte argFehlernummer)
 	    {
-	        bool b = true;
 	        double min;
 	        double max;  // Temporaere Variable fuer Bereiche
 	        byte Einheit = GetEinheit(argZuordnung);  // Wandelt Zuordnung in Einheit in PC-Software um
@@ -203,7 +200,7 @@ namespace ProjektXPCSoftware
 
 	        // A digits value of 255 marks an assignment without a valid unit; such fields and
 	        // disabled fields are not checked at all.
-	        if ((digits != 255) && (argEingabe.Enabled == b))  // Wenn fuer Auswahl eine zulaessige Einheit existiert (digits != 0xFF) und "argEingabe" aktiv ist
+	        if ((digits != 255) && (argEingabe.Enabled))  // Wenn fuer Auswahl eine zulaessige Einheit existiert (digits != 0xFF) und "argEingabe" aktiv ist
 	        {
 	            double Eingabe = 0;  // Temporaere Variable der Eingabe
 	            // Plausibilitaetscheck der Eingabe
