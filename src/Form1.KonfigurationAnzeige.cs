@@ -8,9 +8,9 @@ namespace ProjektXPCSoftware
 {
     public partial class Form1 : Form
     {
-        #region Abschnitt 12
+        #region Konfiguration
 
-        //Abschnitt 12 - Konfiguration >>> Ausgänge und Schaltpunkte
+        //Konfiguration >>> Ausgänge und Schaltpunkte
 
         #region EinAusgrauenKonfiguration        
         public void EinAusgrauenKonfiguration(bool enabled)
@@ -97,7 +97,7 @@ namespace ProjektXPCSoftware
             lbl_Druck.Enabled = enabled;
 
 
-            //Abschnitt 12 - Konfiguration >>> Ausgänge und Schaltpunkte
+            //Konfiguration >>> Ausgänge und Schaltpunkte
             #region Ausgänge und Schaltpunkte
 
             //Schaltausgang1 - Bereich  ========================
@@ -305,7 +305,7 @@ namespace ProjektXPCSoftware
             cbo_Temperatur.SelectedIndex = -1;
             cbo_Druck.SelectedIndex = -1;
 
-            //Abschnitt 12 - Konfiguration >>> Ausgänge und Schaltpunkte
+            //Konfiguration >>> Ausgänge und Schaltpunkte
             #region Ausgänge und Schaltpunkte
 
             //Schaltausgang1 - Bereich  ========================

@@ -449,7 +449,7 @@ namespace ProjektXPCSoftware
         // The selected position is saved before the list is refilled so the same entry stays
         // chosen in the new language; this only holds if both language arrays have their entries
         // in the same order.
-        int t = argCbo.SelectedIndex;
+        int indexVorher = argCbo.SelectedIndex;
         argCbo.Items.Clear();
 		int i = 0;
         if (0 < argTexte.Length)
@@ -469,7 +469,7 @@ namespace ProjektXPCSoftware
         }
         // Setting SelectedIndex to -1 leaves nothing selected, so an empty selection survives the
         // refill. An index past the new item count throws ArgumentOutOfRangeException.
-        argCbo.SelectedIndex = t;
+        argCbo.SelectedIndex = indexVorher;
 		}
 
         public void InitComboBoxDeEn(ComboBox argCbo, string[] argTexteDE, string[] argTexteEN)
@@ -525,19 +525,17 @@ namespace ProjektXPCSoftware
             // The choices here are built from the texts that cbo_Messwert1 to 4 currently show, so
             // ReiterBetriebTexte must have refilled those lists in the new language first;
             // InitialisierungTexte calls it before this method.
-            this.ComboAddUnique(cbo_VisualisierungOben, cbo_Messwert1.Text);
-            this.ComboAddUnique(cbo_VisualisierungOben, cbo_Messwert2.Text);
-            this.ComboAddUnique(cbo_VisualisierungOben, cbo_Messwert3.Text);
-            this.ComboAddUnique(cbo_VisualisierungOben, cbo_Messwert4.Text);
-            // If duplicate measured values make this list shorter than before, a saved index past
-            // the end throws ArgumentOutOfRangeException.
+            this.ComboAdd(cbo_VisualisierungOben, cbo_Messwert1.Text);
+            this.ComboAdd(cbo_VisualisierungOben, cbo_Messwert2.Text);
+            this.ComboAdd(cbo_VisualisierungOben, cbo_Messwert3.Text);
+            this.ComboAdd(cbo_VisualisierungOben, cbo_Messwert4.Text);
             this.cbo_VisualisierungOben.SelectedIndex = indexOben;
             int indexUnten = cbo_VisualisierungUnten.SelectedIndex;
             cbo_VisualisierungUnten.Items.Clear();
-            this.ComboAddUnique(cbo_VisualisierungUnten, cbo_Messwert1.Text);
-            this.ComboAddUnique(cbo_VisualisierungUnten, cbo_Messwert2.Text);
-            this.ComboAddUnique(cbo_VisualisierungUnten, cbo_Messwert3.Text);
-            this.ComboAddUnique(cbo_VisualisierungUnten, cbo_Messwert4.Text);
+            this.ComboAdd(cbo_VisualisierungUnten, cbo_Messwert1.Text);
+            this.ComboAdd(cbo_VisualisierungUnten, cbo_Messwert2.Text);
+            this.ComboAdd(cbo_VisualisierungUnten, cbo_Messwert3.Text);
+            this.ComboAdd(cbo_VisualisierungUnten, cbo_Messwert4.Text);
             this.cbo_VisualisierungUnten.SelectedIndex = indexUnten;
             // The visualisations are reset after the lists are refilled, so any selection shown
             // before a language switch is cleared.

@@ -361,11 +361,10 @@ namespace ProjektXPCSoftware
 
 		public bool UCharToBool(byte arg)
 		{
-			bool flag = arg > 0;
-			return flag;
+			return arg > 0;
 		}
 
-		public void ComboAddUnique(ComboBox argCbo, string argString)
+		public void ComboAdd(ComboBox argCbo, string argString)
 		{
 			argCbo.Items.Add(argString);
 		}

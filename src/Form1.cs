@@ -568,14 +568,13 @@ namespace ProjektXPCSoftware
                 LetzterFehlerArrayInit();               // Initialisierung Fehler-Array (muss vor LetzerFehlerKonvert oder LetzterFehlerDetail geschehen)
 
                 /* Anzuzeigende Messwerte initialisieren */
-                ZuordnungMesswert1 = 1;
-                ZuordnungMesswert2 = 7;
-                ZuordnungMesswert3 = 9;
-                ZuordnungMesswert4 = 10;
+                ZuordnungMesswert1 = NORMVOLUMENSTROM;
+                ZuordnungMesswert2 = NORMGESCHWINDIGKEIT;
+                ZuordnungMesswert3 = TEMPERATUR;
+                ZuordnungMesswert4 = TOTALISATOR;
                 // FindString returns -1 when no entry starts with the string, which leaves that
-                // combo box with no selection. Messwert 1 is looked up with the literal 1, which
-                // equals ZuordnungMesswert1 as set above.
-                cbo_Messwert1.SelectedIndex = cbo_Messwert1.FindString(GetZuordnungString(1));
+                // combo box with no selection.
+                cbo_Messwert1.SelectedIndex = cbo_Messwert1.FindString(GetZuordnungString(ZuordnungMesswert1));
                 cbo_Messwert2.SelectedIndex = cbo_Messwert2.FindString(GetZuordnungString(ZuordnungMesswert2));
                 cbo_Messwert3.SelectedIndex = cbo_Messwert3.FindString(GetZuordnungString(ZuordnungMesswert3));
                 cbo_Messwert4.SelectedIndex = cbo_Messwert4.FindString(GetZuordnungString(ZuordnungMesswert4));
