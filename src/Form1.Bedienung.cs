@@ -81,7 +81,7 @@ namespace ProjektXPCSoftware
 		/// </summary>
 		private void cbo_AnaOut_Temperatur_Zuordnung_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (this.cbo_AnaOut_Temperatur_Zuordnung.Text == this.GetZuordnungString(9))
+			if (this.cbo_AnaOut_Temperatur_Zuordnung.Text == this.GetZuordnungString(Form1.TEMPERATUR))
 			{
 				this.lbl_AnaOut_Temperatur_Zuordnung.ForeColor = Color.Black;
 				Konfig.ZuordnungAnalogausgang2 = this.GetZuordnungIndex(this.cbo_AnaOut_Temperatur_Zuordnung.Text);
@@ -90,7 +90,7 @@ namespace ProjektXPCSoftware
 				this.EinheitenSetzen();
 				return;
 			}
-			this.cbo_AnaOut_Temperatur_Zuordnung.Text = this.GetZuordnungString(9);
+			this.cbo_AnaOut_Temperatur_Zuordnung.Text = this.GetZuordnungString(Form1.TEMPERATUR);
 		}
 
 		/// <summary>
@@ -166,7 +166,7 @@ namespace ProjektXPCSoftware
 			}
 			byte zuordnungIndex = this.GetZuordnungIndex(this.cbo_Messwert1.Text);
 			this.ZuordnungMesswert1 = zuordnungIndex;
-			if (zuordnungIndex != 10)
+			if (zuordnungIndex != Form1.TOTALISATOR)
 			{
 				this.MinMaxEinAusblenden(true, this.label146, this.label149, this.lbl_Messwert1_MAX, this.lbl_Messwert1_MIN, this.btn_Reset_MAX_1, this.btn_Reset_MIN_1, this.btn_Totalisator_Reset_1);
 			}
@@ -187,7 +187,7 @@ namespace ProjektXPCSoftware
 			}
 			byte zuordnungIndex = this.GetZuordnungIndex(this.cbo_Messwert2.Text);
 			this.ZuordnungMesswert2 = zuordnungIndex;
-			if (zuordnungIndex != 10)
+			if (zuordnungIndex != Form1.TOTALISATOR)
 			{
 				this.MinMaxEinAusblenden(true, this.label147, this.label150, this.lbl_Messwert2_MAX, this.lbl_Messwert2_MIN, this.btn_Reset_MAX_2, this.btn_Reset_MIN_2, this.btn_Totalisator_Reset_2);
 			}
@@ -208,7 +208,7 @@ namespace ProjektXPCSoftware
 			}
 			byte zuordnungIndex = this.GetZuordnungIndex(this.cbo_Messwert3.Text);
 			this.ZuordnungMesswert3 = zuordnungIndex;
-			if (zuordnungIndex != 10)
+			if (zuordnungIndex != Form1.TOTALISATOR)
 			{
 				this.MinMaxEinAusblenden(true, this.label148, this.label151, this.lbl_Messwert3_MAX, this.lbl_Messwert3_MIN, this.btn_Reset_MAX_3, this.btn_Reset_MIN_3, this.btn_Totalisator_Reset_3);
 			}
@@ -229,7 +229,7 @@ namespace ProjektXPCSoftware
 			}
 			byte zuordnungIndex = this.GetZuordnungIndex(this.cbo_Messwert4.Text);
 			this.ZuordnungMesswert4 = zuordnungIndex;
-			if (zuordnungIndex != 10)
+			if (zuordnungIndex != Form1.TOTALISATOR)
 			{
 				this.MinMaxEinAusblenden(true, this.label2, this.label1, this.lbl_Messwert4_MAX, this.lbl_Messwert4_MIN, this.btn_Reset_MAX_4, this.btn_Reset_MIN_4, this.btn_Totalisator_Reset_4);
 			}

@@ -60,7 +60,7 @@ namespace ProjektXPCSoftware
             string argString = "";
             // Assignment 10 gets only a current-value column and no MIN or MAX columns. Its header
             // cells must stay in step with the data rows.
-            if (argMesswert.GetZuordnung() != 10 || argIstMinMax == 0)
+            if (argMesswert.GetZuordnung() != TOTALISATOR || argIstMinMax == 0)
             {
                 switch (argIstMinMax)
                 {
@@ -390,7 +390,7 @@ namespace ProjektXPCSoftware
                 Byte argMesswertNrCheck = Convert.ToByte(argZuordnung & 0x0F);
 
                 // Wert von Spannungsausgang ist im 2er-Komplement zu rechnen falls er negativ wird
-                if ( argMesswertNrCheck== 9 && argReceiveWert > 16100000) {
+                if ( argMesswertNrCheck== TEMPERATUR && argReceiveWert > 16100000) {
                     argReceiveWert = argReceiveWert - (16777216);
                 }
                 // The divisor depends on the number of digits for this measurement, so the same
@@ -805,19 +805,19 @@ namespace ProjektXPCSoftware
 
             // Sources 4 and 5 are velocities converted to m/s (1 ft = 0.3048 m). Any other source
             // code leaves argDurch at 0.
-            if (source == 4) // m/s
+            if (source == EINHEIT_Nm_s) // m/s
             {
                 argDurch = Wert;
             }
-            else if (source == 5) // ft/s
+            else if (source == EINHEIT_Nfps) // ft/s
             {
                 argDurch = Wert * 0.3048;
             }
-            else if (source == 3)
+            else if (source == EINHEIT_proz)
             {
                 // With medium index 8, a source-3 value is scaled by 0.86 before the flow is
                 // computed.
-                if (GetMediumIndex(cbo_Medium.Text) == 8)
+                if (GetMediumIndex(cbo_Medium.Text) == WASSERSTOFF)
                 {
                     argDurch = Wert * 0.86;
                 }
@@ -858,57 +858,57 @@ namespace ProjektXPCSoftware
             argDurch = argDurch * 3600.0 * 3.1416 * argID2 * argID2 * 0.25;
 
             // von m3/h auf Einheit von dest
-            if (dest == 5) //Nl/min
+            if (dest == EINHEIT_Nl_min) //Nl/min
             {
                 // m³/h to l/min is 1000/60 ≈ 16.667. For example, 2.262 m³/h ≈ 37.7 l/min.
                 argDurch = argDurch * 16.667;
             }
-            else if (dest == 6) //Nl/s
+            else if (dest == EINHEIT_Nl_s) //Nl/s
             {
                 // m³/h to l/s is 1000/3600 ≈ 0.27778.
                 argDurch = argDurch * 0.27778;
             }
-            else if (dest == 7 || dest == 10) //kg/h + lb/h
+            else if (dest == EINHEIT_kg_h || dest == EINHEIT_lb_h) //kg/h + lb/h
             {
                 // Density is chosen by medium and reference condition index 1..3. A medium or
                 // condition not listed leaves the value unchanged.
-                if (GetMediumIndex(cbo_Medium.Text) == 1) //Luft
+                if (GetMediumIndex(cbo_Medium.Text) == LUFT) //Luft
                 {
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 1) { argDurch = argDurch * 1.293; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 2) { argDurch = argDurch * 1.225; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 3) { argDurch = argDurch * 1.204; }
                 }
-                if (GetMediumIndex(cbo_Medium.Text) == 3) //Stickstoff
+                if (GetMediumIndex(cbo_Medium.Text) == STICKSTOFF) //Stickstoff
                 {
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 1) { argDurch = argDurch * 1.25; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 2) { argDurch = argDurch * 1.187; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 3) { argDurch = argDurch * 1.166; }
                 }
-                if (GetMediumIndex(cbo_Medium.Text) == 4) //Sauerstoff
+                if (GetMediumIndex(cbo_Medium.Text) == SAUERSTOFF) //Sauerstoff
                 {
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 1) { argDurch = argDurch * 1.429; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 2) { argDurch = argDurch * 1.355; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 3) { argDurch = argDurch * 1.331; }
                 }
-                if (GetMediumIndex(cbo_Medium.Text) == 5) //Argon
+                if (GetMediumIndex(cbo_Medium.Text) == ARGON) //Argon
                 {
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 1) { argDurch = argDurch * 1.784; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 2) { argDurch = argDurch * 1.691; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 3) { argDurch = argDurch * 1.662; }
                 }
-                if (GetMediumIndex(cbo_Medium.Text) == 6) //Kohlendioxid
+                if (GetMediumIndex(cbo_Medium.Text) == KOHLENDIOXID) //Kohlendioxid
                 {
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 1) { argDurch = argDurch * 1.977; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 2) { argDurch = argDurch * 1.874; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 3) { argDurch = argDurch * 1.842; }
                 }
-                if (GetMediumIndex(cbo_Medium.Text) == 7) //Methan
+                if (GetMediumIndex(cbo_Medium.Text) == METHAN) //Methan
                 {
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 1) { argDurch = argDurch * 0.717; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 2) { argDurch = argDurch * 0.680; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 3) { argDurch = argDurch * 0.668; }
                 }
-                if (GetMediumIndex(cbo_Medium.Text) == 8) //Wasserstoff
+                if (GetMediumIndex(cbo_Medium.Text) == WASSERSTOFF) //Wasserstoff
                 {
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 1) { argDurch = argDurch * 0.08988; }
                     if (GetNormbedingungenIndex(cbo_Normbedingungen.Text) == 2) { argDurch = argDurch * 0.08520; }
@@ -916,12 +916,12 @@ namespace ProjektXPCSoftware
                 }
                 // The pound branch applies 2.20462 after the density factor, so it builds on the
                 // same result as the kg branch.
-                if (dest == 10) //Gewicht und nicht Masse
+                if (dest == EINHEIT_lb_h) //Gewicht und nicht Masse
                 {
                     argDurch = argDurch * 2.20462;
                 }
             }
-            else if (dest == 9) //Nft³/h
+            else if (dest == EINHEIT_Nft3_h) //Nft³/h
             {
                 // m³ to ft³ is 35.3147, applied to the m³/h value.
                 argDurch = argDurch * (35.31467011169671);

@@ -222,27 +222,27 @@ namespace ProjektXPCSoftware
         if (txt_CWert.Enabled) txt_CWert.Text = "500500";
         if (txt_TWert.Enabled) txt_TWert.Text = "5050";
         if (txt_Leitungsdruck.Enabled) txt_Leitungsdruck.Text = "1,0";
-        if (cbo_Medium.Enabled) cbo_Medium.Text = GetMediumString(1);
+        if (cbo_Medium.Enabled) cbo_Medium.Text = GetMediumString(LUFT);
         if (cbo_Normbedingungen.Enabled) cbo_Normbedingungen.Text = GetNormbedingungenString(1);
 
-        if (cbo_ZuordnungTotalisator.Enabled) cbo_ZuordnungTotalisator.Text = GetZuordnungString(2);
-        if (cbo_ZuordnungPulsausgang.Enabled) cbo_ZuordnungPulsausgang.Text = GetZuordnungString(2);
+        if (cbo_ZuordnungTotalisator.Enabled) cbo_ZuordnungTotalisator.Text = GetZuordnungString(NORMVOLUMEN);
+        if (cbo_ZuordnungPulsausgang.Enabled) cbo_ZuordnungPulsausgang.Text = GetZuordnungString(NORMVOLUMEN);
         if (txt_Mittelwertbildung.Enabled) txt_Mittelwertbildung.Text = "1";
         if (txt_Korrekturfaktor.Enabled) txt_Korrekturfaktor.Text = "1,000";
 
-        if (cbo_Normvolumenstrom.Enabled) cbo_Normvolumenstrom.Text = GetDurchflussString(4);
-        if (cbo_Normvolumen.Enabled) cbo_Normvolumen.Text = GetMengeString(1);
-        if (cbo_Massenstrom.Enabled) cbo_Massenstrom.Text = GetDurchflussString(7);
-        if (cbo_Masse.Enabled) cbo_Masse.Text = GetMengeString(5);
-        if (cbo_Betriebsvolumenstrom.Enabled) cbo_Betriebsvolumenstrom.Text = GetDurchflussString(1);
-        if (cbo_Betriebsvolumen.Enabled) cbo_Betriebsvolumen.Text = GetMengeString(6);
-        if (cbo_Normgeschwindigkeit.Enabled) cbo_Normgeschwindigkeit.Text = GetGeschwindigkeitString(4);
-        if (cbo_Betriebsgeschwindigkeit.Enabled) cbo_Betriebsgeschwindigkeit.Text = GetGeschwindigkeitString(1);
-        if (cbo_Temperatur.Enabled) cbo_Temperatur.Text = GetTemperaturString(1);
-        if (cbo_Druck.Enabled) cbo_Druck.Text = GetDruckString(1);
+        if (cbo_Normvolumenstrom.Enabled) cbo_Normvolumenstrom.Text = GetDurchflussString(EINHEIT_Nm3_h);
+        if (cbo_Normvolumen.Enabled) cbo_Normvolumen.Text = GetMengeString(EINHEIT_Nm3);
+        if (cbo_Massenstrom.Enabled) cbo_Massenstrom.Text = GetDurchflussString(EINHEIT_kg_h);
+        if (cbo_Masse.Enabled) cbo_Masse.Text = GetMengeString(EINHEIT_kg);
+        if (cbo_Betriebsvolumenstrom.Enabled) cbo_Betriebsvolumenstrom.Text = GetDurchflussString(EINHEIT_m3_h);
+        if (cbo_Betriebsvolumen.Enabled) cbo_Betriebsvolumen.Text = GetMengeString(EINHEIT_m3);
+        if (cbo_Normgeschwindigkeit.Enabled) cbo_Normgeschwindigkeit.Text = GetGeschwindigkeitString(EINHEIT_Nm_s);
+        if (cbo_Betriebsgeschwindigkeit.Enabled) cbo_Betriebsgeschwindigkeit.Text = GetGeschwindigkeitString(EINHEIT_m_s);
+        if (cbo_Temperatur.Enabled) cbo_Temperatur.Text = GetTemperaturString(EINHEIT_CELSIUS);
+        if (cbo_Druck.Enabled) cbo_Druck.Text = GetDruckString(EINHEIT_bar);
 
-        if (cbo_Schaltausgang1_Zuordnung.Enabled) cbo_Schaltausgang1_Zuordnung.Text = GetZuordnungString(1);
-        if (cbo_Schaltausgang2_Zuordnung.Enabled) cbo_Schaltausgang2_Zuordnung.Text = GetZuordnungString(9);
+        if (cbo_Schaltausgang1_Zuordnung.Enabled) cbo_Schaltausgang1_Zuordnung.Text = GetZuordnungString(NORMVOLUMENSTROM);
+        if (cbo_Schaltausgang2_Zuordnung.Enabled) cbo_Schaltausgang2_Zuordnung.Text = GetZuordnungString(TEMPERATUR);
         if (cbo_Schaltausgang1_Logik.Enabled) cbo_Schaltausgang1_Logik.Text = GetSchaltausgangLogikString(0);
         if (cbo_Schaltausgang2_Logik.Enabled) cbo_Schaltausgang2_Logik.Text = GetSchaltausgangLogikString(0);
         if (txt_Schaltausgang1_Schaltpunkt.Enabled) txt_Schaltausgang1_Schaltpunkt.Text = "2,0";
@@ -250,10 +250,10 @@ namespace ProjektXPCSoftware
         if (txt_Schaltausgang2_Schaltpunkt.Enabled) txt_Schaltausgang2_Schaltpunkt.Text = "10,0";
         if (txt_Schaltausgang2_Hysterese.Enabled) txt_Schaltausgang2_Hysterese.Text = "0,5";
 
-        if (cbo_AnaOut_Stroemung_Zuordnung.Enabled) cbo_AnaOut_Stroemung_Zuordnung.Text = GetZuordnungString(1);
+        if (cbo_AnaOut_Stroemung_Zuordnung.Enabled) cbo_AnaOut_Stroemung_Zuordnung.Text = GetZuordnungString(NORMVOLUMENSTROM);
         // Written even when the control is disabled, because the temperature output is always tied
         // to assignment 9.
-        cbo_AnaOut_Temperatur_Zuordnung.Text = GetZuordnungString(9);
+        cbo_AnaOut_Temperatur_Zuordnung.Text = GetZuordnungString(TEMPERATUR);
         if (cbo_AnaOut_Stroemung_Modus.Enabled) cbo_AnaOut_Stroemung_Modus.Text = GetAnaOutModusString(2);
         if (cbo_AnaOut_Temperatur_Modus.Enabled) cbo_AnaOut_Temperatur_Modus.Text = GetAnaOutModusString(2);
         if (cbo_AnaOut_Stroemung_Fehlermeldung.Enabled) cbo_AnaOut_Stroemung_Fehlermeldung.Text = GetAnaOutFehlermeldungString(2);

@@ -231,7 +231,7 @@ namespace ProjektXPCSoftware
 	            // Medium index 8 has a lower velocity ceiling (86 m/s, 282.15 ft/s) than all other
 	            // media (100 m/s, 328.08 ft/s). These values feed the velocity and volume flow
 	            // limits below.
-	            if (GetMediumIndex(cbo_Medium.Text) == 8)
+	            if (GetMediumIndex(cbo_Medium.Text) == WASSERSTOFF)
 	            {
 	                MaxGeschwindigkeit = 86;
 	                MaxGeschwindigkeitFtProS = 282.15;
@@ -278,7 +278,7 @@ namespace ProjektXPCSoftware
 	                        if ((Einheit > 3) && (Einheit != 8))
 	                        {
 	                            min = 0;
-	                            max = VolumenstromBerechnen(MaxGeschwindigkeit, 4, Einheit);
+	                            max = VolumenstromBerechnen(MaxGeschwindigkeit, EINHEIT_Nm_s, Einheit);
 	                        }
 	                        else
 	                        {

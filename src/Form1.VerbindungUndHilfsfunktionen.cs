@@ -37,7 +37,7 @@ namespace ProjektXPCSoftware
 			{
 				try
 				{
-					byte[] array = new byte[5]
+					byte[] FrameSend = new byte[5]
 					{
 						Byte1,
 						Byte2,
@@ -45,7 +45,7 @@ namespace ProjektXPCSoftware
 						Byte4,
 						Byte5
 					};
-					this.serialPort.Write(array, 0, 5);
+					this.serialPort.Write(FrameSend, 0, 5);
 					// The device gets 25 ms before polling starts, and a write command gets 50 ms
 					// in total.
 					Thread.Sleep(25);
@@ -398,16 +398,16 @@ namespace ProjektXPCSoftware
 
 		public double MyFloor(double argValue, byte argDigits)
 		{
-			double num = this.GetDigitFactor(argDigits) * argValue;
-			num = Math.Floor(num);
-			return num / this.GetDigitFactor(argDigits);
+			double wert = this.GetDigitFactor(argDigits) * argValue;
+			wert = Math.Floor(wert);
+			return wert / this.GetDigitFactor(argDigits);
 		}
 
 		public double MyCeiling(double argValue, byte argDigits)
 		{
-			double num = this.GetDigitFactor(argDigits) * argValue;
-			num = Math.Ceiling(num);
-			return num / this.GetDigitFactor(argDigits);
+			double wert = this.GetDigitFactor(argDigits) * argValue;
+			wert = Math.Ceiling(wert);
+			return wert / this.GetDigitFactor(argDigits);
 		}
 
 		/// <summary>

@@ -38,7 +38,7 @@ namespace ProjektXPCSoftware
             this.MinValue = 0.0;
             this.MaxValue = 0.0;
             // The unit is chosen from the masked value, like every other lookup here.
-            if (zuordnung == 10)
+            if (zuordnung == Form1.TOTALISATOR)
             {
                 this.Einheit = argForm1.GetEinheitStringArray(argForm1.ZuordnungTotalisatorBetrieb, Form1.EinheitenBetrieb);
             }
@@ -59,7 +59,7 @@ namespace ProjektXPCSoftware
         /// </summary>
         public string GetMaxValueFormatted()
         {
-            if (this.Zuordnung != 10)
+            if (this.Zuordnung != Form1.TOTALISATOR)
             {
                 return string.Format("{0:F" + this.Anzahl_Digits + "}  ", this.GetValueAux(this.MaxValue));
             }
@@ -68,7 +68,7 @@ namespace ProjektXPCSoftware
 
         public string GetMaxValueString()
         {
-            if (this.Zuordnung != 10)
+            if (this.Zuordnung != Form1.TOTALISATOR)
             {
                 return this.GetString(this.MaxValue);
             }
@@ -80,7 +80,7 @@ namespace ProjektXPCSoftware
 
         public string GetMinValueFormatted()
         {
-            if (this.Zuordnung != 10)
+            if (this.Zuordnung != Form1.TOTALISATOR)
             {
                 return string.Format("{0:F" + this.Anzahl_Digits + "}  ", this.GetValueAux(this.MinValue));
             }
@@ -89,7 +89,7 @@ namespace ProjektXPCSoftware
 
         public string GetMinValueString()
         {
-            if (this.Zuordnung != 10)
+            if (this.Zuordnung != Form1.TOTALISATOR)
             {
                 return this.GetString(this.MinValue);
             }
@@ -119,7 +119,7 @@ namespace ProjektXPCSoftware
                 }
             }
             // The switch only handles 9, so every other channel falls through to this cap.
-            if ((this.Zuordnung == 10) || (argValue <= 1600000.0))
+            if ((this.Zuordnung == Form1.TOTALISATOR) || (argValue <= 1600000.0))
             {
                 return argValue;
             }
@@ -133,7 +133,7 @@ namespace ProjektXPCSoftware
 
         public string GetEinheitMinMax()
         {
-            if (this.Zuordnung != 10)
+            if (this.Zuordnung != Form1.TOTALISATOR)
             {
                 return this.Einheit;
             }
@@ -152,13 +152,13 @@ namespace ProjektXPCSoftware
             }
             // Channel 9 shows dashes plus the unit rather than the number, which keeps column
             // width in the display.
-            if ((this.Zuordnung == 9) && (argValue > 599.0))
+            if ((this.Zuordnung == Form1.TEMPERATUR) && (argValue > 599.0))
             {
                 return "---  " + this.Einheit;
             }
             // A nonzero Sprache selects the German text. Note that this error string carries no
             // unit.
-            if ((this.Zuordnung != 10) && (argValue > 1600000.0))
+            if ((this.Zuordnung != Form1.TOTALISATOR) && (argValue > 1600000.0))
             {
                 if (this.Sprache != 0)
                 {
@@ -194,7 +194,7 @@ namespace ProjektXPCSoftware
         /// </summary>
         public void ReadMax()
         {
-            if (this.Zuordnung != 10)
+            if (this.Zuordnung != Form1.TOTALISATOR)
             {
                 this.MaxValue = this.Gui.AbfrageMesswertMax(this.Zuordnung);
             }
@@ -206,7 +206,7 @@ namespace ProjektXPCSoftware
 
         public void ReadMin()
         {
-            if (this.Zuordnung != 10)
+            if (this.Zuordnung != Form1.TOTALISATOR)
             {
                 this.MinValue = this.Gui.AbfrageMesswertMin(this.Zuordnung);
             }
